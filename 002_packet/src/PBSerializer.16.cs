@@ -1,0 +1,818 @@
+public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
+{
+	private static void Write(global::packet.gInventoryAck.Item obj, ProtoBuf.ProtoWriter writer)
+	{
+		// The exact-type check rejects subclasses, because this writer only knows the fields
+		// declared on Item and would silently drop anything a subclass adds.
+		if (obj.GetType() != typeof(global::packet.gInventoryAck.Item))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.gInventoryAck.Item), obj.GetType());
+		global::packet.BoneItemType fieldInfo_id = obj.id;
+		// A default-valued field is left out of the output entirely. When field 1 is absent, Read
+		// never assigns obj.id, so the item keeps whatever id it was created with.
+		if (fieldInfo_id != global::packet.BoneItemType.ITEM_BONE_GO_TO_GODS)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			// Wire numbers come from this switch, not from the C# enum's underlying values, so
+			// renumbering the enum does not change the wire format. A new member needs a case here
+			// and in Read, or it throws on both sides. Example: ITEM_BONE_THIEF is header byte
+			// 0x08 ((1 << 3) | Varint 0) followed by 0x04.
+			switch (fieldInfo_id)
+			{
+				case global::packet.BoneItemType.ITEM_BONE_GO_TO_GODS:
+					ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_UP_N_TIME:
+					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_UP_3_TIME:
+					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_UP_1_TIME:
+					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_THIEF:
+					ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_ANGEL:
+					ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_BLESS:
+					ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_ARCHERY:
+					ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_PEEK:
+					ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+					break;
+				case global::packet.BoneItemType.ITEM_BONE_EXPLOSION:
+					ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+					break;
+				default:
+					ProtoBuf.ProtoWriter.ThrowEnumException(writer, fieldInfo_id);
+					break;
+			}
+		}
+		uint fieldInfo_count = obj.count;
+		if (fieldInfo_count != 0U)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_count, writer);
+		}
+		// This re-emits unknown fields kept by Read's default branch, so fields this model does
+		// not know survive a read and write round trip.
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+	private static global::packet.gInventoryAck.Item Read(global::packet.gInventoryAck.Item obj, ProtoBuf.ProtoReader reader)
+	{
+		int key;
+		// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the loop.
+		while((key = reader.ReadFieldHeader()) > 0)
+			switch (key)
+			{
+				case 1:
+					// The instance is created lazily on the first field, and it is registered with
+					// the reader through NoteObject before any field is assigned. Every branch
+					// repeats this, so the first field may arrive in any position.
+					if (obj == null)
+					{
+						global::packet.gInventoryAck.Item instance = new global::packet.gInventoryAck.Item();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					global::packet.BoneItemType value_id = default;
+					// The raw varint is matched against the known numbers only. Any other value,
+					// including a negative one, throws instead of being stored as an out-of-range
+					// enum.
+					int raw_id = reader.ReadInt32();
+					switch (raw_id)
+					{
+						case (int)0:
+							value_id = global::packet.BoneItemType.ITEM_BONE_GO_TO_GODS;
+							break;
+						case (int)1:
+							value_id = global::packet.BoneItemType.ITEM_BONE_UP_N_TIME;
+							break;
+						case (int)2:
+							value_id = global::packet.BoneItemType.ITEM_BONE_UP_3_TIME;
+							break;
+						case (int)3:
+							value_id = global::packet.BoneItemType.ITEM_BONE_UP_1_TIME;
+							break;
+						case (int)4:
+							value_id = global::packet.BoneItemType.ITEM_BONE_THIEF;
+							break;
+						case (int)5:
+							value_id = global::packet.BoneItemType.ITEM_BONE_ANGEL;
+							break;
+						case (int)6:
+							value_id = global::packet.BoneItemType.ITEM_BONE_BLESS;
+							break;
+						case (int)7:
+							value_id = global::packet.BoneItemType.ITEM_BONE_ARCHERY;
+							break;
+						case (int)8:
+							value_id = global::packet.BoneItemType.ITEM_BONE_PEEK;
+							break;
+						case (int)9:
+							value_id = global::packet.BoneItemType.ITEM_BONE_EXPLOSION;
+							break;
+						default:
+							reader.ThrowEnumException(typeof(global::packet.BoneItemType), raw_id);
+							break;
+					}
+					obj.id = value_id;
+					break;
+				case 2:
+					if (obj == null)
+					{
+						global::packet.gInventoryAck.Item instance = new global::packet.gInventoryAck.Item();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					uint value_count = reader.ReadUInt32();
+					obj.count = value_count;
+					break;
+				// Unrecognised field numbers are kept as extension data rather than skipped, so
+				// Write can emit them again.
+				default:
+					if (obj == null)
+					{
+						global::packet.gInventoryAck.Item instance = new global::packet.gInventoryAck.Item();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					reader.AppendExtensionData(obj);
+					break;
+			}
+		// A message with no fields still yields a fresh registered instance, so this method never
+		// returns null.
+		if (obj == null)
+		{
+			global::packet.gInventoryAck.Item instance = new global::packet.gInventoryAck.Item();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
+			obj = instance;
+		}
+		return obj;
+	}
+	private static void Write(global::packet.PlatformType value, ProtoBuf.ProtoWriter writer)
+	{
+		// A standalone enum is written as field 1 of its own wrapper, so the header is written
+		// here unconditionally, even for a value that throws below.
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		// PlatformType starts at wire number 1. No member maps to 0, so a wire value of 0 is
+		// rejected on read.
+		switch (value)
+		{
+			case global::packet.PlatformType.PT_IOS:
+				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				break;
+			case global::packet.PlatformType.PT_ANDROID:
+				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				break;
+			case global::packet.PlatformType.PT_VALVOTO:
+				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				break;
+			case global::packet.PlatformType.PT_AMAZON:
+				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				break;
+			case global::packet.PlatformType.PT_SAMSUNG:
+				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				break;
+			default:
+				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+				break;
+		}
+	}
+	private static global::packet.PlatformType Read(global::packet.PlatformType value, ProtoBuf.ProtoReader reader)
+	{
+		// The default is only a placeholder: every accepted wire value assigns result, and every
+		// other value throws before the return. The incoming value parameter has no effect on the
+		// result.
+		global::packet.PlatformType result = default;
+		int raw = reader.ReadInt32();
+		switch (raw)
+		{
+			case (int)1:
+				result = global::packet.PlatformType.PT_IOS; break;
+			case (int)2:
+				result = global::packet.PlatformType.PT_ANDROID; break;
+			case (int)3:
+				result = global::packet.PlatformType.PT_VALVOTO; break;
+			case (int)4:
+				result = global::packet.PlatformType.PT_AMAZON; break;
+			case (int)5:
+				result = global::packet.PlatformType.PT_SAMSUNG; break;
+			default:
+				reader.ThrowEnumException(typeof(global::packet.PlatformType), raw);
+				break;
+		}
+		return result;
+	}
+	private static void Write(global::packet.BoneType value, ProtoBuf.ProtoWriter writer)
+	{
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		// BoneType uses wire numbers 0 to 3. The order of these cases must stay in step with the
+		// Read below.
+		switch (value)
+		{
+			case global::packet.BoneType.BONE_TYPE_GODS:
+				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				break;
+			case global::packet.BoneType.BONE_TYPE_THE_DEVIL:
+				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				break;
+			case global::packet.BoneType.BONE_TYPE_THE_PEOPLE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				break;
+			case global::packet.BoneType.BONE_TYPE_PEOPLE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				break;
+			default:
+				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+				break;
+		}
+	}
+	private static global::packet.BoneType Read(global::packet.BoneType value, ProtoBuf.ProtoReader reader)
+	{
+		global::packet.BoneType result = default;
+		int raw = reader.ReadInt32();
+		switch (raw)
+		{
+			case (int)0:
+				result = global::packet.BoneType.BONE_TYPE_GODS; break;
+			case (int)1:
+				result = global::packet.BoneType.BONE_TYPE_THE_DEVIL; break;
+			case (int)2:
+				result = global::packet.BoneType.BONE_TYPE_THE_PEOPLE; break;
+			case (int)3:
+				result = global::packet.BoneType.BONE_TYPE_PEOPLE; break;
+			default:
+				reader.ThrowEnumException(typeof(global::packet.BoneType), raw);
+				break;
+		}
+		return result;
+	}
+	private static void Write(global::packet.GameType value, ProtoBuf.ProtoWriter writer)
+	{
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		// GameType uses wire numbers 1 to 5, so 0 is rejected on read, as with PlatformType.
+		switch (value)
+		{
+			case global::packet.GameType.GT_POINT:
+				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				break;
+			case global::packet.GameType.GT_INFINITY:
+				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				break;
+			case global::packet.GameType.GT_BAND:
+				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				break;
+			case global::packet.GameType.GT_NETWORK:
+				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				break;
+			case global::packet.GameType.GT_BEGINNER:
+				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				break;
+			default:
+				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+				break;
+		}
+	}
+	private static global::packet.GameType Read(global::packet.GameType value, ProtoBuf.ProtoReader reader)
+	{
+		global::packet.GameType result = default;
+		int raw = reader.ReadInt32();
+		switch (raw)
+		{
+			case (int)1:
+				result = global::packet.GameType.GT_POINT; break;
+			case (int)2:
+				result = global::packet.GameType.GT_INFINITY; break;
+			case (int)3:
+				result = global::packet.GameType.GT_BAND; break;
+			case (int)4:
+				result = global::packet.GameType.GT_NETWORK; break;
+			case (int)5:
+				result = global::packet.GameType.GT_BEGINNER; break;
+			default:
+				reader.ThrowEnumException(typeof(global::packet.GameType), raw);
+				break;
+		}
+		return result;
+	}
+	private static void Write(global::packet.PlayStatus value, ProtoBuf.ProtoWriter writer)
+	{
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		// PlayStatus uses wire numbers 0 to 3. Unlike enum fields inside messages, a standalone
+		// value is always written, even when it maps to 0.
+		switch (value)
+		{
+			case global::packet.PlayStatus.PLAY_STATUS_READY:
+				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				break;
+			case global::packet.PlayStatus.PLAY_STATUS_PLAY:
+				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				break;
+			case global::packet.PlayStatus.PLAY_STATUS_DONE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				break;
+			case global::packet.PlayStatus.PLAY_STATUS_FAIL:
+				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				break;
+			default:
+				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+				break;
+		}
+	}
+	private static global::packet.PlayStatus Read(global::packet.PlayStatus value, ProtoBuf.ProtoReader reader)
+	{
+		global::packet.PlayStatus result = default;
+		int raw = reader.ReadInt32();
+		switch (raw)
+		{
+			case (int)0:
+				result = global::packet.PlayStatus.PLAY_STATUS_READY; break;
+			case (int)1:
+				result = global::packet.PlayStatus.PLAY_STATUS_PLAY; break;
+			case (int)2:
+				result = global::packet.PlayStatus.PLAY_STATUS_DONE; break;
+			case (int)3:
+				result = global::packet.PlayStatus.PLAY_STATUS_FAIL; break;
+			default:
+				reader.ThrowEnumException(typeof(global::packet.PlayStatus), raw);
+				break;
+		}
+		return result;
+	}
+	private static void Write(global::packet.pGamePlayProgressPush.UserRank obj, ProtoBuf.ProtoWriter writer)
+	{
+		// Same exact-type rule as Item: a subclass of UserRank throws rather than being written
+		// with fields missing.
+		if (obj.GetType() != typeof(global::packet.pGamePlayProgressPush.UserRank))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayProgressPush.UserRank), obj.GetType());
+		uint fieldInfo_rank = obj.rank;
+		// A rank of 0 is not written, so a reader cannot tell a rank of 0 from one that was never
+		// set.
+		if (fieldInfo_rank != 0U)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_rank, writer);
+		}
+		string fieldInfo_name = obj.name;
+		// Null and empty strings are both left out, so after a round trip the reader cannot tell
+		// them apart.
+		if (fieldInfo_name != null && fieldInfo_name != "")
+		{
+			// Strings use wire type String (length-delimited), giving header byte 0x12 for field 2
+			// ((2 << 3) | 2).
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(fieldInfo_name, writer);
+		}
+		string fieldInfo_profile_image_url = obj.profile_image_url;
+		if (fieldInfo_profile_image_url != null && fieldInfo_profile_image_url != "")
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(fieldInfo_profile_image_url, writer);
+		}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+	private static global::packet.pGamePlayProgressPush.UserRank Read(global::packet.pGamePlayProgressPush.UserRank obj, ProtoBuf.ProtoReader reader)
+	{
+		int key;
+		while((key = reader.ReadFieldHeader()) > 0)
+			switch (key)
+			{
+				case 1:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					uint value_rank = reader.ReadUInt32();
+					obj.rank = value_rank;
+					break;
+				case 2:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					string value_name = reader.ReadString();
+					// Assignment happens only for a non-null read, so an existing name on obj is
+					// not overwritten with null.
+					if (value_name != null)
+						obj.name = value_name;
+					break;
+				case 3:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					string value_profile_image_url = reader.ReadString();
+					if (value_profile_image_url != null)
+						obj.profile_image_url = value_profile_image_url;
+					break;
+				default:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					reader.AppendExtensionData(obj);
+					break;
+			}
+		if (obj == null)
+		{
+			global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
+			obj = instance;
+		}
+		return obj;
+	}
+	private static void Write(global::packet.pGamePlayProgressPush.UserActive obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(global::packet.pGamePlayProgressPush.UserActive))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayProgressPush.UserActive), obj.GetType());
+		string fieldInfo_profile_image_url = obj.profile_image_url;
+		if (fieldInfo_profile_image_url != null && fieldInfo_profile_image_url != "")
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(fieldInfo_profile_image_url, writer);
+		}
+		System.Collections.Generic.List<global::packet.SimpleCard> fieldInfo_cards = obj.cards;
+		// A null list writes nothing. Each card is written as its own field-2 entry, one header
+		// per element, not as a packed block.
+		if (fieldInfo_cards != null)
+			foreach (global::packet.SimpleCard fieldInfo_cards0 in fieldInfo_cards)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+				// StartSubItem and EndSubItem bracket the card so the writer can record its length
+				// prefix. They must stay paired around the nested Write.
+				ProtoBuf.SubItemToken fieldInfo_cards0_token = ProtoBuf.ProtoWriter.StartSubItem(fieldInfo_cards0, writer);
+				Write(fieldInfo_cards0, writer);
+				ProtoBuf.ProtoWriter.EndSubItem(fieldInfo_cards0_token, writer);
+			}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+	private static global::packet.pGamePlayProgressPush.UserActive Read(global::packet.pGamePlayProgressPush.UserActive obj, ProtoBuf.ProtoReader reader)
+	{
+		int key;
+		while((key = reader.ReadFieldHeader()) > 0)
+			switch (key)
+			{
+				case 1:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserActive instance = new global::packet.pGamePlayProgressPush.UserActive();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					string value_profile_image_url = reader.ReadString();
+					if (value_profile_image_url != null)
+						obj.profile_image_url = value_profile_image_url;
+					break;
+				case 2:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserActive instance = new global::packet.pGamePlayProgressPush.UserActive();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					System.Collections.Generic.List<global::packet.SimpleCard> value_cards = obj.cards;
+					if (value_cards == null)
+						value_cards = new System.Collections.Generic.List<global::packet.SimpleCard>();
+					// The do/while consumes a run of consecutive field-2 entries.
+					// TryReadFieldHeader advances only when the next header has the same field
+					// number. Later non-adjacent field-2 entries come back through the outer loop
+					// and reach this case again.
+					int subItemKey = reader.FieldNumber;
+					do
+					{
+						System.Collections.Generic.List<global::packet.SimpleCard> list = value_cards;
+						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+						// Passing null makes the nested Read build a new SimpleCard for every
+						// element, so cards in the list are never shared or merged.
+						global::packet.SimpleCard card = Read((global::packet.SimpleCard)null, reader);
+						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+						list.Add(card);
+					} while (reader.TryReadFieldHeader(subItemKey));
+					break;
+				default:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserActive instance = new global::packet.pGamePlayProgressPush.UserActive();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					reader.AppendExtensionData(obj);
+					break;
+			}
+		if (obj == null)
+		{
+			global::packet.pGamePlayProgressPush.UserActive instance = new global::packet.pGamePlayProgressPush.UserActive();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
+			obj = instance;
+		}
+		return obj;
+	}
+	private static void Write(global::packet.pGamePlayProgressPush.UserRest obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(global::packet.pGamePlayProgressPush.UserRest))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayProgressPush.UserRest), obj.GetType());
+		string fieldInfo_profile_image_url = obj.profile_image_url;
+		if (fieldInfo_profile_image_url != null && fieldInfo_profile_image_url != "")
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+			ProtoBuf.ProtoWriter.WriteString(fieldInfo_profile_image_url, writer);
+		}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+	private static global::packet.pGamePlayProgressPush.UserRest Read(global::packet.pGamePlayProgressPush.UserRest obj, ProtoBuf.ProtoReader reader)
+	{
+		int key;
+		while((key = reader.ReadFieldHeader()) > 0)
+			switch (key)
+			{
+				case 1:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserRest instance = new global::packet.pGamePlayProgressPush.UserRest();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					string value_profile_image_url = reader.ReadString();
+					if (value_profile_image_url != null)
+						obj.profile_image_url = value_profile_image_url;
+					break;
+				default:
+					if (obj == null)
+					{
+						global::packet.pGamePlayProgressPush.UserRest instance = new global::packet.pGamePlayProgressPush.UserRest();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					reader.AppendExtensionData(obj);
+					break;
+			}
+		if (obj == null)
+		{
+			global::packet.pGamePlayProgressPush.UserRest instance = new global::packet.pGamePlayProgressPush.UserRest();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
+			obj = instance;
+		}
+		return obj;
+	}
+	private static void Write(global::packet.pGamePlayBoneUpAck.Daub obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(global::packet.pGamePlayBoneUpAck.Daub))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayBoneUpAck.Daub), obj.GetType());
+		uint fieldInfo_card_idx = obj.card_idx;
+		// A card_idx of 0 is not written, matching the omit-if-default rule used for the other
+		// numeric fields.
+		if (fieldInfo_card_idx != 0U)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_card_idx, writer);
+		}
+		System.Collections.Generic.List<uint> fieldInfo_no = obj.no;
+		if (fieldInfo_no != null)
+			foreach (uint fieldInfo_no0 in fieldInfo_no)
+			{
+				// Numbers are written unpacked: each value carries its own header byte 0x10 ((2 <<
+				// 3) | Varint 0). Read below accepts this form and the packed form.
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_no0, writer);
+			}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+	private static global::packet.pGamePlayBoneUpAck.Daub Read(global::packet.pGamePlayBoneUpAck.Daub obj, ProtoBuf.ProtoReader reader)
+	{
+		int key;
+		while((key = reader.ReadFieldHeader()) > 0)
+			switch (key)
+			{
+				case 1:
+					if (obj == null)
+					{
+						global::packet.pGamePlayBoneUpAck.Daub instance = new global::packet.pGamePlayBoneUpAck.Daub();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					uint value_card_idx = reader.ReadUInt32();
+					obj.card_idx = value_card_idx;
+					break;
+				case 2:
+					if (obj == null)
+					{
+						global::packet.pGamePlayBoneUpAck.Daub instance = new global::packet.pGamePlayBoneUpAck.Daub();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					System.Collections.Generic.List<uint> value_no = obj.no;
+					if (value_no == null)
+						value_no = new System.Collections.Generic.List<uint>();
+					// A String wire type on a uint field means the packed form: one length prefix
+					// followed by bare varints. Any other wire type is treated as an unpacked run.
+					if (reader.WireType != ProtoBuf.WireType.String)
+					{
+						// In the unpacked case, consecutive field-2 headers are consumed in one
+						// pass, as in the card list above.
+						int subItemKey = reader.FieldNumber;
+						do
+							value_no.Add(reader.ReadUInt32());
+						while (reader.TryReadFieldHeader(subItemKey));
+					}
+					else
+					{
+						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+						// HasSubValue keeps returning true until the bytes covered by the packed
+						// length are used up. An empty packed block therefore adds no numbers but
+						// still has to be closed by EndSubItem.
+						while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+							value_no.Add(reader.ReadUInt32());
+						ProtoBuf.ProtoReader.EndSubItem(token, reader);
+					}
+					break;
+				default:
+					if (obj == null)
+					{
+						global::packet.pGamePlayBoneUpAck.Daub instance = new global::packet.pGamePlayBoneUpAck.Daub();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					reader.AppendExtensionData(obj);
+					break;
+			}
+		if (obj == null)
+		{
+			global::packet.pGamePlayBoneUpAck.Daub instance = new global::packet.pGamePlayBoneUpAck.Daub();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
+			obj = instance;
+		}
+		return obj;
+	}
+	private static void Write(global::packet.TriggerType value, ProtoBuf.ProtoWriter writer)
+	{
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		switch (value)
+		{
+			// TRIGGER_TYPE_NONE maps to 0 and the remaining members to 1 to 6. Keep this table and
+			// the one in Read identical.
+			case global::packet.TriggerType.TRIGGER_TYPE_NONE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				break;
+			case global::packet.TriggerType.TRIGGER_TYPE_STORE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				break;
+			case global::packet.TriggerType.TRIGGER_TYPE_FREE_CHANGE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				break;
+			case global::packet.TriggerType.TRIGGER_TYPE_END:
+				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				break;
+			case global::packet.TriggerType.TRIGGER_TYPE_RESTORE:
+				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				break;
+			case global::packet.TriggerType.TRIGGER_TYPE_MISS:
+				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				break;
+			case global::packet.TriggerType.TRIGGER_TYPE_LUCK:
+				ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+				break;
+			default:
+				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
+				break;
+		}
+	}
+	private static global::packet.TriggerType Read(global::packet.TriggerType value, ProtoBuf.ProtoReader reader)
+	{
+		global::packet.TriggerType result = default;
+		int raw = reader.ReadInt32();
+		switch (raw)
+		{
+			case (int)0:
+				result = global::packet.TriggerType.TRIGGER_TYPE_NONE; break;
+			case (int)1:
+				result = global::packet.TriggerType.TRIGGER_TYPE_STORE; break;
+			case (int)2:
+				result = global::packet.TriggerType.TRIGGER_TYPE_FREE_CHANGE; break;
+			case (int)3:
+				result = global::packet.TriggerType.TRIGGER_TYPE_END; break;
+			case (int)4:
+				result = global::packet.TriggerType.TRIGGER_TYPE_RESTORE; break;
+			case (int)5:
+				result = global::packet.TriggerType.TRIGGER_TYPE_MISS; break;
+			case (int)6:
+				result = global::packet.TriggerType.TRIGGER_TYPE_LUCK; break;
+			default:
+				reader.ThrowEnumException(typeof(global::packet.TriggerType), raw);
+				break;
+		}
+		return result;
+	}
+	private static void Write(global::packet.pGamePlayEndPush.GiftBox obj, ProtoBuf.ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(global::packet.pGamePlayEndPush.GiftBox))
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayEndPush.GiftBox), obj.GetType());
+		global::packet.GiftBoxType fieldInfo_type = obj.type;
+		// GIFT_BOX_TYPE_NORMAL is omitted even though its wire number is 1, not 0. When field 1 is
+		// absent, Read leaves obj.type untouched.
+		if (fieldInfo_type != global::packet.GiftBoxType.GIFT_BOX_TYPE_NORMAL)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			// The NORMAL case is never reached under the guard above. It only keeps the numbering
+			// table complete.
+			switch (fieldInfo_type)
+			{
+				case global::packet.GiftBoxType.GIFT_BOX_TYPE_NORMAL:
+					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+					break;
+				case global::packet.GiftBoxType.GIFT_BOX_TYPE_POINT:
+					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+					break;
+				case global::packet.GiftBoxType.GIFT_BOX_TYPE_BONE:
+					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+					break;
+				default:
+					ProtoBuf.ProtoWriter.ThrowEnumException(writer, fieldInfo_type);
+					break;
+			}
+		}
+		uint fieldInfo_amount = obj.amount;
+		// An amount of 0 is not written. When field 2 is absent, Read leaves obj.amount as it was.
+		if (fieldInfo_amount != 0U)
+		{
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_amount, writer);
+		}
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
+	}
+	private static global::packet.pGamePlayEndPush.GiftBox Read(global::packet.pGamePlayEndPush.GiftBox obj, ProtoBuf.ProtoReader reader)
+	{
+		int key;
+		while((key = reader.ReadFieldHeader()) > 0)
+			switch (key)
+			{
+				case 1:
+					if (obj == null)
+					{
+						global::packet.pGamePlayEndPush.GiftBox instance = new global::packet.pGamePlayEndPush.GiftBox();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					global::packet.GiftBoxType value_type = default;
+					int raw_type = reader.ReadInt32();
+					// GiftBoxType has no member for wire number 0, so an explicit 0 from another
+					// writer throws here instead of being treated as a default.
+					switch (raw_type)
+					{
+						case (int)1:
+							value_type = global::packet.GiftBoxType.GIFT_BOX_TYPE_NORMAL;
+							break;
+						case (int)2:
+							value_type = global::packet.GiftBoxType.GIFT_BOX_TYPE_POINT;
+							break;
+						case (int)3:
+							value_type = global::packet.GiftBoxType.GIFT_BOX_TYPE_BONE;
+							break;
+						default:
+							reader.ThrowEnumException(typeof(global::packet.GiftBoxType), raw_type);
+							break;
+					}
+					obj.type = value_type;
+					break;
+				case 2:
+					if (obj == null)
+					{
+						global::packet.pGamePlayEndPush.GiftBox instance = new global::packet.pGamePlayEndPush.GiftBox();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					uint value_amount = reader.ReadUInt32();
+					obj.amount = value_amount;
+					break;
+				default:
+					if (obj == null)
+					{
+						global::packet.pGamePlayEndPush.GiftBox instance = new global::packet.pGamePlayEndPush.GiftBox();
+						ProtoBuf.ProtoReader.NoteObject(instance, reader);
+						obj = instance;
+					}
+					reader.AppendExtensionData(obj);
+					break;
+			}
+		if (obj == null)
+		{
+			global::packet.pGamePlayEndPush.GiftBox instance = new global::packet.pGamePlayEndPush.GiftBox();
+			ProtoBuf.ProtoReader.NoteObject(instance, reader);
+			obj = instance;
+		}
+		return obj;
+	}
+}
