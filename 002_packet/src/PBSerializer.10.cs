@@ -454,25 +454,25 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		packet.GameType mtype = (packet.GameType)obj.type;
 		// POKER is the default and is never written. When field 1 is absent, the reader keeps
 		// whatever type a new instance starts with.
-		if (mtype != packet.GameType.POKER)
+		if (mtype != packet.GameType.GAME_MAIN)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			// Each member is mapped to a fixed wire number from 1 to 5 here, independent of
 			// GameType's own numeric values. Any other member throws.
 			switch(mtype) {
-			case packet.GameType.POKER:
+			case packet.GameType.GAME_MAIN:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
 				break;
-			case packet.GameType.POKER_TOURNAMENT:
+			case packet.GameType.GAME_BAND:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
 				break;
-			case packet.GameType.POKER_TOURNAMENT_SINGLE_TABLE:
+			case packet.GameType.GAME_TOURNAMENT:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
 				break;
-			case packet.GameType.POKER_TOURNAMENT_GROUP:
+			case packet.GameType.GAME_TOURNAMENT_EXTRA:
 				ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
 				break;
-			case packet.GameType.POKER_TOURNAMENT_PLAY_NOW:
+			case packet.GameType.GAME_SEASON:
 				ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
 				break;
 			default:
@@ -509,19 +509,19 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			int value = source.ReadInt32();
 			switch(value) {
 			case 1:
-				type = packet.GameType.POKER;
+				type = packet.GameType.GAME_MAIN;
 				break;
 			case 2:
-				type = packet.GameType.POKER_TOURNAMENT;
+				type = packet.GameType.GAME_BAND;
 				break;
 			case 3:
-				type = packet.GameType.POKER_TOURNAMENT_SINGLE_TABLE;
+				type = packet.GameType.GAME_TOURNAMENT;
 				break;
 			case 4:
-				type = packet.GameType.POKER_TOURNAMENT_GROUP;
+				type = packet.GameType.GAME_TOURNAMENT_EXTRA;
 				break;
 			case 5:
-				type = packet.GameType.POKER_TOURNAMENT_PLAY_NOW;
+				type = packet.GameType.GAME_SEASON;
 				break;
 			default:
 				// A wire value outside 1 to 5 throws, failing the whole read rather than being

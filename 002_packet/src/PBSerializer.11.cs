@@ -149,21 +149,21 @@ public sealed partial class PBSerializer : TypeModel {
 		PlayStatus status = a.status;
 		// Matching is the default and is not sent. A reader that sees no field 4 keeps its default
 		// status.
-		if(status != PlayStatus.Matching) {
+		if(status != PlayStatus.PLAY_STATUS_WAIT) {
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			// The enum is mapped to fixed wire numbers (Enter=1, InitOk=2, Finished=3) rather than
 			// cast. Renumbering the C# enum therefore does not change the wire format.
 			PlayStatus r = status;
-			if(r == PlayStatus.Matching) {
+			if(r == PlayStatus.PLAY_STATUS_WAIT) {
 				ProtoWriter.WriteInt32(0, b);
 			}
-			else if(r == PlayStatus.Enter) {
+			else if(r == PlayStatus.PLAY_STATUS_READY) {
 				ProtoWriter.WriteInt32(1, b);
 			}
-			else if(r == PlayStatus.InitOk) {
+			else if(r == PlayStatus.PLAY_STATUS_GAME) {
 				ProtoWriter.WriteInt32(2, b);
 			}
-			else if(r == PlayStatus.Finished) {
+			else if(r == PlayStatus.PLAY_STATUS_END) {
 				ProtoWriter.WriteInt32(3, b);
 			}
 			else {
@@ -238,16 +238,16 @@ public sealed partial class PBSerializer : TypeModel {
 				// status from a newer peer fails the read.
 				int s = b.ReadInt32();
 				if(s == 0) {
-					status = PlayStatus.Matching;
+					status = PlayStatus.PLAY_STATUS_WAIT;
 				}
 				else if(s == 1) {
-					status = PlayStatus.Enter;
+					status = PlayStatus.PLAY_STATUS_READY;
 				}
 				else if(s == 2) {
-					status = PlayStatus.InitOk;
+					status = PlayStatus.PLAY_STATUS_GAME;
 				}
 				else if(s == 3) {
-					status = PlayStatus.Finished;
+					status = PlayStatus.PLAY_STATUS_END;
 				}
 				else {
 					b.ThrowEnumException(typeof(PlayStatus), s);
@@ -273,7 +273,7 @@ public sealed partial class PBSerializer : TypeModel {
 					SubItemToken token = ProtoReader.StartSubItem(b);
 					// Each nested rank is read into a new instance by passing null. EndSubItem
 					// then checks that the reader stopped exactly at the end of the rank's length.
-					pGamePlayReinitAck.ReinitRank value = Read(null, b);
+					pGamePlayReinitAck.ReinitRank value = Read((pGamePlayReinitAck.ReinitRank)null, b);
 					ProtoReader.EndSubItem(token, b);
 					pp.Add(value);
 				}
@@ -458,24 +458,24 @@ public sealed partial class PBSerializer : TypeModel {
 		GameType type = a.type;
 		// ePicture is treated as the default and omitted. Every other type is written as a number
 		// from 2 to 5.
-		if(type != GameType.ePicture) {
+		if(type != GameType.GAME_MAIN) {
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			GameType r = type;
 			// GameType is numbered from 1, not 0. ePicture=1, eMusic=2, eVideo=3, eUser=4,
 			// ePlaylist=5.
-			if(r == GameType.ePicture) {
+			if(r == GameType.GAME_MAIN) {
 				ProtoWriter.WriteInt32(1, b);
 			}
-			else if(r == GameType.eMusic) {
+			else if(r == GameType.GAME_BAND) {
 				ProtoWriter.WriteInt32(2, b);
 			}
-			else if(r == GameType.eVideo) {
+			else if(r == GameType.GAME_TOURNAMENT) {
 				ProtoWriter.WriteInt32(3, b);
 			}
-			else if(r == GameType.eUser) {
+			else if(r == GameType.GAME_TOURNAMENT_EXTRA) {
 				ProtoWriter.WriteInt32(4, b);
 			}
-			else if(r == GameType.ePlaylist) {
+			else if(r == GameType.GAME_SEASON) {
 				ProtoWriter.WriteInt32(5, b);
 			}
 			else {
@@ -528,19 +528,19 @@ public sealed partial class PBSerializer : TypeModel {
 				// Only wire values 1 to 5 are accepted. A 0 or any value above 5 throws.
 				int s = b.ReadInt32();
 				if(s == 1) {
-					type = GameType.ePicture;
+					type = GameType.GAME_MAIN;
 				}
 				else if(s == 2) {
-					type = GameType.eMusic;
+					type = GameType.GAME_BAND;
 				}
 				else if(s == 3) {
-					type = GameType.eVideo;
+					type = GameType.GAME_TOURNAMENT;
 				}
 				else if(s == 4) {
-					type = GameType.eUser;
+					type = GameType.GAME_TOURNAMENT_EXTRA;
 				}
 				else if(s == 5) {
-					type = GameType.ePlaylist;
+					type = GameType.GAME_SEASON;
 				}
 				else {
 					b.ThrowEnumException(typeof(GameType), s);

@@ -65,25 +65,25 @@ public sealed partial class PBSerializer : TypeModel {
 		// ret is always written, even when false, so the payload always carries 08 00 or 08 01.
 		// That is tag (1 << 3) | Varint = 0x08.
 		bool ret = value.ret;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteBoolean(ret, dest);
 		uint err = value.err;
 		// Zero is omitted, so a reader that sees no field 2 keeps whatever err its instance
 		// already had. On a fresh instance that is 0.
 		if (err != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
 		bool waiting = value.waiting;
 		if (waiting) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(waiting, dest);
 		}
 		// Example: seconds = 300 is written as tag 0x20 followed by the varint AC 02, three bytes
 		// in all. seconds = 0 writes nothing.
 		uint seconds = value.seconds;
 		if (seconds != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(seconds, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
@@ -163,7 +163,7 @@ public sealed partial class PBSerializer : TypeModel {
 		// default(BoneType) is not written at all. The header is written before the range check,
 		// so an out-of-range value throws after the tag is already in the output.
 		if (bone != default(packet.BoneType)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			int boneValue = (int)bone;
 			// Only 0..3 is accepted. Any other underlying value, including negatives cast into the
 			// enum, throws rather than sending an undeclared number.
@@ -219,11 +219,11 @@ public sealed partial class PBSerializer : TypeModel {
 	private static void Write(packet.pGamePlayBuyBoneItemAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.pGamePlayBuyBoneItemAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.pGamePlayBuyBoneItemAck), value.GetType());
 		bool ret = value.ret;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteBoolean(ret, dest);
 		uint err = value.err;
 		if (err != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
 		global::System.Collections.Generic.List<packet.BoneItemType> items = value.items;
@@ -235,7 +235,7 @@ public sealed partial class PBSerializer : TypeModel {
 					// Items are written unpacked, one tag per element. For example, [1, 2] becomes
 					// 18 01 18 02, since tag (3 << 3) | Varint = 0x18. The valid range here is
 					// 0..9, wider than BoneType's 0..3.
-					ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 					int itemValue = (int)elem;
 					if (itemValue >= 0 && itemValue <= 9) {
 						ProtoBuf.ProtoWriter.WriteInt32(itemValue, dest);
@@ -309,7 +309,7 @@ public sealed partial class PBSerializer : TypeModel {
 						// false exactly at the end of the sub-item, and EndSubItem checks that the
 						// whole length was consumed.
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
 							int itemValue = source.ReadInt32();
 							if (itemValue >= 0 && itemValue <= 9) {
 								itemType = (packet.BoneItemType)itemValue;
@@ -363,11 +363,11 @@ public sealed partial class PBSerializer : TypeModel {
 	private static void Write(packet.gBadgeAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gBadgeAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gBadgeAck), value.GetType());
 		bool ret = value.ret;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteBoolean(ret, dest);
 		uint err = value.err;
 		if (err != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
 		// Each badge is written as a length-prefixed sub-message under tag 0x1A. Its bytes come
@@ -477,11 +477,11 @@ public sealed partial class PBSerializer : TypeModel {
 	private static void Write(packet.gChickenTouchAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gChickenTouchAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gChickenTouchAck), value.GetType());
 		bool ret = value.ret;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteBoolean(ret, dest);
 		uint err = value.err;
 		if (err != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
@@ -588,11 +588,11 @@ public sealed partial class PBSerializer : TypeModel {
 	private static void Write(packet.gFacebookFriendsAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gFacebookFriendsAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gFacebookFriendsAck), value.GetType());
 		bool ret = value.ret;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoBuf.ProtoWriter.WriteBoolean(ret, dest);
 		uint err = value.err;
 		if (err != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
 		// Friends use the same sub-message layout as badges: tag 0x1A, then a length, then the

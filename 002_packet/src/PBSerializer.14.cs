@@ -96,34 +96,34 @@ public sealed partial class PBSerializer : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (obj)
 		{
-		case global::packet.BoneItemType.BD_1:
+		case global::packet.BoneItemType.NONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case global::packet.BoneItemType.BD_2:
+		case global::packet.BoneItemType.RANDOM_ONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::packet.BoneItemType.BD_3:
+		case global::packet.BoneItemType.RANDOM_TWO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::packet.BoneItemType.BD_4:
+		case global::packet.BoneItemType.RANDOM_THREE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case global::packet.BoneItemType.BD_5:
+		case global::packet.BoneItemType.DOUBLE_COIN:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case global::packet.BoneItemType.BD_6:
+		case global::packet.BoneItemType.DOUBLE_XP:
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case global::packet.BoneItemType.BD_7:
+		case global::packet.BoneItemType.BOMB_A:
 			global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case global::packet.BoneItemType.BD_8:
+		case global::packet.BoneItemType.BOMB_X:
 			global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case global::packet.BoneItemType.BD_9:
+		case global::packet.BoneItemType.BOMB_P:
 			global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case global::packet.BoneItemType.BD_10:
+		case global::packet.BoneItemType.INSTANT:
 			global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
 		default:
@@ -143,34 +143,34 @@ public sealed partial class PBSerializer : TypeModel {
 		switch (num)
 		{
 		case 0:
-			result = global::packet.BoneItemType.BD_1;
+			result = global::packet.BoneItemType.NONE;
 			break;
 		case 1:
-			result = global::packet.BoneItemType.BD_2;
+			result = global::packet.BoneItemType.RANDOM_ONE;
 			break;
 		case 2:
-			result = global::packet.BoneItemType.BD_3;
+			result = global::packet.BoneItemType.RANDOM_TWO;
 			break;
 		case 3:
-			result = global::packet.BoneItemType.BD_4;
+			result = global::packet.BoneItemType.RANDOM_THREE;
 			break;
 		case 4:
-			result = global::packet.BoneItemType.BD_5;
+			result = global::packet.BoneItemType.DOUBLE_COIN;
 			break;
 		case 5:
-			result = global::packet.BoneItemType.BD_6;
+			result = global::packet.BoneItemType.DOUBLE_XP;
 			break;
 		case 6:
-			result = global::packet.BoneItemType.BD_7;
+			result = global::packet.BoneItemType.BOMB_A;
 			break;
 		case 7:
-			result = global::packet.BoneItemType.BD_8;
+			result = global::packet.BoneItemType.BOMB_X;
 			break;
 		case 8:
-			result = global::packet.BoneItemType.BD_9;
+			result = global::packet.BoneItemType.BOMB_P;
 			break;
 		case 9:
-			result = global::packet.BoneItemType.BD_10;
+			result = global::packet.BoneItemType.INSTANT;
 			break;
 		default:
 			// This throws, so the default result is never returned for an unknown number.
@@ -187,16 +187,16 @@ public sealed partial class PBSerializer : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (obj)
 		{
-		case global::packet.CellType.CELL_NORMAL:
+		case global::packet.CellType.CELL_NUMBER:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::packet.CellType.CELL_3X3:
+		case global::packet.CellType.CELL_FREE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::packet.CellType.CELL_5X5:
+		case global::packet.CellType.CELL_FIX:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case global::packet.CellType.CELL_AUTO:
+		case global::packet.CellType.CELL_RANDOM:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
 		default:
@@ -215,16 +215,16 @@ public sealed partial class PBSerializer : TypeModel {
 		switch (num)
 		{
 		case 1:
-			result = global::packet.CellType.CELL_NORMAL;
+			result = global::packet.CellType.CELL_NUMBER;
 			break;
 		case 2:
-			result = global::packet.CellType.CELL_3X3;
+			result = global::packet.CellType.CELL_FREE;
 			break;
 		case 3:
-			result = global::packet.CellType.CELL_5X5;
+			result = global::packet.CellType.CELL_FIX;
 			break;
 		case 4:
-			result = global::packet.CellType.CELL_AUTO;
+			result = global::packet.CellType.CELL_RANDOM;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(global::packet.CellType), num);
@@ -241,22 +241,22 @@ public sealed partial class PBSerializer : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (obj)
 		{
-		case global::packet.CellItemType.CT_NORMAL:
+		case global::packet.CellItemType.CELL_ITEM_NONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::packet.CellItemType.CT_LIFE:
+		case global::packet.CellItemType.CELL_ITEM_COIN_FIVE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::packet.CellItemType.CT_BOMB:
+		case global::packet.CellItemType.CELL_ITEM_COIN_TEN:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case global::packet.CellItemType.CT_ROCKET:
+		case global::packet.CellItemType.CELL_ITEM_GIFT_BOX:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case global::packet.CellItemType.CT_LINK:
+		case global::packet.CellItemType.CELL_ITEM_BONE_ONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case global::packet.CellItemType.CT_HERON:
+		case global::packet.CellItemType.CELL_ITEM_BONE_TWO:
 			global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
 		default:
@@ -274,22 +274,22 @@ public sealed partial class PBSerializer : TypeModel {
 		switch (num)
 		{
 		case 1:
-			result = global::packet.CellItemType.CT_NORMAL;
+			result = global::packet.CellItemType.CELL_ITEM_NONE;
 			break;
 		case 2:
-			result = global::packet.CellItemType.CT_LIFE;
+			result = global::packet.CellItemType.CELL_ITEM_COIN_FIVE;
 			break;
 		case 3:
-			result = global::packet.CellItemType.CT_BOMB;
+			result = global::packet.CellItemType.CELL_ITEM_COIN_TEN;
 			break;
 		case 4:
-			result = global::packet.CellItemType.CT_ROCKET;
+			result = global::packet.CellItemType.CELL_ITEM_GIFT_BOX;
 			break;
 		case 5:
-			result = global::packet.CellItemType.CT_LINK;
+			result = global::packet.CellItemType.CELL_ITEM_BONE_ONE;
 			break;
 		case 6:
-			result = global::packet.CellItemType.CT_HERON;
+			result = global::packet.CellItemType.CELL_ITEM_BONE_TWO;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(global::packet.CellItemType), num);
@@ -445,13 +445,13 @@ public sealed partial class PBSerializer : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (obj)
 		{
-		case global::packet.PaymentType.PAY_GOLD:
+		case global::packet.PaymentType.PAYMENT_NONE:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case global::packet.PaymentType.PAY_CASH:
+		case global::packet.PaymentType.PAYMENT_GAME_MONEY:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::packet.PaymentType.PAY_FACEBOOKCREDIT:
+		case global::packet.PaymentType.PAYMENT_REAL_MONEY:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
 		default:
@@ -469,13 +469,13 @@ public sealed partial class PBSerializer : TypeModel {
 		switch (num)
 		{
 		case 0:
-			result = global::packet.PaymentType.PAY_GOLD;
+			result = global::packet.PaymentType.PAYMENT_NONE;
 			break;
 		case 1:
-			result = global::packet.PaymentType.PAY_CASH;
+			result = global::packet.PaymentType.PAYMENT_GAME_MONEY;
 			break;
 		case 2:
-			result = global::packet.PaymentType.PAY_FACEBOOKCREDIT;
+			result = global::packet.PaymentType.PAYMENT_REAL_MONEY;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(global::packet.PaymentType), num);
@@ -491,13 +491,13 @@ public sealed partial class PBSerializer : TypeModel {
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (obj)
 		{
-		case global::packet.ShopItemType.ITEM:
+		case global::packet.ShopItemType.SHOP_ITEM_COIN:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::packet.ShopItemType.CASH:
+		case global::packet.ShopItemType.SHOP_ITEM_TICKET:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::packet.ShopItemType.BONEITEM:
+		case global::packet.ShopItemType.SHOP_ITEM_STARTER_PACK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
 		default:
@@ -515,13 +515,13 @@ public sealed partial class PBSerializer : TypeModel {
 		switch (num)
 		{
 		case 1:
-			result = global::packet.ShopItemType.ITEM;
+			result = global::packet.ShopItemType.SHOP_ITEM_COIN;
 			break;
 		case 2:
-			result = global::packet.ShopItemType.CASH;
+			result = global::packet.ShopItemType.SHOP_ITEM_TICKET;
 			break;
 		case 3:
-			result = global::packet.ShopItemType.BONEITEM;
+			result = global::packet.ShopItemType.SHOP_ITEM_STARTER_PACK;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(global::packet.ShopItemType), num);
@@ -640,10 +640,10 @@ public sealed partial class PBSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			switch (reward_)
 			{
-			case global::packet.InviteReward.GOLD:
+			case global::packet.InviteReward.INVITE_REWARD_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case global::packet.InviteReward.ITEM:
+			case global::packet.InviteReward.INVITE_REWARD_RECV:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			default:
@@ -659,10 +659,10 @@ public sealed partial class PBSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			switch (reward_2)
 			{
-			case global::packet.InviteReward.GOLD:
+			case global::packet.InviteReward.INVITE_REWARD_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case global::packet.InviteReward.ITEM:
+			case global::packet.InviteReward.INVITE_REWARD_RECV:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			default:
@@ -676,10 +676,10 @@ public sealed partial class PBSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			switch (reward_3)
 			{
-			case global::packet.InviteReward.GOLD:
+			case global::packet.InviteReward.INVITE_REWARD_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case global::packet.InviteReward.ITEM:
+			case global::packet.InviteReward.INVITE_REWARD_RECV:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			default:
@@ -693,10 +693,10 @@ public sealed partial class PBSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
 			switch (reward_4)
 			{
-			case global::packet.InviteReward.GOLD:
+			case global::packet.InviteReward.INVITE_REWARD_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case global::packet.InviteReward.ITEM:
+			case global::packet.InviteReward.INVITE_REWARD_RECV:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			default:
@@ -746,10 +746,10 @@ public sealed partial class PBSerializer : TypeModel {
 				switch (num3)
 				{
 				case 0:
-					reward_ = global::packet.InviteReward.GOLD;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_NONE;
 					break;
 				case 1:
-					reward_ = global::packet.InviteReward.ITEM;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_RECV;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::packet.InviteReward), num3);
@@ -768,10 +768,10 @@ public sealed partial class PBSerializer : TypeModel {
 				switch (num2)
 				{
 				case 0:
-					reward_ = global::packet.InviteReward.GOLD;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_NONE;
 					break;
 				case 1:
-					reward_ = global::packet.InviteReward.ITEM;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_RECV;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::packet.InviteReward), num2);
@@ -790,10 +790,10 @@ public sealed partial class PBSerializer : TypeModel {
 				switch (num4)
 				{
 				case 0:
-					reward_ = global::packet.InviteReward.GOLD;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_NONE;
 					break;
 				case 1:
-					reward_ = global::packet.InviteReward.ITEM;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_RECV;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::packet.InviteReward), num4);
@@ -812,10 +812,10 @@ public sealed partial class PBSerializer : TypeModel {
 				switch (num5)
 				{
 				case 0:
-					reward_ = global::packet.InviteReward.GOLD;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_NONE;
 					break;
 				case 1:
-					reward_ = global::packet.InviteReward.ITEM;
+					reward_ = global::packet.InviteReward.INVITE_REWARD_RECV;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(global::packet.InviteReward), num5);

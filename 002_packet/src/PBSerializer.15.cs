@@ -16,91 +16,91 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// enum's underlying value. Reordering the enum members changes nothing on the wire.
 		switch (value)
 		{
-		case packet.MsgType.bingo:
+		case packet.MsgType.MSG_ITEM:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case packet.MsgType.lobby:
+		case packet.MsgType.MSG_SOCIAL_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case packet.MsgType.game:
+		case packet.MsgType.MSG_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case packet.MsgType.notice:
+		case packet.MsgType.MSG_COIN:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case packet.MsgType.invite:
+		case packet.MsgType.MSG_FIRST_PURCHASE_COIN:
 			ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case packet.MsgType.parting:
+		case packet.MsgType.MSG_FIRST_PURCHASE_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case packet.MsgType.openbox:
+		case packet.MsgType.MSG_COUPON_COIN:
 			ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case packet.MsgType.cage:
+		case packet.MsgType.MSG_COUPON_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case packet.MsgType.mission:
+		case packet.MsgType.MSG_MANAGER_COIN:
 			ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case packet.MsgType.auction:
+		case packet.MsgType.MSG_MANAGER_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
-		case packet.MsgType.auctiondaemon:
+		case packet.MsgType.MSG_TEXT:
 			ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 			break;
-		case packet.MsgType.boost:
+		case packet.MsgType.MSG_EMPTY_12:
 			ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 			break;
-		case packet.MsgType.challenge:
+		case packet.MsgType.MSG_EMPTY_13:
 			ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 			break;
-		case packet.MsgType.attendance:
+		case packet.MsgType.MSG_EMPTY_14:
 			ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 			break;
-		case packet.MsgType.drawing:
+		case packet.MsgType.MSG_EMPTY_15:
 			ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 			break;
-		case packet.MsgType.quest:
+		case packet.MsgType.MSG_EMPTY_16:
 			ProtoBuf.ProtoWriter.WriteInt32(16, writer);
 			break;
-		case packet.MsgType.bonus:
+		case packet.MsgType.MSG_EMPTY_17:
 			ProtoBuf.ProtoWriter.WriteInt32(17, writer);
 			break;
-		case packet.MsgType.shop:
+		case packet.MsgType.MSG_EMPTY_18:
 			ProtoBuf.ProtoWriter.WriteInt32(18, writer);
 			break;
-		case packet.MsgType.dice:
+		case packet.MsgType.MSG_EMPTY_19:
 			ProtoBuf.ProtoWriter.WriteInt32(19, writer);
 			break;
-		case packet.MsgType.wheel:
+		case packet.MsgType.MSG_EMPTY_20:
 			ProtoBuf.ProtoWriter.WriteInt32(20, writer);
 			break;
-		case packet.MsgType.deluxe:
+		case packet.MsgType.MSG_EMPTY_21:
 			ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 			break;
-		case packet.MsgType.supporting:
+		case packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS:
 			ProtoBuf.ProtoWriter.WriteInt32(22, writer);
 			break;
-		case packet.MsgType.game_bonus:
+		case packet.MsgType.MSG_BINGO_POINT_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(23, writer);
 			break;
-		case packet.MsgType.game_bonus_ad:
+		case packet.MsgType.MSG_BINGO_SEASON_1ST:
 			ProtoBuf.ProtoWriter.WriteInt32(24, writer);
 			break;
-		case packet.MsgType.eventdeluxe:
+		case packet.MsgType.MSG_BINGO_SEASON_2ND:
 			ProtoBuf.ProtoWriter.WriteInt32(25, writer);
 			break;
-		case packet.MsgType.eventbox:
+		case packet.MsgType.MSG_BINGO_SEASON_3RD:
 			ProtoBuf.ProtoWriter.WriteInt32(26, writer);
 			break;
-		case packet.MsgType.puipui:
+		case packet.MsgType.MSG_BINGO_STARTER_PACK:
 			ProtoBuf.ProtoWriter.WriteInt32(27, writer);
 			break;
-		case packet.MsgType.bootscene:
+		case packet.MsgType.MSG_BINGO_INVITE_REWARD_ONE:
 			ProtoBuf.ProtoWriter.WriteInt32(28, writer);
 			break;
-		case packet.MsgType.game_light:
+		case packet.MsgType.MSG_BINGO_INVITE_REWARD_BLOCK:
 			ProtoBuf.ProtoWriter.WriteInt32(29, writer);
 			break;
 		// Any value outside the listed cases throws, so nothing unmapped is ever written. An enum
@@ -122,91 +122,91 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 		case 1:
-			value = packet.MsgType.bingo;
+			value = packet.MsgType.MSG_ITEM;
 			break;
 		case 2:
-			value = packet.MsgType.lobby;
+			value = packet.MsgType.MSG_SOCIAL_TICKET;
 			break;
 		case 3:
-			value = packet.MsgType.game;
+			value = packet.MsgType.MSG_TICKET;
 			break;
 		case 4:
-			value = packet.MsgType.notice;
+			value = packet.MsgType.MSG_COIN;
 			break;
 		case 5:
-			value = packet.MsgType.invite;
+			value = packet.MsgType.MSG_FIRST_PURCHASE_COIN;
 			break;
 		case 6:
-			value = packet.MsgType.parting;
+			value = packet.MsgType.MSG_FIRST_PURCHASE_TICKET;
 			break;
 		case 7:
-			value = packet.MsgType.openbox;
+			value = packet.MsgType.MSG_COUPON_COIN;
 			break;
 		case 8:
-			value = packet.MsgType.cage;
+			value = packet.MsgType.MSG_COUPON_TICKET;
 			break;
 		case 9:
-			value = packet.MsgType.mission;
+			value = packet.MsgType.MSG_MANAGER_COIN;
 			break;
 		case 10:
-			value = packet.MsgType.auction;
+			value = packet.MsgType.MSG_MANAGER_TICKET;
 			break;
 		case 11:
-			value = packet.MsgType.auctiondaemon;
+			value = packet.MsgType.MSG_TEXT;
 			break;
 		case 12:
-			value = packet.MsgType.boost;
+			value = packet.MsgType.MSG_EMPTY_12;
 			break;
 		case 13:
-			value = packet.MsgType.challenge;
+			value = packet.MsgType.MSG_EMPTY_13;
 			break;
 		case 14:
-			value = packet.MsgType.attendance;
+			value = packet.MsgType.MSG_EMPTY_14;
 			break;
 		case 15:
-			value = packet.MsgType.drawing;
+			value = packet.MsgType.MSG_EMPTY_15;
 			break;
 		case 16:
-			value = packet.MsgType.quest;
+			value = packet.MsgType.MSG_EMPTY_16;
 			break;
 		case 17:
-			value = packet.MsgType.bonus;
+			value = packet.MsgType.MSG_EMPTY_17;
 			break;
 		case 18:
-			value = packet.MsgType.shop;
+			value = packet.MsgType.MSG_EMPTY_18;
 			break;
 		case 19:
-			value = packet.MsgType.dice;
+			value = packet.MsgType.MSG_EMPTY_19;
 			break;
 		case 20:
-			value = packet.MsgType.wheel;
+			value = packet.MsgType.MSG_EMPTY_20;
 			break;
 		case 21:
-			value = packet.MsgType.deluxe;
+			value = packet.MsgType.MSG_EMPTY_21;
 			break;
 		case 22:
-			value = packet.MsgType.supporting;
+			value = packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS;
 			break;
 		case 23:
-			value = packet.MsgType.game_bonus;
+			value = packet.MsgType.MSG_BINGO_POINT_TICKET;
 			break;
 		case 24:
-			value = packet.MsgType.game_bonus_ad;
+			value = packet.MsgType.MSG_BINGO_SEASON_1ST;
 			break;
 		case 25:
-			value = packet.MsgType.eventdeluxe;
+			value = packet.MsgType.MSG_BINGO_SEASON_2ND;
 			break;
 		case 26:
-			value = packet.MsgType.eventbox;
+			value = packet.MsgType.MSG_BINGO_SEASON_3RD;
 			break;
 		case 27:
-			value = packet.MsgType.puipui;
+			value = packet.MsgType.MSG_BINGO_STARTER_PACK;
 			break;
 		case 28:
-			value = packet.MsgType.bootscene;
+			value = packet.MsgType.MSG_BINGO_INVITE_REWARD_ONE;
 			break;
 		case 29:
-			value = packet.MsgType.game_light;
+			value = packet.MsgType.MSG_BINGO_INVITE_REWARD_BLOCK;
 			break;
 		// The throw means the default(MsgType) set above is never returned for an unknown number.
 		default:
@@ -236,96 +236,96 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// lobby is never written, so a reader that sees no field 2 keeps whatever type a fresh or
 		// passed-in Msg already holds. For lobby to survive a round trip, that starting value must
 		// be lobby. Treat lobby as this field's implicit default.
-		if (type != packet.MsgType.lobby)
+		if (type != packet.MsgType.MSG_SOCIAL_TICKET)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			switch (type)
 			{
-			case packet.MsgType.bingo:
+			case packet.MsgType.MSG_ITEM:
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case packet.MsgType.lobby:
+			case packet.MsgType.MSG_SOCIAL_TICKET:
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case packet.MsgType.game:
+			case packet.MsgType.MSG_TICKET:
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
-			case packet.MsgType.notice:
+			case packet.MsgType.MSG_COIN:
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
-			case packet.MsgType.invite:
+			case packet.MsgType.MSG_FIRST_PURCHASE_COIN:
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
-			case packet.MsgType.parting:
+			case packet.MsgType.MSG_FIRST_PURCHASE_TICKET:
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
-			case packet.MsgType.openbox:
+			case packet.MsgType.MSG_COUPON_COIN:
 				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 				break;
-			case packet.MsgType.cage:
+			case packet.MsgType.MSG_COUPON_TICKET:
 				ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 				break;
-			case packet.MsgType.mission:
+			case packet.MsgType.MSG_MANAGER_COIN:
 				ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 				break;
-			case packet.MsgType.auction:
+			case packet.MsgType.MSG_MANAGER_TICKET:
 				ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 				break;
-			case packet.MsgType.auctiondaemon:
+			case packet.MsgType.MSG_TEXT:
 				ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 				break;
-			case packet.MsgType.boost:
+			case packet.MsgType.MSG_EMPTY_12:
 				ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 				break;
-			case packet.MsgType.challenge:
+			case packet.MsgType.MSG_EMPTY_13:
 				ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 				break;
-			case packet.MsgType.attendance:
+			case packet.MsgType.MSG_EMPTY_14:
 				ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 				break;
-			case packet.MsgType.drawing:
+			case packet.MsgType.MSG_EMPTY_15:
 				ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 				break;
-			case packet.MsgType.quest:
+			case packet.MsgType.MSG_EMPTY_16:
 				ProtoBuf.ProtoWriter.WriteInt32(16, writer);
 				break;
-			case packet.MsgType.bonus:
+			case packet.MsgType.MSG_EMPTY_17:
 				ProtoBuf.ProtoWriter.WriteInt32(17, writer);
 				break;
-			case packet.MsgType.shop:
+			case packet.MsgType.MSG_EMPTY_18:
 				ProtoBuf.ProtoWriter.WriteInt32(18, writer);
 				break;
-			case packet.MsgType.dice:
+			case packet.MsgType.MSG_EMPTY_19:
 				ProtoBuf.ProtoWriter.WriteInt32(19, writer);
 				break;
-			case packet.MsgType.wheel:
+			case packet.MsgType.MSG_EMPTY_20:
 				ProtoBuf.ProtoWriter.WriteInt32(20, writer);
 				break;
-			case packet.MsgType.deluxe:
+			case packet.MsgType.MSG_EMPTY_21:
 				ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 				break;
-			case packet.MsgType.supporting:
+			case packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS:
 				ProtoBuf.ProtoWriter.WriteInt32(22, writer);
 				break;
-			case packet.MsgType.game_bonus:
+			case packet.MsgType.MSG_BINGO_POINT_TICKET:
 				ProtoBuf.ProtoWriter.WriteInt32(23, writer);
 				break;
-			case packet.MsgType.game_bonus_ad:
+			case packet.MsgType.MSG_BINGO_SEASON_1ST:
 				ProtoBuf.ProtoWriter.WriteInt32(24, writer);
 				break;
-			case packet.MsgType.eventdeluxe:
+			case packet.MsgType.MSG_BINGO_SEASON_2ND:
 				ProtoBuf.ProtoWriter.WriteInt32(25, writer);
 				break;
-			case packet.MsgType.eventbox:
+			case packet.MsgType.MSG_BINGO_SEASON_3RD:
 				ProtoBuf.ProtoWriter.WriteInt32(26, writer);
 				break;
-			case packet.MsgType.puipui:
+			case packet.MsgType.MSG_BINGO_STARTER_PACK:
 				ProtoBuf.ProtoWriter.WriteInt32(27, writer);
 				break;
-			case packet.MsgType.bootscene:
+			case packet.MsgType.MSG_BINGO_INVITE_REWARD_ONE:
 				ProtoBuf.ProtoWriter.WriteInt32(28, writer);
 				break;
-			case packet.MsgType.game_light:
+			case packet.MsgType.MSG_BINGO_INVITE_REWARD_BLOCK:
 				ProtoBuf.ProtoWriter.WriteInt32(29, writer);
 				break;
 			default:
@@ -375,91 +375,91 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				switch (num2)
 				{
 				case 1:
-					value.type = packet.MsgType.bingo;
+					value.type = packet.MsgType.MSG_ITEM;
 					break;
 				case 2:
-					value.type = packet.MsgType.lobby;
+					value.type = packet.MsgType.MSG_SOCIAL_TICKET;
 					break;
 				case 3:
-					value.type = packet.MsgType.game;
+					value.type = packet.MsgType.MSG_TICKET;
 					break;
 				case 4:
-					value.type = packet.MsgType.notice;
+					value.type = packet.MsgType.MSG_COIN;
 					break;
 				case 5:
-					value.type = packet.MsgType.invite;
+					value.type = packet.MsgType.MSG_FIRST_PURCHASE_COIN;
 					break;
 				case 6:
-					value.type = packet.MsgType.parting;
+					value.type = packet.MsgType.MSG_FIRST_PURCHASE_TICKET;
 					break;
 				case 7:
-					value.type = packet.MsgType.openbox;
+					value.type = packet.MsgType.MSG_COUPON_COIN;
 					break;
 				case 8:
-					value.type = packet.MsgType.cage;
+					value.type = packet.MsgType.MSG_COUPON_TICKET;
 					break;
 				case 9:
-					value.type = packet.MsgType.mission;
+					value.type = packet.MsgType.MSG_MANAGER_COIN;
 					break;
 				case 10:
-					value.type = packet.MsgType.auction;
+					value.type = packet.MsgType.MSG_MANAGER_TICKET;
 					break;
 				case 11:
-					value.type = packet.MsgType.auctiondaemon;
+					value.type = packet.MsgType.MSG_TEXT;
 					break;
 				case 12:
-					value.type = packet.MsgType.boost;
+					value.type = packet.MsgType.MSG_EMPTY_12;
 					break;
 				case 13:
-					value.type = packet.MsgType.challenge;
+					value.type = packet.MsgType.MSG_EMPTY_13;
 					break;
 				case 14:
-					value.type = packet.MsgType.attendance;
+					value.type = packet.MsgType.MSG_EMPTY_14;
 					break;
 				case 15:
-					value.type = packet.MsgType.drawing;
+					value.type = packet.MsgType.MSG_EMPTY_15;
 					break;
 				case 16:
-					value.type = packet.MsgType.quest;
+					value.type = packet.MsgType.MSG_EMPTY_16;
 					break;
 				case 17:
-					value.type = packet.MsgType.bonus;
+					value.type = packet.MsgType.MSG_EMPTY_17;
 					break;
 				case 18:
-					value.type = packet.MsgType.shop;
+					value.type = packet.MsgType.MSG_EMPTY_18;
 					break;
 				case 19:
-					value.type = packet.MsgType.dice;
+					value.type = packet.MsgType.MSG_EMPTY_19;
 					break;
 				case 20:
-					value.type = packet.MsgType.wheel;
+					value.type = packet.MsgType.MSG_EMPTY_20;
 					break;
 				case 21:
-					value.type = packet.MsgType.deluxe;
+					value.type = packet.MsgType.MSG_EMPTY_21;
 					break;
 				case 22:
-					value.type = packet.MsgType.supporting;
+					value.type = packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS;
 					break;
 				case 23:
-					value.type = packet.MsgType.game_bonus;
+					value.type = packet.MsgType.MSG_BINGO_POINT_TICKET;
 					break;
 				case 24:
-					value.type = packet.MsgType.game_bonus_ad;
+					value.type = packet.MsgType.MSG_BINGO_SEASON_1ST;
 					break;
 				case 25:
-					value.type = packet.MsgType.eventdeluxe;
+					value.type = packet.MsgType.MSG_BINGO_SEASON_2ND;
 					break;
 				case 26:
-					value.type = packet.MsgType.eventbox;
+					value.type = packet.MsgType.MSG_BINGO_SEASON_3RD;
 					break;
 				case 27:
-					value.type = packet.MsgType.puipui;
+					value.type = packet.MsgType.MSG_BINGO_STARTER_PACK;
 					break;
 				case 28:
-					value.type = packet.MsgType.bootscene;
+					value.type = packet.MsgType.MSG_BINGO_INVITE_REWARD_ONE;
 					break;
 				case 29:
-					value.type = packet.MsgType.game_light;
+					value.type = packet.MsgType.MSG_BINGO_INVITE_REWARD_BLOCK;
 					break;
 				default:
 					reader.ThrowEnumException(typeof(packet.MsgType), num2);
@@ -614,16 +614,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch (value)
 		{
-		case packet.MakerType.offerall:
+		case packet.MakerType.MAKER_SUNNY:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case packet.MakerType.adfree:
+		case packet.MakerType.MAKER_KUKURI:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case packet.MakerType.onepair:
+		case packet.MakerType.MAKER_MOCHA:
 			ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case packet.MakerType.adfree_wall:
+		case packet.MakerType.MAKER_YURI:
 			ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
 		default:
@@ -639,16 +639,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 		case 1:
-			value = packet.MakerType.offerall;
+			value = packet.MakerType.MAKER_SUNNY;
 			break;
 		case 2:
-			value = packet.MakerType.adfree;
+			value = packet.MakerType.MAKER_KUKURI;
 			break;
 		case 3:
-			value = packet.MakerType.onepair;
+			value = packet.MakerType.MAKER_MOCHA;
 			break;
 		case 4:
-			value = packet.MakerType.adfree_wall;
+			value = packet.MakerType.MAKER_YURI;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(packet.MakerType), num);
@@ -665,10 +665,10 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch (value)
 		{
-		case packet.CouponType.normal:
+		case packet.CouponType.COUPON_TICKET:
 			ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case packet.CouponType.limited:
+		case packet.CouponType.COUPON_COIN:
 			ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
 		default:
@@ -684,10 +684,10 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (num)
 		{
 		case 1:
-			value = packet.CouponType.normal;
+			value = packet.CouponType.COUPON_TICKET;
 			break;
 		case 2:
-			value = packet.CouponType.limited;
+			value = packet.CouponType.COUPON_COIN;
 			break;
 		default:
 			reader.ThrowEnumException(typeof(packet.CouponType), num);

@@ -9,43 +9,43 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		global::packet.BoneItemType fieldInfo_id = obj.id;
 		// A default-valued field is left out of the output entirely. When field 1 is absent, Read
 		// never assigns obj.id, so the item keeps whatever id it was created with.
-		if (fieldInfo_id != global::packet.BoneItemType.ITEM_BONE_GO_TO_GODS)
+		if (fieldInfo_id != global::packet.BoneItemType.NONE)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// Wire numbers come from this switch, not from the C# enum's underlying values, so
 			// renumbering the enum does not change the wire format. A new member needs a case here
 			// and in Read, or it throws on both sides. Example: ITEM_BONE_THIEF is header byte
 			// 0x08 ((1 << 3) | Varint 0) followed by 0x04.
 			switch (fieldInfo_id)
 			{
-				case global::packet.BoneItemType.ITEM_BONE_GO_TO_GODS:
+				case global::packet.BoneItemType.NONE:
 					ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_UP_N_TIME:
+				case global::packet.BoneItemType.RANDOM_ONE:
 					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_UP_3_TIME:
+				case global::packet.BoneItemType.RANDOM_TWO:
 					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_UP_1_TIME:
+				case global::packet.BoneItemType.RANDOM_THREE:
 					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_THIEF:
+				case global::packet.BoneItemType.DOUBLE_COIN:
 					ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_ANGEL:
+				case global::packet.BoneItemType.DOUBLE_XP:
 					ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_BLESS:
+				case global::packet.BoneItemType.BOMB_A:
 					ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_ARCHERY:
+				case global::packet.BoneItemType.BOMB_X:
 					ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_PEEK:
+				case global::packet.BoneItemType.BOMB_P:
 					ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
 					break;
-				case global::packet.BoneItemType.ITEM_BONE_EXPLOSION:
+				case global::packet.BoneItemType.INSTANT:
 					ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
 					break;
 				default:
@@ -56,7 +56,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		uint fieldInfo_count = obj.count;
 		if (fieldInfo_count != 0U)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_count, writer);
 		}
 		// This re-emits unknown fields kept by Read's default branch, so fields this model does
@@ -88,34 +88,34 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 					switch (raw_id)
 					{
 						case (int)0:
-							value_id = global::packet.BoneItemType.ITEM_BONE_GO_TO_GODS;
+							value_id = global::packet.BoneItemType.NONE;
 							break;
 						case (int)1:
-							value_id = global::packet.BoneItemType.ITEM_BONE_UP_N_TIME;
+							value_id = global::packet.BoneItemType.RANDOM_ONE;
 							break;
 						case (int)2:
-							value_id = global::packet.BoneItemType.ITEM_BONE_UP_3_TIME;
+							value_id = global::packet.BoneItemType.RANDOM_TWO;
 							break;
 						case (int)3:
-							value_id = global::packet.BoneItemType.ITEM_BONE_UP_1_TIME;
+							value_id = global::packet.BoneItemType.RANDOM_THREE;
 							break;
 						case (int)4:
-							value_id = global::packet.BoneItemType.ITEM_BONE_THIEF;
+							value_id = global::packet.BoneItemType.DOUBLE_COIN;
 							break;
 						case (int)5:
-							value_id = global::packet.BoneItemType.ITEM_BONE_ANGEL;
+							value_id = global::packet.BoneItemType.DOUBLE_XP;
 							break;
 						case (int)6:
-							value_id = global::packet.BoneItemType.ITEM_BONE_BLESS;
+							value_id = global::packet.BoneItemType.BOMB_A;
 							break;
 						case (int)7:
-							value_id = global::packet.BoneItemType.ITEM_BONE_ARCHERY;
+							value_id = global::packet.BoneItemType.BOMB_X;
 							break;
 						case (int)8:
-							value_id = global::packet.BoneItemType.ITEM_BONE_PEEK;
+							value_id = global::packet.BoneItemType.BOMB_P;
 							break;
 						case (int)9:
-							value_id = global::packet.BoneItemType.ITEM_BONE_EXPLOSION;
+							value_id = global::packet.BoneItemType.INSTANT;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(global::packet.BoneItemType), raw_id);
@@ -159,24 +159,24 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	{
 		// A standalone enum is written as field 1 of its own wrapper, so the header is written
 		// here unconditionally, even for a value that throws below.
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// PlatformType starts at wire number 1. No member maps to 0, so a wire value of 0 is
 		// rejected on read.
 		switch (value)
 		{
-			case global::packet.PlatformType.PT_IOS:
+			case global::packet.PlatformType.PLATFORM_IOS:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 				break;
-			case global::packet.PlatformType.PT_ANDROID:
+			case global::packet.PlatformType.PLATFORM_ANDROID:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 				break;
-			case global::packet.PlatformType.PT_VALVOTO:
+			case global::packet.PlatformType.PLATFORM_FACEBOOK:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 				break;
-			case global::packet.PlatformType.PT_AMAZON:
+			case global::packet.PlatformType.PLATFORM_BAND_ANDROID:
 				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 				break;
-			case global::packet.PlatformType.PT_SAMSUNG:
+			case global::packet.PlatformType.PLATFORM_BAND_IOS:
 				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 				break;
 			default:
@@ -194,15 +194,15 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (raw)
 		{
 			case (int)1:
-				result = global::packet.PlatformType.PT_IOS; break;
+				result = global::packet.PlatformType.PLATFORM_IOS; break;
 			case (int)2:
-				result = global::packet.PlatformType.PT_ANDROID; break;
+				result = global::packet.PlatformType.PLATFORM_ANDROID; break;
 			case (int)3:
-				result = global::packet.PlatformType.PT_VALVOTO; break;
+				result = global::packet.PlatformType.PLATFORM_FACEBOOK; break;
 			case (int)4:
-				result = global::packet.PlatformType.PT_AMAZON; break;
+				result = global::packet.PlatformType.PLATFORM_BAND_ANDROID; break;
 			case (int)5:
-				result = global::packet.PlatformType.PT_SAMSUNG; break;
+				result = global::packet.PlatformType.PLATFORM_BAND_IOS; break;
 			default:
 				reader.ThrowEnumException(typeof(global::packet.PlatformType), raw);
 				break;
@@ -211,21 +211,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(global::packet.BoneType value, ProtoBuf.ProtoWriter writer)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// BoneType uses wire numbers 0 to 3. The order of these cases must stay in step with the
 		// Read below.
 		switch (value)
 		{
-			case global::packet.BoneType.BONE_TYPE_GODS:
+			case global::packet.BoneType.BONE_INGAME:
 				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 				break;
-			case global::packet.BoneType.BONE_TYPE_THE_DEVIL:
+			case global::packet.BoneType.BONE_POWER:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 				break;
-			case global::packet.BoneType.BONE_TYPE_THE_PEOPLE:
+			case global::packet.BoneType.BONE_ULTRA:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 				break;
-			case global::packet.BoneType.BONE_TYPE_PEOPLE:
+			case global::packet.BoneType.BONE_SUPER_ULTRA:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 				break;
 			default:
@@ -240,13 +240,13 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (raw)
 		{
 			case (int)0:
-				result = global::packet.BoneType.BONE_TYPE_GODS; break;
+				result = global::packet.BoneType.BONE_INGAME; break;
 			case (int)1:
-				result = global::packet.BoneType.BONE_TYPE_THE_DEVIL; break;
+				result = global::packet.BoneType.BONE_POWER; break;
 			case (int)2:
-				result = global::packet.BoneType.BONE_TYPE_THE_PEOPLE; break;
+				result = global::packet.BoneType.BONE_ULTRA; break;
 			case (int)3:
-				result = global::packet.BoneType.BONE_TYPE_PEOPLE; break;
+				result = global::packet.BoneType.BONE_SUPER_ULTRA; break;
 			default:
 				reader.ThrowEnumException(typeof(global::packet.BoneType), raw);
 				break;
@@ -255,23 +255,23 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(global::packet.GameType value, ProtoBuf.ProtoWriter writer)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// GameType uses wire numbers 1 to 5, so 0 is rejected on read, as with PlatformType.
 		switch (value)
 		{
-			case global::packet.GameType.GT_POINT:
+			case global::packet.GameType.GAME_MAIN:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 				break;
-			case global::packet.GameType.GT_INFINITY:
+			case global::packet.GameType.GAME_BAND:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 				break;
-			case global::packet.GameType.GT_BAND:
+			case global::packet.GameType.GAME_TOURNAMENT:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 				break;
-			case global::packet.GameType.GT_NETWORK:
+			case global::packet.GameType.GAME_TOURNAMENT_EXTRA:
 				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 				break;
-			case global::packet.GameType.GT_BEGINNER:
+			case global::packet.GameType.GAME_SEASON:
 				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 				break;
 			default:
@@ -286,15 +286,15 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (raw)
 		{
 			case (int)1:
-				result = global::packet.GameType.GT_POINT; break;
+				result = global::packet.GameType.GAME_MAIN; break;
 			case (int)2:
-				result = global::packet.GameType.GT_INFINITY; break;
+				result = global::packet.GameType.GAME_BAND; break;
 			case (int)3:
-				result = global::packet.GameType.GT_BAND; break;
+				result = global::packet.GameType.GAME_TOURNAMENT; break;
 			case (int)4:
-				result = global::packet.GameType.GT_NETWORK; break;
+				result = global::packet.GameType.GAME_TOURNAMENT_EXTRA; break;
 			case (int)5:
-				result = global::packet.GameType.GT_BEGINNER; break;
+				result = global::packet.GameType.GAME_SEASON; break;
 			default:
 				reader.ThrowEnumException(typeof(global::packet.GameType), raw);
 				break;
@@ -303,21 +303,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(global::packet.PlayStatus value, ProtoBuf.ProtoWriter writer)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		// PlayStatus uses wire numbers 0 to 3. Unlike enum fields inside messages, a standalone
 		// value is always written, even when it maps to 0.
 		switch (value)
 		{
-			case global::packet.PlayStatus.PLAY_STATUS_READY:
+			case global::packet.PlayStatus.PLAY_STATUS_WAIT:
 				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 				break;
-			case global::packet.PlayStatus.PLAY_STATUS_PLAY:
+			case global::packet.PlayStatus.PLAY_STATUS_READY:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 				break;
-			case global::packet.PlayStatus.PLAY_STATUS_DONE:
+			case global::packet.PlayStatus.PLAY_STATUS_GAME:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 				break;
-			case global::packet.PlayStatus.PLAY_STATUS_FAIL:
+			case global::packet.PlayStatus.PLAY_STATUS_END:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 				break;
 			default:
@@ -332,13 +332,13 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (raw)
 		{
 			case (int)0:
-				result = global::packet.PlayStatus.PLAY_STATUS_READY; break;
+				result = global::packet.PlayStatus.PLAY_STATUS_WAIT; break;
 			case (int)1:
-				result = global::packet.PlayStatus.PLAY_STATUS_PLAY; break;
+				result = global::packet.PlayStatus.PLAY_STATUS_READY; break;
 			case (int)2:
-				result = global::packet.PlayStatus.PLAY_STATUS_DONE; break;
+				result = global::packet.PlayStatus.PLAY_STATUS_GAME; break;
 			case (int)3:
-				result = global::packet.PlayStatus.PLAY_STATUS_FAIL; break;
+				result = global::packet.PlayStatus.PLAY_STATUS_END; break;
 			default:
 				reader.ThrowEnumException(typeof(global::packet.PlayStatus), raw);
 				break;
@@ -356,7 +356,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// set.
 		if (fieldInfo_rank != 0U)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_rank, writer);
 		}
 		string fieldInfo_name = obj.name;
@@ -577,7 +577,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// numeric fields.
 		if (fieldInfo_card_idx != 0U)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_card_idx, writer);
 		}
 		System.Collections.Generic.List<uint> fieldInfo_no = obj.no;
@@ -586,7 +586,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			{
 				// Numbers are written unpacked: each value carries its own header byte 0x10 ((2 <<
 				// 3) | Varint 0). Read below accepts this form and the packed form.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_no0, writer);
 			}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -634,7 +634,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 						// HasSubValue keeps returning true until the bytes covered by the packed
 						// length are used up. An empty packed block therefore adds no numbers but
 						// still has to be closed by EndSubItem.
-						while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+						while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 							value_no.Add(reader.ReadUInt32());
 						ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					}
@@ -659,30 +659,30 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(global::packet.TriggerType value, ProtoBuf.ProtoWriter writer)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch (value)
 		{
 			// TRIGGER_TYPE_NONE maps to 0 and the remaining members to 1 to 6. Keep this table and
 			// the one in Read identical.
-			case global::packet.TriggerType.TRIGGER_TYPE_NONE:
+			case global::packet.TriggerType.DAUB_TRIGGER_NONE:
 				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 				break;
-			case global::packet.TriggerType.TRIGGER_TYPE_STORE:
+			case global::packet.TriggerType.DAUB_TRIGGER_XP_DOUBLE:
 				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 				break;
-			case global::packet.TriggerType.TRIGGER_TYPE_FREE_CHANGE:
+			case global::packet.TriggerType.DAUB_TRIGGER_COIN_DOUBLE:
 				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 				break;
-			case global::packet.TriggerType.TRIGGER_TYPE_END:
+			case global::packet.TriggerType.DAUB_TRIGGER_INSTANT:
 				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 				break;
-			case global::packet.TriggerType.TRIGGER_TYPE_RESTORE:
+			case global::packet.TriggerType.DAUB_TRIGGER_BOMB_A:
 				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
 				break;
-			case global::packet.TriggerType.TRIGGER_TYPE_MISS:
+			case global::packet.TriggerType.DAUB_TRIGGER_BOMB_X:
 				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
 				break;
-			case global::packet.TriggerType.TRIGGER_TYPE_LUCK:
+			case global::packet.TriggerType.DAUB_TRIGGER_BOMB_P:
 				ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
 				break;
 			default:
@@ -697,19 +697,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (raw)
 		{
 			case (int)0:
-				result = global::packet.TriggerType.TRIGGER_TYPE_NONE; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_NONE; break;
 			case (int)1:
-				result = global::packet.TriggerType.TRIGGER_TYPE_STORE; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_XP_DOUBLE; break;
 			case (int)2:
-				result = global::packet.TriggerType.TRIGGER_TYPE_FREE_CHANGE; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_COIN_DOUBLE; break;
 			case (int)3:
-				result = global::packet.TriggerType.TRIGGER_TYPE_END; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_INSTANT; break;
 			case (int)4:
-				result = global::packet.TriggerType.TRIGGER_TYPE_RESTORE; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_BOMB_A; break;
 			case (int)5:
-				result = global::packet.TriggerType.TRIGGER_TYPE_MISS; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_BOMB_X; break;
 			case (int)6:
-				result = global::packet.TriggerType.TRIGGER_TYPE_LUCK; break;
+				result = global::packet.TriggerType.DAUB_TRIGGER_BOMB_P; break;
 			default:
 				reader.ThrowEnumException(typeof(global::packet.TriggerType), raw);
 				break;
@@ -723,20 +723,20 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		global::packet.GiftBoxType fieldInfo_type = obj.type;
 		// GIFT_BOX_TYPE_NORMAL is omitted even though its wire number is 1, not 0. When field 1 is
 		// absent, Read leaves obj.type untouched.
-		if (fieldInfo_type != global::packet.GiftBoxType.GIFT_BOX_TYPE_NORMAL)
+		if (fieldInfo_type != global::packet.GiftBoxType.GIFT_BOX_TICKET)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// The NORMAL case is never reached under the guard above. It only keeps the numbering
 			// table complete.
 			switch (fieldInfo_type)
 			{
-				case global::packet.GiftBoxType.GIFT_BOX_TYPE_NORMAL:
+				case global::packet.GiftBoxType.GIFT_BOX_TICKET:
 					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case global::packet.GiftBoxType.GIFT_BOX_TYPE_POINT:
+				case global::packet.GiftBoxType.GIFT_BOX_COIN:
 					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
-				case global::packet.GiftBoxType.GIFT_BOX_TYPE_BONE:
+				case global::packet.GiftBoxType.GIFT_BOX_BLANK:
 					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
 					break;
 				default:
@@ -748,7 +748,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// An amount of 0 is not written. When field 2 is absent, Read leaves obj.amount as it was.
 		if (fieldInfo_amount != 0U)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_amount, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -773,13 +773,13 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 					switch (raw_type)
 					{
 						case (int)1:
-							value_type = global::packet.GiftBoxType.GIFT_BOX_TYPE_NORMAL;
+							value_type = global::packet.GiftBoxType.GIFT_BOX_TICKET;
 							break;
 						case (int)2:
-							value_type = global::packet.GiftBoxType.GIFT_BOX_TYPE_POINT;
+							value_type = global::packet.GiftBoxType.GIFT_BOX_COIN;
 							break;
 						case (int)3:
-							value_type = global::packet.GiftBoxType.GIFT_BOX_TYPE_BONE;
+							value_type = global::packet.GiftBoxType.GIFT_BOX_BLANK;
 							break;
 						default:
 							reader.ThrowEnumException(typeof(global::packet.GiftBoxType), raw_type);

@@ -12,12 +12,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		// whatever obj already held. Merging into an existing object therefore keeps old non-zero
 		// values where the sender had 0. Example: idx 300 encodes as 08 AC 02.
 		if(idx != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(idx, writer);
 		}
 		bool bingo = obj.bingo;
 		if(bingo) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(bingo, writer);
 		}
 		packet.BingoType type = obj.type;
@@ -25,7 +25,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		// when field 3 is present, so 1 comes back only if a new CardResult already starts with
 		// type 1. Changing which value is skipped here changes what old and new peers read.
 		if(type != (packet.BingoType)1) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			switch(type) {
 				case (packet.BingoType)1: {
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -53,24 +53,24 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		uint rank = obj.rank;
 		if(rank != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
 		}
 		int coin = obj.coin;
 		// Coin is signed. A negative value written with WriteInt32 is sign-extended to a 10-byte
 		// varint; -1 takes 10 bytes plus the header.
 		if(coin != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(coin, writer);
 		}
 		uint xp = obj.xp;
 		if(xp != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(xp, writer);
 		}
 		uint ticket = obj.ticket;
 		if(ticket != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(ticket, writer);
 		}
 		// Re-emits unknown fields captured by the default case in Read. A message relayed through
@@ -220,7 +220,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	/// consumed the header before calling Read.
 	/// </summary>
 	private static void Write(packet.pGamePlayEndPush.RewardType value, ProtoBuf.ProtoWriter writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
 			case (packet.pGamePlayEndPush.RewardType)1: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -261,7 +261,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		if(obj.GetType() != typeof(packet.pGamePlayBandEndPush.Rank)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.pGamePlayBandEndPush.Rank), obj.GetType());
 		uint rank = obj.rank;
 		if(rank != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
 		}
 		string name = obj.name;
@@ -348,19 +348,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		if(obj.GetType() != typeof(packet.pGamePlayExtraBallAck.CardResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.pGamePlayExtraBallAck.CardResult), obj.GetType());
 		uint idx = obj.idx;
 		if(idx != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(idx, writer);
 		}
 		bool bingo = obj.bingo;
 		if(bingo) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(bingo, writer);
 		}
 		packet.BingoType type = obj.type;
 		// As in the end-push result, 1 is skipped and only 2..4 reach the wire. BingoType 3
 		// encodes as 18 03.
 		if(type != (packet.BingoType)1) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			switch(type) {
 				case (packet.BingoType)1: {
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -386,22 +386,22 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		uint rank = obj.rank;
 		if(rank != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
 		}
 		int coin = obj.coin;
 		if(coin != 0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(coin, writer);
 		}
 		uint xp = obj.xp;
 		if(xp != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(xp, writer);
 		}
 		uint ticket = obj.ticket;
 		if(ticket != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(ticket, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -535,7 +535,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	/// enum needs its own cases.
 	/// </summary>
 	private static void Write(packet.pGamePlayExtraBallAck.RewardType value, ProtoBuf.ProtoWriter writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
 			case (packet.pGamePlayExtraBallAck.RewardType)1: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -574,19 +574,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		if(obj.GetType() != typeof(packet.gBadgeAck.Badge)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.gBadgeAck.Badge), obj.GetType());
 		uint id = obj.id;
 		if(id != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(id, writer);
 		}
 		// Current and maximum are independent fields and are each skipped when 0. Nothing here
 		// enforces that gauge_cur stays at or below gauge_max.
 		uint gaugeCur = obj.gauge_cur;
 		if(gaugeCur != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(gaugeCur, writer);
 		}
 		uint gaugeMax = obj.gauge_max;
 		if(gaugeMax != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(gaugeMax, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -656,30 +656,30 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		uint level = obj.level;
 		if(level != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(level, writer);
 		}
 		// Here coin is unsigned, unlike CardResult.coin, so a negative amount cannot be sent in a
 		// friend entry.
 		uint coin = obj.coin;
 		if(coin != default(uint)) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(coin, writer);
 		}
 		// Booleans are written only when true, so false and absent read back the same.
 		bool online = obj.online;
 		if(online) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(online, writer);
 		}
 		bool ticketable = obj.ticketable;
 		if(ticketable) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(ticketable, writer);
 		}
 		bool invitable = obj.invitable;
 		if(invitable) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteBoolean(invitable, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -781,7 +781,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	/// branch.
 	/// </summary>
 	private static void Write(packet.InviteReward value, ProtoBuf.ProtoWriter writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
 			case (packet.InviteReward)0: {
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
@@ -820,7 +820,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	/// Accepts 1..3 only. 0 throws on write and on read.
 	/// </summary>
 	private static void Write(packet.GiftBoxType value, ProtoBuf.ProtoWriter writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
 			case (packet.GiftBoxType)1: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -868,7 +868,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	/// four cases, so any new value must be added in all of them.
 	/// </summary>
 	private static void Write(packet.BingoType value, ProtoBuf.ProtoWriter writer) {
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
 			case (packet.BingoType)1: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);

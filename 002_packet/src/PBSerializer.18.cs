@@ -10,7 +10,7 @@ public sealed partial class PBSerializer : TypeModel
     /// must be of the type its key names. A reference type of another type throws
     /// InvalidCastException at the cast.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         // The key is only read, never changed, so the same number picks the block and then the
         // case inside it.

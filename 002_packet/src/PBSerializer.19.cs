@@ -8,7 +8,7 @@ public sealed partial class PBSerializer : TypeModel
     /// later key reads, so it has to change in step with whatever hands out these keys. value is an
     /// instance to fill, or null. source supplies that item's data.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         // Requests and their Ack replies usually sit on neighbouring keys, but the order is not
         // fixed. Key 6 is gMsgBoneAcceptAck and key 7 is gMsgBoneAccept, and 8 and 9 are also

@@ -431,12 +431,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
     }
     // PaymentType_Normal is never written. The wire numbers are Normal 0, OneStar 1 and DelStar 2.
     packet.PaymentType payment = a.payment;
-    if (payment != packet.PaymentType.PaymentType_Normal) {
+    if (payment != packet.PaymentType.PAYMENT_NONE) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
         packet.PaymentType value = payment;
-        if (value != packet.PaymentType.PaymentType_Normal) {
-            if (value != packet.PaymentType.PaymentType_OneStar) {
-                if (value != packet.PaymentType.PaymentType_DelStar) {
+        if (value != packet.PaymentType.PAYMENT_NONE) {
+            if (value != packet.PaymentType.PAYMENT_GAME_MONEY) {
+                if (value != packet.PaymentType.PAYMENT_REAL_MONEY) {
                     // Any enum value other than the three listed throws here instead of writing a
                     // number that the matching Read would reject.
                     ProtoBuf.ProtoWriter.ThrowEnumException(b, payment);
@@ -453,12 +453,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
     // ShopItemType wire numbers start at 1: Gold is 1, Item is 2, Cash is 3. Gold is never
     // written, so a reader that sees no field 3 keeps whatever type its instance already had.
     packet.ShopItemType type = a.type;
-    if (type != packet.ShopItemType.ShopItemType_Gold) {
+    if (type != packet.ShopItemType.SHOP_ITEM_COIN) {
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
         packet.ShopItemType value2 = type;
-        if (value2 != packet.ShopItemType.ShopItemType_Gold) {
-            if (value2 != packet.ShopItemType.ShopItemType_Item) {
-                if (value2 != packet.ShopItemType.ShopItemType_Cash) {
+        if (value2 != packet.ShopItemType.SHOP_ITEM_COIN) {
+            if (value2 != packet.ShopItemType.SHOP_ITEM_TICKET) {
+                if (value2 != packet.ShopItemType.SHOP_ITEM_STARTER_PACK) {
                     ProtoBuf.ProtoWriter.ThrowEnumException(b, type);
                 } else {
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
@@ -558,11 +558,11 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                     // ThrowEnumException, so an item type this code does not know fails the whole
                     // read instead of being kept as extension data.
                     if (num4 == 1) {
-                        value = packet.ShopItemType.ShopItemType_Gold;
+                        value = packet.ShopItemType.SHOP_ITEM_COIN;
                     } else if (num4 == 2) {
-                        value = packet.ShopItemType.ShopItemType_Item;
+                        value = packet.ShopItemType.SHOP_ITEM_TICKET;
                     } else if (num4 == 3) {
-                        value = packet.ShopItemType.ShopItemType_Cash;
+                        value = packet.ShopItemType.SHOP_ITEM_STARTER_PACK;
                     } else {
                         b.ThrowEnumException(typeof(packet.ShopItemType), num4);
                     }
@@ -577,11 +577,11 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 num4 = b.ReadInt32();
                 // Only 0, 1 and 2 are accepted. Any other payment number throws and ends the read.
                 if (num4 == 0) {
-                    value2 = packet.PaymentType.PaymentType_Normal;
+                    value2 = packet.PaymentType.PAYMENT_NONE;
                 } else if (num4 == 1) {
-                    value2 = packet.PaymentType.PaymentType_OneStar;
+                    value2 = packet.PaymentType.PAYMENT_GAME_MONEY;
                 } else if (num4 == 2) {
-                    value2 = packet.PaymentType.PaymentType_DelStar;
+                    value2 = packet.PaymentType.PAYMENT_REAL_MONEY;
                 } else {
                     b.ThrowEnumException(typeof(packet.PaymentType), num4);
                 }

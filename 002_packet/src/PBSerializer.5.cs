@@ -42,13 +42,13 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         // ret is always written, true or false, so a reader always gets field 1 for this message;
         // the other fields appear only when nonzero.
         bool ret = obj.ret;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
         uint err = obj.err;
         // A zero err costs no bytes, so field 2 reaches the reader only when it is nonzero.
         if (err != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
         }
         {
@@ -57,7 +57,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             uint levelUpRewardCoin = obj.level_up_reward_coin;
             if (levelUpRewardCoin != default(uint))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 // A uint is written as a varint. For example, 300 becomes 0x18 (field 3, varint),
                 // then 0xAC 0x02, three bytes in all.
                 ProtoBuf.ProtoWriter.WriteUInt32(levelUpRewardCoin, writer);
@@ -66,28 +66,28 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 uint levelUpRewardTicket = obj.level_up_reward_ticket;
                 if (levelUpRewardTicket != default(uint))
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteUInt32(levelUpRewardTicket, writer);
                 }
                 {
                     uint resultCoin = obj.result_coin;
                     if (resultCoin != default(uint))
                     {
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                         ProtoBuf.ProtoWriter.WriteUInt32(resultCoin, writer);
                     }
                     {
                         uint resultXp = obj.result_xp;
                         if (resultXp != default(uint))
                         {
-                            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                             ProtoBuf.ProtoWriter.WriteUInt32(resultXp, writer);
                         }
                         {
                             uint resultTicket = obj.result_ticket;
                             if (resultTicket != default(uint))
                             {
-                                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                                 ProtoBuf.ProtoWriter.WriteUInt32(resultTicket, writer);
                             }
                         }
@@ -249,12 +249,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         // ret is written even when false, unlike every other scalar in these messages, so field 1
         // is always on the wire. A false ret encodes as the two bytes 0x08 0x00.
         bool ret = obj.ret;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
         uint err = obj.err;
         if (err != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -346,12 +346,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         if (obj.GetType() != typeof(packet.gNoticeAck))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.gNoticeAck), obj.GetType());
         bool ret = obj.ret;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
         uint err = obj.err;
         if (err != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
         }
         {
@@ -438,7 +438,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Each element is read with a null target, so every notice is a fresh
                         // instance and is never merged into an earlier one.
-                        packet.gNoticeAck.Notice notice = Read(null, reader);
+                        packet.gNoticeAck.Notice notice = Read((packet.gNoticeAck.Notice)null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         list.Add(notice);
                     }
@@ -494,28 +494,28 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     uint buttonX = obj.button_x;
                     if (buttonX != default(uint))
                     {
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                         ProtoBuf.ProtoWriter.WriteUInt32(buttonX, writer);
                     }
                     {
                         uint buttonY = obj.button_y;
                         if (buttonY != default(uint))
                         {
-                            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                             ProtoBuf.ProtoWriter.WriteUInt32(buttonY, writer);
                         }
                         {
                             uint buttonWidth = obj.button_width;
                             if (buttonWidth != default(uint))
                             {
-                                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                                 ProtoBuf.ProtoWriter.WriteUInt32(buttonWidth, writer);
                             }
                             {
                                 uint buttonHeight = obj.button_height;
                                 if (buttonHeight != default(uint))
                                 {
-                                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                                     ProtoBuf.ProtoWriter.WriteUInt32(buttonHeight, writer);
                                 }
                             }
@@ -667,12 +667,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         if (obj.GetType() != typeof(packet.gWalletAck))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.gWalletAck), obj.GetType());
         bool ret = obj.ret;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
         uint err = obj.err;
         if (err != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
         }
         {
@@ -800,12 +800,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.gHomeAck), obj.GetType());
         // As in the other acks, ret goes out unconditionally and err only when nonzero.
         bool ret = obj.ret;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
         uint err = obj.err;
         if (err != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
         }
         {
@@ -814,35 +814,35 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             bool coinReward = obj.coin_reward;
             if (coinReward)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteBoolean(coinReward, writer);
             }
             {
                 uint coinSeconds = obj.coin_seconds;
                 if (coinSeconds != default(uint))
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteUInt32(coinSeconds, writer);
                 }
                 {
                     uint coinAmount = obj.coin_amount;
                     if (coinAmount != default(uint))
                     {
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                         ProtoBuf.ProtoWriter.WriteUInt32(coinAmount, writer);
                     }
                     {
                         bool ticketReward = obj.ticket_reward;
                         if (ticketReward)
                         {
-                            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+                            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
                             ProtoBuf.ProtoWriter.WriteBoolean(ticketReward, writer);
                         }
                         {
                             uint ticketSeconds = obj.ticket_seconds;
                             if (ticketSeconds != default(uint))
                             {
-                                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                                 // For example, ticket_seconds 3600 encodes as header 0x38 followed
                                 // by 0x90 0x1C.
                                 ProtoBuf.ProtoWriter.WriteUInt32(ticketSeconds, writer);
@@ -851,21 +851,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                                 uint ticketAmount = obj.ticket_amount;
                                 if (ticketAmount != default(uint))
                                 {
-                                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+                                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                                     ProtoBuf.ProtoWriter.WriteUInt32(ticketAmount, writer);
                                 }
                                 {
                                     bool spinReward = obj.spin_reward;
                                     if (spinReward)
                                     {
-                                        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+                                        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
                                         ProtoBuf.ProtoWriter.WriteBoolean(spinReward, writer);
                                     }
                                     {
                                         uint spinSeconds = obj.spin_seconds;
                                         if (spinSeconds != default(uint))
                                         {
-                                            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+                                            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                                             ProtoBuf.ProtoWriter.WriteUInt32(spinSeconds, writer);
                                         }
                                         {
@@ -876,21 +876,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                                             uint starterSeconds = obj.starter_seconds;
                                             if (starterSeconds != default(uint))
                                             {
-                                                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+                                                ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
                                                 ProtoBuf.ProtoWriter.WriteUInt32(starterSeconds, writer);
                                             }
                                             {
                                                 bool msgNew = obj.msg_new;
                                                 if (msgNew)
                                                 {
-                                                    ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, writer);
+                                                    ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, writer);
                                                     ProtoBuf.ProtoWriter.WriteBoolean(msgNew, writer);
                                                 }
                                                 {
                                                     bool badgeNew = obj.badge_new;
                                                     if (badgeNew)
                                                     {
-                                                        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, writer);
+                                                        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, writer);
                                                         ProtoBuf.ProtoWriter.WriteBoolean(badgeNew, writer);
                                                     }
                                                     {

@@ -260,7 +260,7 @@ instance.wallet = obj12;
             // value 0x01.
             bool val1 = instance.ret;
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             {
@@ -270,7 +270,7 @@ instance.wallet = obj12;
                 // present.
                 if (val2 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
                 }
             }
@@ -280,7 +280,7 @@ instance.wallet = obj12;
                 uint val3 = instance.coin;
                 if (val3 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
                 }
             }
@@ -395,14 +395,14 @@ instance.coin = val2;
             // ret is always written, while err and ticket are omitted when 0.
             bool val1 = instance.ret;
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             {
                 uint val2 = instance.err;
                 if (val2 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
                 }
             }
@@ -410,7 +410,7 @@ instance.coin = val2;
                 uint val3 = instance.ticket;
                 if (val3 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
                 }
             }
@@ -518,14 +518,14 @@ instance.ticket = val2;
 
             bool val1 = instance.ret;
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             {
                 uint val2 = instance.err;
                 if (val2 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
                 }
             }
@@ -675,14 +675,14 @@ oldObj3.Add(newObj3);
 
             bool val1 = instance.ret;
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             {
                 uint val2 = instance.err;
                 if (val2 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
                 }
             }
@@ -692,7 +692,7 @@ oldObj3.Add(newObj3);
                 uint val3 = instance.ticket_box_size;
                 if (val3 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
                 }
             }
@@ -700,7 +700,7 @@ oldObj3.Add(newObj3);
                 uint val4 = instance.next_ticket_box_size;
                 if (val4 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val4, dest);
                 }
             }
@@ -709,7 +709,7 @@ oldObj3.Add(newObj3);
                 uint val5 = instance.next_ticket_box_price;
                 if (val5 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val5, dest);
                 }
             }
@@ -844,14 +844,14 @@ instance.next_ticket_box_price = val4;
             // ret is always written, while err and ticket_box_size are skipped when 0.
             bool val1 = instance.ret;
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             {
                 uint val2 = instance.err;
                 if (val2 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
                 }
             }
@@ -859,7 +859,7 @@ instance.next_ticket_box_price = val4;
                 uint val3 = instance.ticket_box_size;
                 if (val3 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
                 }
             }
@@ -971,14 +971,14 @@ instance.ticket_box_size = val2;
             // ret is always written, and err only when non-zero.
             bool val1 = instance.ret;
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             {
                 uint val2 = instance.err;
                 if (val2 != default(uint))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
                 }
             }

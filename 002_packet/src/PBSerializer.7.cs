@@ -758,98 +758,98 @@ private static void Write(packet.gMsgBoxAck.Msg obj, ProtoBuf.ProtoWriter writer
     type = obj.type;
     // MessageType_BAND_INVITE is treated as the default type, so a message of that type carries no
     // field 2 on the wire.
-    if ((type != packet.MsgType.MessageType_BAND_INVITE))
+    if ((type != packet.MsgType.MSG_TICKET))
     {
     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         // Enum members map to explicit wire numbers in declaration order, from MessageType_NONE =
         // 1 up to MessageType_BAND_GRADE_DOWN = 29. Changing this table changes the encoding.
         switch (type)
         {
-            case packet.MsgType.MessageType_NONE:
+            case packet.MsgType.MSG_ITEM:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case packet.MsgType.MessageType_REQUEST_FRIEND:
+            case packet.MsgType.MSG_SOCIAL_TICKET:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_INVITE:
+            case packet.MsgType.MSG_TICKET:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_JOIN_REQUEST:
+            case packet.MsgType.MSG_COIN:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_KICK:
+            case packet.MsgType.MSG_FIRST_PURCHASE_COIN:
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_DISSOLVE:
+            case packet.MsgType.MSG_FIRST_PURCHASE_TICKET:
                 ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_COUNT:
+            case packet.MsgType.MSG_COUPON_COIN:
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_FULL_LEVEL:
+            case packet.MsgType.MSG_COUPON_TICKET:
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_FULL_COUNT:
+            case packet.MsgType.MSG_MANAGER_COIN:
                 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_FULL_MEMBER:
+            case packet.MsgType.MSG_MANAGER_TICKET:
                 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_GRADE_UP:
+            case packet.MsgType.MSG_TEXT:
                 ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_INVITE_FAILED:
+            case packet.MsgType.MSG_EMPTY_12:
                 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case packet.MsgType.MessageType_LEAVE_BAND:
+            case packet.MsgType.MSG_EMPTY_13:
                 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_JOIN_ACCEPT:
+            case packet.MsgType.MSG_EMPTY_14:
                 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_JOIN_REJECT:
+            case packet.MsgType.MSG_EMPTY_15:
                 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case packet.MsgType.MessageType_FRIEND_ALIVE:
+            case packet.MsgType.MSG_EMPTY_16:
                 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
-            case packet.MsgType.MessageType_FRIEND_CONNECT:
+            case packet.MsgType.MSG_EMPTY_17:
                 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                 break;
-            case packet.MsgType.MessageType_FRIEND_DISCONNECT:
+            case packet.MsgType.MSG_EMPTY_18:
                 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_STATE_OPEN:
+            case packet.MsgType.MSG_EMPTY_19:
                 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_STATE_CLOSE:
+            case packet.MsgType.MSG_EMPTY_20:
                 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_TICKETS:
+            case packet.MsgType.MSG_EMPTY_21:
                 ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_NEW_JOIN_REQUEST:
+            case packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS:
                 ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_INFO:
+            case packet.MsgType.MSG_BINGO_POINT_TICKET:
                 ProtoBuf.ProtoWriter.WriteInt32(23, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_MEMBER_LEVEL:
+            case packet.MsgType.MSG_BINGO_SEASON_1ST:
                 ProtoBuf.ProtoWriter.WriteInt32(24, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_COMMENT:
+            case packet.MsgType.MSG_BINGO_SEASON_2ND:
                 ProtoBuf.ProtoWriter.WriteInt32(25, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_NOTICE:
+            case packet.MsgType.MSG_BINGO_SEASON_3RD:
                 ProtoBuf.ProtoWriter.WriteInt32(26, writer);
                 break;
-            case packet.MsgType.MessageType_GIFT:
+            case packet.MsgType.MSG_BINGO_STARTER_PACK:
                 ProtoBuf.ProtoWriter.WriteInt32(27, writer);
                 break;
-            case packet.MsgType.MessageType_FRIEND_CERTIFY_UPDATE:
+            case packet.MsgType.MSG_BINGO_INVITE_REWARD_ONE:
                 ProtoBuf.ProtoWriter.WriteInt32(28, writer);
                 break;
-            case packet.MsgType.MessageType_BAND_GRADE_DOWN:
+            case packet.MsgType.MSG_BINGO_INVITE_REWARD_BLOCK:
                 ProtoBuf.ProtoWriter.WriteInt32(29, writer);
                 break;
             // Any value outside the named members throws instead of being written.

@@ -8,13 +8,13 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             // ret is the one field written even when false, so field 1 is always present. False
             // encodes as bytes 08 00 and true as 08 01.
             bool val = obj.ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             uint val1 = obj.err;
             // Zero is not written, and the reader leaves an absent field untouched, so zero and
             // absence look the same on the wire.
             if((uint)(val1) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
             }
             string val2 = obj.uid;
@@ -35,27 +35,27 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             }
             uint val5 = obj.level;
             if((uint)(val5) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val5, writer);
             }
             uint val6 = obj.xp;
             if((uint)(val6) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val6, writer);
             }
             uint val7 = obj.xp_max;
             if((uint)(val7) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val7, writer);
             }
             uint val8 = obj.my_bingos;
             if((uint)(val8) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val8, writer);
             }
             uint val9 = obj.total_bingo_played;
             if((uint)(val9) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val9, writer);
             }
             list = obj.badges;
@@ -272,7 +272,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             // default(BoneItemType) is 0, so id 0 is skipped. For example, id 3 is written as tag
             // 08 followed by 03.
             if(val != default(packet.BoneItemType)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 int raw = (int)val;
                 // Negative values and values above 9 throw here, after the header has already been
                 // written.
@@ -284,7 +284,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             }
             uint val1 = obj.count;
             if((uint)(val1) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
             }
         }
@@ -361,11 +361,11 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
         global::System.Collections.Generic.List<packet.gInventoryAck.Item> list;
         {
             bool val = obj.ret;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             uint val1 = obj.err;
             if((uint)(val1) != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
             }
             list = obj.items;
@@ -387,7 +387,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
         // is sent as stored and is not computed from the list.
         uint val4 = obj.total_items;
         if((uint)(val4) != (uint)0U) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val4, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -467,7 +467,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             // default. A reader that never sees field 1 leaves platform as the object already had
             // it, so 2 survives a round trip only if a new gBuyInGameItem starts with platform 2.
             if(raw != 2) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // Only 1 through 5 are accepted. The header is already written when this check
                 // fails, so a bad value aborts with the output ending in a bare tag.
                 if(raw >= 1 && raw <= 5) {
@@ -480,7 +480,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             // sandbox is written only when true, as bytes 10 01, so false and absence read back
             // the same.
             if(val1) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val1, writer);
             }
             string val2 = obj.purchase_data;
@@ -612,11 +612,11 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
         if((object) obj.GetType() != typeof(packet.gBuyInGameItemAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.gBuyInGameItemAck), obj.GetType());
         // As in the other acks, ret is always written, even when false.
         bool val = obj.ret;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
         uint val1 = obj.err;
         if((uint)(val1) != (uint)0U) {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
         }
         string val2 = obj.id;
@@ -680,7 +680,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             // BoneType 0 is skipped. Only 1 to 3 reach the wire, and anything outside 0 to 3
             // throws after the header is written.
             if(val != default(packet.BoneType)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 int raw = (int)val;
                 if(raw >= 0 && raw <= 3) {
                     global::ProtoBuf.ProtoWriter.WriteInt32(raw, writer);

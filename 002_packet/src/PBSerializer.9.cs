@@ -40,16 +40,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 // listed cases.
                 switch (value) {
                     case 0:
-                        bone = packet.BoneType.BoneType_1000000;
+                        bone = packet.BoneType.BONE_INGAME;
                         break;
                     case 1:
-                        bone = packet.BoneType.BoneType_3000000;
+                        bone = packet.BoneType.BONE_POWER;
                         break;
                     case 2:
-                        bone = packet.BoneType.BoneType_4000000;
+                        bone = packet.BoneType.BONE_ULTRA;
                         break;
                     case 3:
-                        bone = packet.BoneType.BoneType_5000000;
+                        bone = packet.BoneType.BONE_SUPER_ULTRA;
                         break;
                     default:
                         reader.ThrowEnumException(typeof(packet.BoneType), value);
@@ -102,34 +102,34 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     // as long as these cases stay. A value outside the ten listed members throws
                     // instead of being written.
                     switch (current) {
-                        case packet.BoneItemType.BoneItemType_None:
+                        case packet.BoneItemType.NONE:
                             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_Lightning:
+                        case packet.BoneItemType.RANDOM_ONE:
                             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_AutoPickup:
+                        case packet.BoneItemType.RANDOM_TWO:
                             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_TimeStop:
+                        case packet.BoneItemType.RANDOM_THREE:
                             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_Trash:
+                        case packet.BoneItemType.DOUBLE_COIN:
                             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_MoveLeft:
+                        case packet.BoneItemType.DOUBLE_XP:
                             ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_Hint:
+                        case packet.BoneItemType.BOMB_A:
                             ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_Time:
+                        case packet.BoneItemType.BOMB_X:
                             ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_CrossPadding:
+                        case packet.BoneItemType.BOMB_P:
                             ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                             break;
-                        case packet.BoneItemType.BoneItemType_SlowMove:
+                        case packet.BoneItemType.INSTANT:
                             ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                             break;
                         default:
@@ -198,34 +198,34 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                             // including a value that only the sending side knows.
                             switch (value) {
                                 case 0:
-                                    itemType = packet.BoneItemType.BoneItemType_None;
+                                    itemType = packet.BoneItemType.NONE;
                                     break;
                                 case 1:
-                                    itemType = packet.BoneItemType.BoneItemType_Lightning;
+                                    itemType = packet.BoneItemType.RANDOM_ONE;
                                     break;
                                 case 2:
-                                    itemType = packet.BoneItemType.BoneItemType_AutoPickup;
+                                    itemType = packet.BoneItemType.RANDOM_TWO;
                                     break;
                                 case 3:
-                                    itemType = packet.BoneItemType.BoneItemType_TimeStop;
+                                    itemType = packet.BoneItemType.RANDOM_THREE;
                                     break;
                                 case 4:
-                                    itemType = packet.BoneItemType.BoneItemType_Trash;
+                                    itemType = packet.BoneItemType.DOUBLE_COIN;
                                     break;
                                 case 5:
-                                    itemType = packet.BoneItemType.BoneItemType_MoveLeft;
+                                    itemType = packet.BoneItemType.DOUBLE_XP;
                                     break;
                                 case 6:
-                                    itemType = packet.BoneItemType.BoneItemType_Hint;
+                                    itemType = packet.BoneItemType.BOMB_A;
                                     break;
                                 case 7:
-                                    itemType = packet.BoneItemType.BoneItemType_Time;
+                                    itemType = packet.BoneItemType.BOMB_X;
                                     break;
                                 case 8:
-                                    itemType = packet.BoneItemType.BoneItemType_CrossPadding;
+                                    itemType = packet.BoneItemType.BOMB_P;
                                     break;
                                 case 9:
-                                    itemType = packet.BoneItemType.BoneItemType_SlowMove;
+                                    itemType = packet.BoneItemType.INSTANT;
                                     break;
                                 default:
                                     reader.ThrowEnumException(typeof(packet.BoneItemType), value);
@@ -246,34 +246,34 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                             int value = reader.ReadInt32();
                             switch (value) {
                                 case 0:
-                                    itemType = packet.BoneItemType.BoneItemType_None;
+                                    itemType = packet.BoneItemType.NONE;
                                     break;
                                 case 1:
-                                    itemType = packet.BoneItemType.BoneItemType_Lightning;
+                                    itemType = packet.BoneItemType.RANDOM_ONE;
                                     break;
                                 case 2:
-                                    itemType = packet.BoneItemType.BoneItemType_AutoPickup;
+                                    itemType = packet.BoneItemType.RANDOM_TWO;
                                     break;
                                 case 3:
-                                    itemType = packet.BoneItemType.BoneItemType_TimeStop;
+                                    itemType = packet.BoneItemType.RANDOM_THREE;
                                     break;
                                 case 4:
-                                    itemType = packet.BoneItemType.BoneItemType_Trash;
+                                    itemType = packet.BoneItemType.DOUBLE_COIN;
                                     break;
                                 case 5:
-                                    itemType = packet.BoneItemType.BoneItemType_MoveLeft;
+                                    itemType = packet.BoneItemType.DOUBLE_XP;
                                     break;
                                 case 6:
-                                    itemType = packet.BoneItemType.BoneItemType_Hint;
+                                    itemType = packet.BoneItemType.BOMB_A;
                                     break;
                                 case 7:
-                                    itemType = packet.BoneItemType.BoneItemType_Time;
+                                    itemType = packet.BoneItemType.BOMB_X;
                                     break;
                                 case 8:
-                                    itemType = packet.BoneItemType.BoneItemType_CrossPadding;
+                                    itemType = packet.BoneItemType.BOMB_P;
                                     break;
                                 case 9:
-                                    itemType = packet.BoneItemType.BoneItemType_SlowMove;
+                                    itemType = packet.BoneItemType.INSTANT;
                                     break;
                                 default:
                                     reader.ThrowEnumException(typeof(packet.BoneItemType), value);

@@ -334,21 +334,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         // Unknown is left off the wire like a default value, so a reader sees no field 1 and keeps
         // the type the new cell starts with. The other members go out as the fixed wire numbers
         // below, whatever the enum's own underlying values are.
-        if(obj.type != packet.CellType.Unknown)
+        if(obj.type != packet.CellType.CELL_NUMBER)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             switch(obj.type)
             {
-                case packet.CellType.Unknown:
+                case packet.CellType.CELL_NUMBER:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case packet.CellType.Item:
+                case packet.CellType.CELL_FREE:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case packet.CellType.Box:
+                case packet.CellType.CELL_FIX:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case packet.CellType.Poo:
+                case packet.CellType.CELL_RANDOM:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -360,27 +360,27 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         }
         // N is left off the wire just as a default would be. The remaining members map to wire
         // numbers 2 to 6.
-        if(obj.item != packet.CellItemType.N)
+        if(obj.item != packet.CellItemType.CELL_ITEM_NONE)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             switch(obj.item)
             {
-                case packet.CellItemType.N:
+                case packet.CellItemType.CELL_ITEM_NONE:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case packet.CellItemType.I:
+                case packet.CellItemType.CELL_ITEM_COIN_FIVE:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case packet.CellItemType.B:
+                case packet.CellItemType.CELL_ITEM_COIN_TEN:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case packet.CellItemType.G:
+                case packet.CellItemType.CELL_ITEM_GIFT_BOX:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case packet.CellItemType.Num:
+                case packet.CellItemType.CELL_ITEM_BONE_ONE:
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case packet.CellItemType.Dot:
+                case packet.CellItemType.CELL_ITEM_BONE_TWO:
                     ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
                 default:
@@ -418,10 +418,10 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                         // here and in Write before any peer sends it.
                         switch(value)
                         {
-                            case 1: obj.type = packet.CellType.Unknown; break;
-                            case 2: obj.type = packet.CellType.Item; break;
-                            case 3: obj.type = packet.CellType.Box; break;
-                            case 4: obj.type = packet.CellType.Poo; break;
+                            case 1: obj.type = packet.CellType.CELL_NUMBER; break;
+                            case 2: obj.type = packet.CellType.CELL_FREE; break;
+                            case 3: obj.type = packet.CellType.CELL_FIX; break;
+                            case 4: obj.type = packet.CellType.CELL_RANDOM; break;
                             default: reader.ThrowEnumException(typeof(packet.CellType), value); break;
                         }
                         break;
@@ -434,12 +434,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                         // the whole read.
                         switch(value)
                         {
-                            case 1: obj.item = packet.CellItemType.N; break;
-                            case 2: obj.item = packet.CellItemType.I; break;
-                            case 3: obj.item = packet.CellItemType.B; break;
-                            case 4: obj.item = packet.CellItemType.G; break;
-                            case 5: obj.item = packet.CellItemType.Num; break;
-                            case 6: obj.item = packet.CellItemType.Dot; break;
+                            case 1: obj.item = packet.CellItemType.CELL_ITEM_NONE; break;
+                            case 2: obj.item = packet.CellItemType.CELL_ITEM_COIN_FIVE; break;
+                            case 3: obj.item = packet.CellItemType.CELL_ITEM_COIN_TEN; break;
+                            case 4: obj.item = packet.CellItemType.CELL_ITEM_GIFT_BOX; break;
+                            case 5: obj.item = packet.CellItemType.CELL_ITEM_BONE_ONE; break;
+                            case 6: obj.item = packet.CellItemType.CELL_ITEM_BONE_TWO; break;
                             default: reader.ThrowEnumException(typeof(packet.CellItemType), value); break;
                         }
                         break;

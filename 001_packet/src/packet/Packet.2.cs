@@ -327,6 +327,9 @@ namespace packet {
       get { return _user_rest; }
     }
   
+    private ProtoBuf.IExtension extensionObject;
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     /// <summary>
     /// Nested contract types are serialized like top-level ones. Only their own field numbers
     /// matter on the wire, not the enclosing class.
@@ -562,6 +565,9 @@ namespace packet {
       get { return _daubs; }
     }
   
+    private ProtoBuf.IExtension extensionObject;
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     [global::System.Serializable, ProtoBuf.ProtoContract(Name=@"Daub")]
     public class Daub : global::ProtoBuf.IExtensible
     {
@@ -670,6 +676,9 @@ namespace packet {
       get { return _daub; }
     }
   
+    private ProtoBuf.IExtension extensionObject;
+    ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     /// <summary>
     /// This Daub numbers its members 5, 6 and 7, while pGamePlayBoneUpAck.Daub uses 1 and 2. The
     /// two layouts are not interchangeable on the wire, so copying members between them means

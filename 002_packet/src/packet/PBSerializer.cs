@@ -1,5 +1,3 @@
-namespace packet
-{
     public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -93,34 +91,34 @@ namespace packet
                 // meaning in transit.
                 switch (_item)
                 {
-                    case packet.BoneItemType.Paint:
+                    case packet.BoneItemType.NONE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
                         break;
-                    case packet.BoneItemType.SmallHole:
+                    case packet.BoneItemType.RANDOM_ONE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                         break;
-                    case packet.BoneItemType.Ryuzin:
+                    case packet.BoneItemType.RANDOM_TWO:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                         break;
-                    case packet.BoneItemType.RyuzinRed:
+                    case packet.BoneItemType.RANDOM_THREE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                         break;
-                    case packet.BoneItemType.RyuzinPurple:
+                    case packet.BoneItemType.DOUBLE_COIN:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                         break;
-                    case packet.BoneItemType.RyuzinGold:
+                    case packet.BoneItemType.DOUBLE_XP:
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                         break;
-                    case packet.BoneItemType.RyuzinWhite:
+                    case packet.BoneItemType.BOMB_A:
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                         break;
-                    case packet.BoneItemType.Airyn:
+                    case packet.BoneItemType.BOMB_X:
                         global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                         break;
-                    case packet.BoneItemType.LargeHole:
+                    case packet.BoneItemType.BOMB_P:
                         global::ProtoBuf.ProtoWriter.WriteInt32(8, b);
                         break;
-                    case packet.BoneItemType.Bang:
+                    case packet.BoneItemType.INSTANT:
                         global::ProtoBuf.ProtoWriter.WriteInt32(9, b);
                         break;
                     default:
@@ -181,34 +179,34 @@ namespace packet
                         switch (itemValue)
                         {
                             case 0:
-                                _item = packet.BoneItemType.Paint;
+                                _item = packet.BoneItemType.NONE;
                                 break;
                             case 1:
-                                _item = packet.BoneItemType.SmallHole;
+                                _item = packet.BoneItemType.RANDOM_ONE;
                                 break;
                             case 2:
-                                _item = packet.BoneItemType.Ryuzin;
+                                _item = packet.BoneItemType.RANDOM_TWO;
                                 break;
                             case 3:
-                                _item = packet.BoneItemType.RyuzinRed;
+                                _item = packet.BoneItemType.RANDOM_THREE;
                                 break;
                             case 4:
-                                _item = packet.BoneItemType.RyuzinPurple;
+                                _item = packet.BoneItemType.DOUBLE_COIN;
                                 break;
                             case 5:
-                                _item = packet.BoneItemType.RyuzinGold;
+                                _item = packet.BoneItemType.DOUBLE_XP;
                                 break;
                             case 6:
-                                _item = packet.BoneItemType.RyuzinWhite;
+                                _item = packet.BoneItemType.BOMB_A;
                                 break;
                             case 7:
-                                _item = packet.BoneItemType.Airyn;
+                                _item = packet.BoneItemType.BOMB_X;
                                 break;
                             case 8:
-                                _item = packet.BoneItemType.LargeHole;
+                                _item = packet.BoneItemType.BOMB_P;
                                 break;
                             case 9:
-                                _item = packet.BoneItemType.Bang;
+                                _item = packet.BoneItemType.INSTANT;
                                 break;
                             default:
                                 // An unmapped wire value throws, failing the whole message rather
@@ -241,7 +239,7 @@ namespace packet
                             global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
                             // Passing null makes the inner Read allocate a new element for every
                             // entry.
-                            packet.pGamePlayBoneUpAck.Daub val = global::packet.PBSerializer.Read((packet.pGamePlayBoneUpAck.Daub)null, b);
+                            packet.pGamePlayBoneUpAck.Daub val = Read((packet.pGamePlayBoneUpAck.Daub)null, b);
                             ProtoBuf.ProtoReader.EndSubItem(token, b);
                             list.Add(val);
                         } while (b.TryReadFieldHeader(num));
@@ -409,7 +407,7 @@ namespace packet
                         do
                         {
                             global::ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-                            packet.pGamePlayDaubAck.Daub val = global::packet.PBSerializer.Read((packet.pGamePlayDaubAck.Daub)null, b);
+                            packet.pGamePlayDaubAck.Daub val = Read((packet.pGamePlayDaubAck.Daub)null, b);
                             ProtoBuf.ProtoReader.EndSubItem(token, b);
                             list.Add(val);
                         } while (b.TryReadFieldHeader(num));
@@ -451,25 +449,25 @@ namespace packet
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
                 switch (_trigger)
                 {
-                    case packet.TriggerType.S:
+                    case packet.TriggerType.DAUB_TRIGGER_NONE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
                         break;
-                    case packet.TriggerType.R:
+                    case packet.TriggerType.DAUB_TRIGGER_XP_DOUBLE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                         break;
-                    case packet.TriggerType.E:
+                    case packet.TriggerType.DAUB_TRIGGER_COIN_DOUBLE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                         break;
-                    case packet.TriggerType.Nancy:
+                    case packet.TriggerType.DAUB_TRIGGER_INSTANT:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                         break;
-                    case packet.TriggerType.Phone:
+                    case packet.TriggerType.DAUB_TRIGGER_BOMB_A:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                         break;
-                    case packet.TriggerType.SP:
+                    case packet.TriggerType.DAUB_TRIGGER_BOMB_X:
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                         break;
-                    case packet.TriggerType.Holmes:
+                    case packet.TriggerType.DAUB_TRIGGER_BOMB_P:
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                         break;
                     default:
@@ -522,25 +520,25 @@ namespace packet
                         switch (triggerValue)
                         {
                             case 0:
-                                _trigger = packet.TriggerType.S;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_NONE;
                                 break;
                             case 1:
-                                _trigger = packet.TriggerType.R;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_XP_DOUBLE;
                                 break;
                             case 2:
-                                _trigger = packet.TriggerType.E;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_COIN_DOUBLE;
                                 break;
                             case 3:
-                                _trigger = packet.TriggerType.Nancy;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_INSTANT;
                                 break;
                             case 4:
-                                _trigger = packet.TriggerType.Phone;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_BOMB_A;
                                 break;
                             case 5:
-                                _trigger = packet.TriggerType.SP;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_BOMB_X;
                                 break;
                             case 6:
-                                _trigger = packet.TriggerType.Holmes;
+                                _trigger = packet.TriggerType.DAUB_TRIGGER_BOMB_P;
                                 break;
                             default:
                                 b.ThrowEnumException(typeof(packet.TriggerType), triggerValue);
@@ -623,4 +621,3 @@ namespace packet
             ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
         }
     }
-}
