@@ -39,7 +39,7 @@ public class BandRoomResult_GUI : MonoBehaviour
     /// </summary>
     private void OnButtonContinue()
     {
-        if(BingoManager.current_room_type_ == packet.GameType.eGBT_BAND)
+        if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
             //send to server for band room count.
             packet.pGameBandRoomInfo request_packet = new packet.pGameBandRoomInfo();

@@ -54,9 +54,9 @@ public class BingoCard
 			// completing lines.
 			for(int j=0; j<5; ++j)
 			{
-			    if(numbers_[j,i].cell_type_ == packet.CellType.eGCT_EMPTY || 
-                        numbers_[j,i].cell_type_ == packet.CellType.eGCT_FIX_BALL ||
-                        numbers_[j,i].cell_type_ == packet.CellType.eGCT_RANDOM_BALL)
+			    if(numbers_[j,i].cell_type_ == packet.CellType.CELL_FREE || 
+                        numbers_[j,i].cell_type_ == packet.CellType.CELL_FIX ||
+                        numbers_[j,i].cell_type_ == packet.CellType.CELL_RANDOM)
 				{
 					numbers_[j,i].is_daub_ = true;
 				}

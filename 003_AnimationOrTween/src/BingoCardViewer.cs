@@ -117,7 +117,7 @@ public class BingoCardViewer : MonoBehaviour
 
 
 			// Only cells that carry an item spawn the hit effect.
-			if (map_numbers_[_number].item_type_ != CellItemType.eGCIT_NONE)
+			if (map_numbers_[_number].item_type_ != CellItemType.CELL_ITEM_NONE)
 			{
 				RoomUIManager_GUI ga = GameObject.Find("GameRoomController").GetComponent<RoomUIManager_GUI>();
 				GameObject hit_effect_ui = Instantiate(ga.pref_daub_effect_) as GameObject;
@@ -148,7 +148,7 @@ public class BingoCardViewer : MonoBehaviour
 
                 hit_effect.ShowEffect(map_numbers_[_number].item_type_, map_numbers_[_number].gameObject);
             }
-            else if(_trigger_type == TriggerType.eGETT_BINGO_ANNOUNCE)
+            else if(_trigger_type == TriggerType.DAUB_TRIGGER_INSTANT)
             {
                 // A bingo-announce trigger sends the bingo claim without the player pressing the
                 // button.
@@ -201,14 +201,14 @@ public class BingoCardViewer : MonoBehaviour
 
 			// The price comes from the current room's data. Band rooms always read the fixed
 			// "BINGO_BAND_ROOM" entry.
-			if(BingoManager.current_room_type_ == packet.GameType.eGBT_NORMAL || BingoManager.current_room_type_ == packet.GameType.eGBT_BIGFOOT)
+			if(BingoManager.current_room_type_ == packet.GameType.GAME_MAIN || BingoManager.current_room_type_ == packet.GameType.eGBT_BIGFOOT)
 			{
 				UILabel price = tf.FindChild("price").GetComponent<UILabel>();
 				GameData_Room gdr = GameDataManager.GetRoomData(BingoManager.current_room_id_);
 
 				price.text = gdr.time_warp_price_.ToString();
 			}
-			else if(BingoManager.current_room_type_ == packet.GameType.eGBT_BAND)
+			else if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
 			{
 				UILabel price = tf.FindChild("price").GetComponent<UILabel>();
 				GameData_Room gdr = GameDataManager.GetRoomData("BINGO_BAND_ROOM");
@@ -240,7 +240,7 @@ public class BingoCardViewer : MonoBehaviour
     public void InformTimeWarpButton()
     {
         Transform tf = transform.FindChild("use_time_warp");
-        if (BingoManager.current_room_type_ == packet.GameType.eGBT_NORMAL)
+        if (BingoManager.current_room_type_ == packet.GameType.GAME_MAIN)
         {
             if (BingoManager.Instance.player_coin_ < GameDataManager.GetRoomData(BingoManager.current_room_id_).time_warp_price_)
             {
@@ -248,7 +248,7 @@ public class BingoCardViewer : MonoBehaviour
                 tf.GetComponent<UIButtonMessage>().enabled = false;
             }
         }
-        else if (BingoManager.current_room_type_ == packet.GameType.eGBT_BAND)
+        else if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
             if (BingoManager.Instance.player_coin_ < GameDataManager.GetRoomData("BINGO_BAND_ROOM").time_warp_price_)
             {
@@ -389,7 +389,7 @@ public class BingoCardViewer : MonoBehaviour
 			for(int j = 0; j < 5; ++j)
 			{		
 				// Empty cells are left out of map_numbers_.
-				if(target_card_.numbers_[i, j].cell_type_ == CellType.eGCT_EMPTY)
+				if(target_card_.numbers_[i, j].cell_type_ == CellType.CELL_FREE)
 				{
 					continue;
 				}
@@ -415,7 +415,7 @@ public class BingoCardViewer : MonoBehaviour
 				
 				NumberInCard target_component = target.GetComponent<NumberInCard>();
 
-				if(target_card_.numbers_[i, j].cell_type_ == CellType.eGCT_FIX_BALL)
+				if(target_card_.numbers_[i, j].cell_type_ == CellType.CELL_FIX)
 				{
 					// 프리볼
 					target_component.GetComponent<UISprite>().spriteName = "fixball";
@@ -424,7 +424,7 @@ public class BingoCardViewer : MonoBehaviour
 					// map_numbers_.
 					target_component.number_ = 0;					
 				}
-				else if(target_card_.numbers_[i, j].cell_type_ == CellType.eGCT_RANDOM_BALL)
+				else if(target_card_.numbers_[i, j].cell_type_ == CellType.CELL_RANDOM)
 				{
 					// 랜덤볼
 					target_component.GetComponent<UISprite>().spriteName = "randomball";
@@ -440,12 +440,12 @@ public class BingoCardViewer : MonoBehaviour
 						
 						switch(target_component.item_type_)
 						{
-						case CellItemType.eGCIT_NONE: item_.gameObject.SetActive(false); break;
-						case CellItemType.eGCIT_5_COIN: item_.spriteName = "item 5coin1"; break;
-						case CellItemType.eGCIT_10_COIN: item_.spriteName = "item 10coin1"; break;
-						case CellItemType.eGCIT_PUPPY_5: item_.spriteName = "icon_dog_bone_1"; break;
-						case CellItemType.eGCIT_PUPPY_10: item_.spriteName = "icon_dog_bone_2"; break;
-						case CellItemType.eGCIT_GIFT: item_.spriteName = "item gift"; break;
+						case CellItemType.CELL_ITEM_NONE: item_.gameObject.SetActive(false); break;
+						case CellItemType.CELL_ITEM_COIN_FIVE: item_.spriteName = "item 5coin1"; break;
+						case CellItemType.CELL_ITEM_COIN_TEN: item_.spriteName = "item 10coin1"; break;
+						case CellItemType.CELL_ITEM_BONE_ONE: item_.spriteName = "icon_dog_bone_1"; break;
+						case CellItemType.CELL_ITEM_BONE_TWO: item_.spriteName = "icon_dog_bone_2"; break;
+						case CellItemType.CELL_ITEM_GIFT_BOX: item_.spriteName = "item gift"; break;
 						}
 						
 						item_.MakePixelPerfect();
@@ -471,7 +471,7 @@ public class BingoCardViewer : MonoBehaviour
 						}	
 						else
 						{
-                            if (target_component.item_type_ != CellItemType.eGCIT_NONE)
+                            if (target_component.item_type_ != CellItemType.CELL_ITEM_NONE)
 							{	
 								item_.gameObject.SetActive(true);
 							}

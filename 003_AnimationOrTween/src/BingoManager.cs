@@ -188,7 +188,7 @@ public class BingoManager : MonoBehaviour
 	public ulong entrance_room_no_ = 0;  // 내가 중복 입장 가능한지 서버에 체크 하기 위해서.
 	public static string last_can_enter_room_id_ = string.Empty;
 	public static string next_can_enter_room_id_ = string.Empty; // 한번 끊기고 다시 들어와서 입장시 기존 접속방으로 다시 접속할수 있도록 하기 위해서 남겨놓는 변수임.
-	public static GameType current_room_type_ = GameType.TYPE_CLASSIC;
+	public static GameType current_room_type_ = GameType.GAME_MAIN;
 	public static string current_room_id_ = null;
 	public static string current_room_background_src_ = null;
 	public static string current_room_background_music_src_ = null;

@@ -9,7 +9,7 @@ public class BingoRuleSprites_GUI : MonoBehaviour
     public UISprite obj_sprite_;
     public float timer_ = 0.0f;
     public int count_ = 0;
-    public GameType game_type_ = GameType.TYPE_GAME_USUAL;	// Normal
+    public GameType game_type_ = GameType.GAME_MAIN;	// Normal
 
     void Start()
     {
@@ -23,7 +23,7 @@ public class BingoRuleSprites_GUI : MonoBehaviour
 
         if (timer_ > 1.0f)
         {
-            if (game_type_ == GameType.TYPE_GAME_USUAL)	// Normal
+            if (game_type_ == GameType.GAME_MAIN)	// Normal
             {
                 count_++;
                 // Normal games loop sprites 1 to 13 after the first tick; 14 and up are reserved

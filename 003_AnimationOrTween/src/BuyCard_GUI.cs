@@ -40,7 +40,7 @@ public class BuyCard_GUI : MonoBehaviour
 
         // Only these room types show paid prices; BIG rooms show FREE and any other type leaves
         // the labels as they are.
-        if (BingoManager.current_room_type_ == GameType.TYPE_GAME_USUAL		// Normal //
+        if (BingoManager.current_room_type_ == GameType.GAME_MAIN		// Normal //
             || BingoManager.current_room_type_ == GameType.TYPE_GAME_DOUBLE		// Double
             || BingoManager.current_room_type_ == GameType.TYPE_GAME_UNLIMITED //unlimited
             || BingoManager.current_room_type_ == GameType.TYPE_GAME_UNLIMITED_DOUBLE)

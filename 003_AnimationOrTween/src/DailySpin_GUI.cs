@@ -45,37 +45,37 @@ public class DailySpin_GUI : MonoBehaviour
 
 		switch( _item_id)
 		{
-		case BoneItemType.BOX_RANDOM_BALL_3 :	// 솔쏠이
+		case BoneItemType.RANDOM_THREE :	// 솔쏠이
 			// Both bounds are equal, so each item gets a fixed angle; the slots are 45 degrees
 			// apart, starting at -25.
 			left_to_stop_ = Random.Range( -25, -25 ) ;
 			break ;
 
-		case BoneItemType.BOMB_FIX_BALL :		// 필수볼 8
+		case BoneItemType.BOMB_A :		// 필수볼 8
             left_to_stop_ = Random.Range( -70, -70) ;
 			break ;
 
-		case BoneItemType.BOX_RANDOM_BALL_2 :	// 쌕쌕이 (쌜) 2 
+		case BoneItemType.RANDOM_TWO :	// 쌕쌕이 (쌜) 2 
             left_to_stop_ = Random.Range(-115, -115) ;
 			break ;
 
-		case BoneItemType.BOX_XP_80 :			// xp실
+		case BoneItemType.DOUBLE_XP :			// xp실
 			left_to_stop_ = Random.Range( -160, -160) ;
 			break ;
 
-		case BoneItemType.BOMB_SCORE_X10 :		// x10
+		case BoneItemType.BOMB_X :		// x10
 			left_to_stop_ = Random.Range( -205, -205 ) ;
 			break ;
 
-		case BoneItemType.BOMB_MORE_COINS :		// 돈쭐4 
+		case BoneItemType.DOUBLE_COIN :		// 돈쭐4 
             left_to_stop_ = Random.Range( -250, -250) ;
 			break ;
 
-		case BoneItemType.BOX_RANDOM_BALL_1 :	// 씰씰이 (겜블러) 1
+		case BoneItemType.RANDOM_ONE :	// 씰씰이 (겜블러) 1
 			left_to_stop_ = Random.Range( -295, -295) ;
 			break ;
 
-		case BoneItemType.BOMB_PLUS_BALL :		// 플플이  (기획자) 
+		case BoneItemType.BOMB_P :		// 플플이  (기획자) 
             left_to_stop_ = Random.Range( -340, -340 ) ;
 			break ;
 		}
@@ -157,35 +157,35 @@ public class DailySpin_GUI : MonoBehaviour
 
 		switch(_item_id)
 		{
-		case BoneItemType.BOMB_MORE_COINS :			// 돈쭐4
+		case BoneItemType.DOUBLE_COIN :			// 돈쭐4
 			sprit.spriteName = "spin_item_coin2" ;
 			break ;
 
-		case BoneItemType.BOMB_SCORE_X10 :			// 스코어 10배
+		case BoneItemType.BOMB_X :			// 스코어 10배
 			sprit.spriteName = "spin_item_Xball_bomb" ;
 			break ;
 
-		case BoneItemType.BOX_RANDOM_BALL_1 :		// 씰씰이
+		case BoneItemType.RANDOM_ONE :		// 씰씰이
 			sprit.spriteName = "spin_item_randomball1" ;
 			break ;
 
-		case BoneItemType.BOX_RANDOM_BALL_3 :		// 솔쏠이
+		case BoneItemType.RANDOM_THREE :		// 솔쏠이
 			sprit.spriteName = "spin_item_randomball3" ;
 			break ;
 
-		case BoneItemType.BOX_XP_80 :				// xp박스
+		case BoneItemType.DOUBLE_XP :				// xp박스
 			sprit.spriteName = "spin_item_xp2" ;
 			break ;
 
-		case BoneItemType.BOMB_PLUS_BALL :			// 플플이
+		case BoneItemType.BOMB_P :			// 플플이
 			sprit.spriteName = "spin_item_plusball_bomb" ;
 			break ;
 
-		case BoneItemType.BOX_RANDOM_BALL_2 :		// 쌕쌕이
+		case BoneItemType.RANDOM_TWO :		// 쌕쌕이
 			sprit.spriteName = "spin_item_randomball2" ;
 			break ;
 
-		case BoneItemType.BOMB_FIX_BALL :			// 필수볼 폭탄
+		case BoneItemType.BOMB_A :			// 필수볼 폭탄
 			sprit.spriteName = "spin_item_fixball_bomb" ;
 			break ;
 		}

@@ -19,21 +19,21 @@ public class DaubEffect_GUI : MonoBehaviour
 
         switch (_type)
         {
-            case CellItemType.HIT_ITEM_BASE5: // hit_5_coin
+            case CellItemType.CELL_ITEM_COIN_FIVE: // hit_5_coin
                 obj_effect_.spriteName = "item 5coin effect2";
                 SoundManager.Instance.Play("daub_coin", 0.3f);
                 break;
-            case CellItemType.HIT_ITEM_BASE10: // hit_10_coin
+            case CellItemType.CELL_ITEM_COIN_TEN: // hit_10_coin
                 obj_effect_.spriteName = "item 10coin effect2";
                 SoundManager.Instance.Play("daub_coin", 0.3f);
                 break;
-            case CellItemType.GIFT: // gift
+            case CellItemType.CELL_ITEM_GIFT_BOX: // gift
                 obj_effect_.spriteName = "item gift";
                 break;
-            case CellItemType.XP: // xp_item
+            case CellItemType.CELL_ITEM_BONE_ONE: // xp_item
                 obj_effect_.spriteName = "icon_dog_bone_1";
                 break;
-            case CellItemType.XP_FULL: // xp_full_item
+            case CellItemType.CELL_ITEM_BONE_TWO: // xp_full_item
                 obj_effect_.spriteName = "icon_dog_bone_2";
                 break;
             // Any other item type has no pop-up, so the object is destroyed at once.

@@ -35,7 +35,7 @@ public class Developers_GUI : MonoBehaviour
 		switch( _obj_target.name )
 		{
 		case "maker_1" :
-			packet.who = MakerType.SUNNY ;
+			packet.who = MakerType.MAKER_SUNNY ;
 			break ;
 
 		case "maker_2" :

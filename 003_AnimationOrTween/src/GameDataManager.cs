@@ -110,7 +110,7 @@ public class GameDataManager
         {
             GameData_Room new_stage = new GameData_Room();
             // Every entry in this file is a patrol room, whatever its attributes say.
-            new_stage.type_ = GameType.GAME_TYPE_PATROL;
+            new_stage.type_ = GameType.GAME_MAIN;
             new_stage.id_ = connection.Attributes["id"].Value;
             new_stage.name_ = connection.Attributes["name"].Value;
             new_stage.city_ = connection.Attributes["city"].Value;
@@ -160,7 +160,7 @@ public class GameDataManager
         foreach (XmlNode connection in document.FirstChild.ChildNodes)
         {
             GameData_Room new_stage = new GameData_Room();
-            new_stage.type_ = GameType.GAME_TYPE_BAND;
+            new_stage.type_ = GameType.GAME_BAND;
             new_stage.id_ = "BINGO_BAND_ROOM";
             new_stage.city_ = "BINGO_BAND_ROOM";
             new_stage.name_ = "BINGO_BAND_ROOM";
@@ -196,7 +196,7 @@ public class GameDataManager
         foreach (XmlNode connection in document.FirstChild.ChildNodes)
         {
             GameData_Room new_stage = new GameData_Room();
-            new_stage.type_ = GameType.GAME_TYPE_SEASON;
+            new_stage.type_ = GameType.GAME_SEASON;
             new_stage.id_ = connection.Attributes["id"].Value;
             new_stage.name_ = connection.Attributes["name"].Value;
             new_stage.city_ = connection.Attributes["city"].Value;
@@ -230,9 +230,9 @@ public class GameDataManager
             // Only ids 3001 and 3002 set a type; any other id keeps the type field's default
             // value.
             if (connection.Attributes["id"].Value == "3001")
-                new_stage.type_ = GameType.GAME_TYPE_LEAGUE;
+                new_stage.type_ = GameType.GAME_TOURNAMENT;
             else if (connection.Attributes["id"].Value == "3002")
-                new_stage.type_ = GameType.GAME_TYPE_TOURNAMENT;
+                new_stage.type_ = GameType.GAME_TOURNAMENT_EXTRA;
 
 
             new_stage.id_ = connection.Attributes["id"].Value;

@@ -109,8 +109,8 @@ public class GameSummary_GUI : MonoBehaviour {
 		// A round counts as a bingo if any card is NORMAL or EXTRABALL. An empty card list leaves
 		// is_bingo false.
 		for(int card_count=0; card_count<packet_end_push_.cards.Count; ++card_count) {
-			if(packet_end_push_.cards[card_count].type==packet.BingoType.NORMAL||
-			   packet_end_push_.cards[card_count].type==packet.BingoType.EXTRABALL) {
+			if(packet_end_push_.cards[card_count].type==packet.BingoType.BINGO_NORMAL||
+			   packet_end_push_.cards[card_count].type==packet.BingoType.BINGO_EXTRA) {
 				is_bingo = true;
 			}
 		}
@@ -206,8 +206,8 @@ public class GameSummary_GUI : MonoBehaviour {
 
 			}
 
-			if(this.packet_end_push_.cards[i].type == packet.BingoType.NORMAL ||
-				this.packet_end_push_.cards[i].type == packet.BingoType.EXTRABALL)
+			if(this.packet_end_push_.cards[i].type == packet.BingoType.BINGO_NORMAL ||
+				this.packet_end_push_.cards[i].type == packet.BingoType.BINGO_EXTRA)
 			{
 				// bingo_count_ starts at 0 in SetGameSummaryData and counts the same NORMAL and
 				// EXTRABALL types that Show checks.
@@ -520,13 +520,13 @@ public class GameSummary_GUI : MonoBehaviour {
 			bg.enabled 		= true;
 
 			// MISS returns early with only the background and the bad-bingo result showing.
-			if(_bingo_type == packet.BingoType.MISS) {
+			if(_bingo_type == packet.BingoType.BINGO_BAD) {
 				bg.spriteName = "bingo badcard";
 				result.spriteName = "summary_badbingo";
 				result.enabled = true;
 				return;
 			}
-			if(_is_bingo && _bingo_type == packet.BingoType.NORMAL) {
+			if(_is_bingo && _bingo_type == packet.BingoType.BINGO_NORMAL) {
 				bg.spriteName = "buycard1";
 				switch( _rank ) {
 					case 1:
@@ -559,7 +559,7 @@ public class GameSummary_GUI : MonoBehaviour {
 						}
 						break;
 				}
-			}else if(_is_bingo && _bingo_type == packet.BingoType.EXTRABALL) {			// NOTE 최초 Bingo Finish 시, 별도의 보상 정보를 출력해 주지만, ExtraBall (0~30) Publish 시 Start 에서 정보를 수신.
+			}else if(_is_bingo && _bingo_type == packet.BingoType.BINGO_EXTRA) {			// NOTE 최초 Bingo Finish 시, 별도의 보상 정보를 출력해 주지만, ExtraBall (0~30) Publish 시 Start 에서 정보를 수신.
 				bg.spriteName = "buycard1";
 				img_rank.spriteName  = "extra_bingo";
 				img_rank.enabled = true;

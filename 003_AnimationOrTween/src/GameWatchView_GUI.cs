@@ -25,7 +25,7 @@ public class GameWatchView_GUI : MonoBehaviour
 	
 	public void Refresh( ) {
 		// Loads the band logo only in a multi-player room with a room id.
-		if( BingoManager.current_room_type_.Equals( packet.GameType.MULTI ) && 
+		if( BingoManager.current_room_type_.Equals( packet.GameType.GAME_BAND ) && 
 			BingoManager.current_room_id_.Equals( string.Empty ) == false ) {
 			// wait! BingoManager.current_room_id_ 에 담겨있는 값은 두 가지 타입을 가지고 있다. 밴드 조인시, 일반 조인시..
 			StartCoroutine( WWWFunction.GetPictureFromUrl( obj_band_logo_ , 

@@ -113,7 +113,7 @@ public class IAB_Android : IAB_Platform {
 		packet.gBuyInGameItem buy_packet = new packet.gBuyInGameItem();
 		buy_packet.sandbox = false;
 		buy_packet.id = _product_id.productId;
-		buy_packet.platform = packet.PlatformType._ANDROID;
+		buy_packet.platform = packet.PlatformType.PLATFORM_ANDROID;
 		buy_packet.signature = _product_id.signature;
 		buy_packet.purchase_data = _product_id.originalJson;
 

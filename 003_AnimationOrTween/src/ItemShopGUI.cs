@@ -207,10 +207,10 @@ public class ItemShopGUI : MonoBehaviour
 	{
 
 		// red ball
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.POWER_RANDOM_BALL_FIRST))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.RANDOM_ONE))
 		{
 			obj_inventory_count_random_ball_one_.gameObject.SetActive(true);
-			obj_inventory_count_random_ball_one_.text = BingoManager.Instance.inventory_[packet.BoneItemType.POWER_RANDOM_BALL_FIRST].ToString();
+			obj_inventory_count_random_ball_one_.text = BingoManager.Instance.inventory_[packet.BoneItemType.RANDOM_ONE].ToString();
 		}
 		else
 		{
@@ -219,20 +219,20 @@ public class ItemShopGUI : MonoBehaviour
 
 
 		// coin x2
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.POWER_COIN_DOUBLE))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.DOUBLE_COIN))
 		{
 			obj_inventory_count_coin_double_.gameObject.SetActive(true);
-			obj_inventory_count_coin_double_.text = BingoManager.Instance.inventory_[packet.BoneItemType.POWER_COIN_DOUBLE].ToString();
+			obj_inventory_count_coin_double_.text = BingoManager.Instance.inventory_[packet.BoneItemType.DOUBLE_COIN].ToString();
 		}
 		else
 		{
 			obj_inventory_count_coin_double_.gameObject.SetActive(false);
 		}
 		// purple ball
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.ULTRA_RANDOM_BALL_SECOND))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.RANDOM_TWO))
 		{
 			obj_inventory_count_random_ball_two_.gameObject.SetActive(true);
-			obj_inventory_count_random_ball_two_.text = BingoManager.Instance.inventory_[packet.BoneItemType.ULTRA_RANDOM_BALL_SECOND].ToString();
+			obj_inventory_count_random_ball_two_.text = BingoManager.Instance.inventory_[packet.BoneItemType.RANDOM_TWO].ToString();
 		}
 		else
 		{
@@ -240,10 +240,10 @@ public class ItemShopGUI : MonoBehaviour
 		}
 
 		// exp x2
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.ULTRA_EXP_DOUBLE))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.DOUBLE_XP))
 		{
 			obj_inventory_count_xp_double_.gameObject.SetActive(true);
-			obj_inventory_count_xp_double_.text = BingoManager.Instance.inventory_[packet.BoneItemType.ULTRA_EXP_DOUBLE].ToString();
+			obj_inventory_count_xp_double_.text = BingoManager.Instance.inventory_[packet.BoneItemType.DOUBLE_XP].ToString();
 		}
 		else
 		{
@@ -251,10 +251,10 @@ public class ItemShopGUI : MonoBehaviour
 		}
 
 		// boom p
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.ULTRA_BOMB_PLUS))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.BOMB_P))
 		{
 			obj_inventory_count_bomb_p_.gameObject.SetActive(true);
-			obj_inventory_count_bomb_p_.text = BingoManager.Instance.inventory_[packet.BoneItemType.ULTRA_BOMB_PLUS].ToString();
+			obj_inventory_count_bomb_p_.text = BingoManager.Instance.inventory_[packet.BoneItemType.BOMB_P].ToString();
 		}
 		else
 		{
@@ -262,10 +262,10 @@ public class ItemShopGUI : MonoBehaviour
 		}
 
 		// boom x
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.ULTRA_BOMB_X))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.BOMB_X))
 		{
 			obj_inventory_count_bomb_x_.gameObject.SetActive(true);
-			obj_inventory_count_bomb_x_.text = BingoManager.Instance.inventory_[packet.BoneItemType.ULTRA_BOMB_X].ToString();
+			obj_inventory_count_bomb_x_.text = BingoManager.Instance.inventory_[packet.BoneItemType.BOMB_X].ToString();
 		}
 		else
 		{
@@ -273,10 +273,10 @@ public class ItemShopGUI : MonoBehaviour
 		}
 
 		// blue ball
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.SUPER_RANDOM_BALL_THIRD))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.RANDOM_THREE))
 		{
 			obj_inventory_count_random_ball_three_.gameObject.SetActive(true);
-			obj_inventory_count_random_ball_three_.text = BingoManager.Instance.inventory_[packet.BoneItemType.SUPER_RANDOM_BALL_THIRD].ToString();
+			obj_inventory_count_random_ball_three_.text = BingoManager.Instance.inventory_[packet.BoneItemType.RANDOM_THREE].ToString();
 		}
 		else
 		{
@@ -284,10 +284,10 @@ public class ItemShopGUI : MonoBehaviour
 		}
 
 		// boom A
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.SUPER_BOMB_ALL))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.BOMB_A))
 		{
 			obj_inventory_count_bomb_a_.gameObject.SetActive(true);
-			obj_inventory_count_bomb_a_.text = BingoManager.Instance.inventory_[packet.BoneItemType.SUPER_BOMB_ALL].ToString();
+			obj_inventory_count_bomb_a_.text = BingoManager.Instance.inventory_[packet.BoneItemType.BOMB_A].ToString();
 		}
 		else
 		{
@@ -295,10 +295,10 @@ public class ItemShopGUI : MonoBehaviour
 		}
 
 		// bingo
-		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.SUPER_RUSH_BINGO))
+		if (BingoManager.Instance.inventory_.ContainsKey(packet.BoneItemType.INSTANT))
 		{
 			obj_inventory_count_instant_bingo_.gameObject.SetActive(true);
-			obj_inventory_count_instant_bingo_.text = BingoManager.Instance.inventory_[packet.BoneItemType.SUPER_RUSH_BINGO].ToString();
+			obj_inventory_count_instant_bingo_.text = BingoManager.Instance.inventory_[packet.BoneItemType.INSTANT].ToString();
 		}
 		else
 		{
@@ -414,13 +414,13 @@ public class ItemShopGUI : MonoBehaviour
 		switch (_object.transform.parent.name)
 		{
 			case "power":		
-				buy_packet.bone = packet.BoneType.POWER;
+				buy_packet.bone = packet.BoneType.BONE_POWER;
 				need_coin = 500; break;
 			case "ultra":		
-				buy_packet.bone = packet.BoneType.ULTRA;
+				buy_packet.bone = packet.BoneType.BONE_ULTRA;
 				need_coin = 1000; break;
 			case "super":		
-				buy_packet.bone = packet.BoneType.SUPPER;
+				buy_packet.bone = packet.BoneType.BONE_SUPER_ULTRA;
 				need_coin = 2000;  break;
 		}
 

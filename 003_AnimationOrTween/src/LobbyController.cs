@@ -230,7 +230,7 @@ public class LobbyController : MonoBehaviour {
         // screen.
         yield return new WaitForSeconds(1f);
 
-        if (BingoManager.current_room_type_ == packet.GameType.ROOM_TYPE_SOLO)
+        if (BingoManager.current_room_type_ == packet.GameType.GAME_MAIN)
             obj_map_manager_.SetBackGroundAnimation(BingoManager.current_room_id_.ToString());
         else
             obj_map_manager_.SetBackGroundAnimation(BingoManager.last_can_enter_room_id_);
@@ -491,7 +491,7 @@ public class LobbyController : MonoBehaviour {
         
 
         packet.gGamePlay req_game_play = new packet.gGamePlay();
-        req_game_play.type = packet.GameType.ROOM_TYPE_SOLO;
+        req_game_play.type = packet.GameType.GAME_MAIN;
         req_game_play.id = obj_map_manager_.GetCurrentMapId();
 
         // The room details are stored on BingoManager before the request goes out.
@@ -516,7 +516,7 @@ public class LobbyController : MonoBehaviour {
 
 
         packet.gGamePlay req_game_play = new packet.gGamePlay();
-        req_game_play.type = packet.GameType.ROOM_TYPE_SEASON;
+        req_game_play.type = packet.GameType.GAME_SEASON;
         // The season room always uses id 2001, no invitation, and no map background or music.
         req_game_play.id = "" + 2001;
         req_game_play.invitation = 0;

@@ -66,18 +66,18 @@ public class MessageCenterGUI : MonoBehaviour {
 					
 					// These types credit the value as tickets, the next group as money; value must
 					// parse as an int or this throws.
-					if(packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1002 ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1006 ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1010 ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1003 ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1008 ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1023 ) {
+					if(packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_SOCIAL_TICKET ||
+					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_FIRST_PURCHASE_TICKET ||
+					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_MANAGER_TICKET ||
+					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_TICKET ||
+					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_COUPON_TICKET ||
+					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_BINGO_POINT_TICKET ) {
 						GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.CalcTicket(int.Parse(packet_msg_accept_ack_.msgs[0].value));
-					} else if(packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1004 ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1005 ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1009 ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1007 ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType._1022) {
+					} else if(packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_COIN ||
+					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_FIRST_PURCHASE_COIN ||
+					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_MANAGER_COIN ||
+					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_COUPON_COIN ||
+					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS) {
 						GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.CalcMoney(int.Parse(packet_msg_accept_ack_.msgs[0].value));
 					}
 				}
@@ -123,7 +123,7 @@ public class MessageCenterGUI : MonoBehaviour {
 	
 		for(int i = 0; i < _ack.msgs.Count; ++i) {
 			// Types 1028 and 1029 are never listed in the inbox.
-			if(_ack.msgs[i].type == packet.MsgType._1028 || _ack.msgs[i].type == packet.MsgType._1029)
+			if(_ack.msgs[i].type == packet.MsgType.MSG_BINGO_INVITE_REWARD_ONE || _ack.msgs[i].type == packet.MsgType.MSG_BINGO_INVITE_REWARD_BLOCK)
 				continue;
 			
 			GameObject	message_center = NGUITools.AddChild(grid_.gameObject, message_center_prefab_);

@@ -76,14 +76,14 @@ public class MessageInBoxGUI : MonoBehaviour {
 
 		switch(msg_type_) {
 		// Here value_ is an item id. It chooses both the sprite and the displayed item name.
-		case MsgType.CostNormalItem : {
+		case MsgType.MSG_ITEM : {
 			SetItemSprite( value_ );
 			temp_msg.Add( user_name );
 			temp_msg.Add( GetItemName(value_) );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_01", temp_msg );
 			break;
 		}
-		case MsgType.CostInviteTicket :
+		case MsgType.MSG_SOCIAL_TICKET :
 			obj_msg_type_.spriteName = "ticket_icon";
 			temp_msg.Add( user_name );
 			temp_msg.Add( value_ );
@@ -102,33 +102,33 @@ public class MessageInBoxGUI : MonoBehaviour {
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_03", temp_msg );
 			break;
 		}
-		case MsgType.WinCoin :
+		case MsgType.MSG_COIN :
 			obj_msg_type_.spriteName = "ticket_icon";
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_04", temp_msg );
 			break;
-		case MsgType.WinTicket :
+		case MsgType.MSG_TICKET :
 			obj_msg_type_.spriteName = "coin_icon";
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_05", temp_msg );
 			break;
-		case MsgType.WinCoinFirstPay :
+		case MsgType.MSG_FIRST_PURCHASE_COIN :
 			obj_msg_type_.spriteName = "firstpay_icon";
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_06", temp_msg );
 			break;
-		case MsgType.WinTicketFirstPay :
+		case MsgType.MSG_FIRST_PURCHASE_TICKET :
 			obj_msg_type_.spriteName = "firstpay_icon";
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_07", temp_msg );
 			break;
-		case MsgType.WinReward :
+		case MsgType.MSG_COUPON_COIN :
 			obj_msg_type_.spriteName = "coin_icon";
 			temp_msg.Add( user_name );
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_08", temp_msg );
 			break;
-		case MsgType.AcceptTicket :
+		case MsgType.MSG_COUPON_TICKET :
 			obj_msg_type_.spriteName = "ticket_icon";
 			temp_msg.Add( user_name );
 			temp_msg.Add( value_ );
@@ -138,14 +138,14 @@ public class MessageInBoxGUI : MonoBehaviour {
 			temp_msg.Add( user_name );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_10", temp_msg );
 			break;
-		case MsgType.WinItemFromManager :
+		case MsgType.MSG_TOURNAMENT_OPEN_BONUS :
 			obj_if_manager_profile_.GetComponent<UISprite>().spriteName = "photo_tournament";
 			obj_msg_type_.spriteName = "coins_bundle";
 			obj_msg_type_.MakePixelPerfect();
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_11" );
 			break;
 		// This type leaves the label and icon untouched.
-		case MsgType.AcceptCoinFromManager :
+		case MsgType.MSG_MANAGER_COIN :
 			break;
 		// Unknown types show an empty label rather than stale text.
 		default :

@@ -14,7 +14,7 @@ public class NumberInCard : MonoBehaviour
 	//====================================================================
 	public BingoCardViewer viewer_;
 	public uint number_;
-	public CellItemType	item_type_ = CellItemType.NONE;
+	public CellItemType	item_type_ = CellItemType.CELL_ITEM_NONE;
 
 	//====================================================================
 	//	 objects
@@ -71,7 +71,7 @@ public class NumberInCard : MonoBehaviour
 		{
 			GetComponent<UISprite>().spriteName = "bingo num b" + number_;
 			obj_background_.spriteName = "bingo num bl";
-			if (item_type_ != CellItemType.NORMAL)
+			if (item_type_ != CellItemType.CELL_ITEM_NONE)
 			{
 				obj_background_item_.gameObject.SetActive(true);
 			}
@@ -209,20 +209,20 @@ public class NumberInCard : MonoBehaviour
 		CellEffectType effect_type = CellEffectType.NONE;
 		switch(_item_id)
 		{
-		case BoneItemType.BIG_NUMBER_TWO: effect_type = CellEffectType.INSERT_BOMB_A; break;
-		case BoneItemType.BIG_X: effect_type = CellEffectType.INSERT_BOMB_X; break;
-		case BoneItemType.BIG_PLUS: effect_type = CellEffectType.INSERT_BOMB_P; break;
+		case BoneItemType.BOMB_A: effect_type = CellEffectType.INSERT_BOMB_A; break;
+		case BoneItemType.BOMB_X: effect_type = CellEffectType.INSERT_BOMB_X; break;
+		case BoneItemType.BOMB_P: effect_type = CellEffectType.INSERT_BOMB_P; break;
 		}
 		// Bomb effects reuse the random ball daub animation.
 		yield return StartCoroutine(CellEffectPoolManager.Instance.MakeCellEffect(gameObject, effect_type).GetComponent<CellEffect>().DaubRandomBallAniamtion());
 
 		switch (_item_id)
 		{
-		case BoneItemType.BIG_NUMBER_TWO:
+		case BoneItemType.BOMB_A:
 			obj_background_item_.spriteName = "item fixball bomb"; SoundManager.Instance.Play("insert_bomb", 0.3f); break;
-		case BoneItemType.BIG_X:
+		case BoneItemType.BOMB_X:
 			obj_background_item_.spriteName = "item_Xball_bomb"; SoundManager.Instance.Play("insert_bomb", 0.3f); break;
-		case BoneItemType.BIG_PLUS:
+		case BoneItemType.BOMB_P:
 			obj_background_item_.spriteName = "item_plusball_bomb"; SoundManager.Instance.Play("insert_bomb", 0.3f); break;
 		}
 
@@ -249,17 +249,17 @@ public class NumberInCard : MonoBehaviour
 		GameObject instant_bingo = null;
 		switch (_trigger_type)
 		{
-		case TriggerType.A_BOMB_EXPLODE:
+		case TriggerType.DAUB_TRIGGER_BOMB_A:
 			instant_bingo = CellEffectPoolManager.Instance.MakeCellEffect(gameObject, CellEffectType.BOMB_A).gameObject;
 			sprite_animation_name = "fixball";
 			SoundManager.Instance.Play("daub_bomb", 0.3f);
 			break;
-		case TriggerType.P_BOMB_EXPLODE:
+		case TriggerType.DAUB_TRIGGER_BOMB_P:
 			instant_bingo = CellEffectPoolManager.Instance.MakeCellEffect(gameObject, CellEffectType.BOMB_P).gameObject;
 			sprite_animation_name = "fixball";
 			SoundManager.Instance.Play("daub_bomb", 0.3f);
 			break;
-		case TriggerType.X_BOMB_EXPLODE:
+		case TriggerType.DAUB_TRIGGER_BOMB_X:
 			instant_bingo = CellEffectPoolManager.Instance.MakeCellEffect(gameObject, CellEffectType.BOMB_X).gameObject;
 			sprite_animation_name = "fixball";
 			SoundManager.Instance.Play("daub_bomb", 0.3f);
@@ -312,17 +312,17 @@ public class NumberInCard : MonoBehaviour
 		// and the next line would throw.
 		switch (_item_id)
 		{
-		case BoneItemType.BIG_I:
+		case BoneItemType.INSTANT:
 			instant_bingo = CellEffectPoolManager.Instance.MakeCellEffect(gameObject, CellEffectType.INSERT_INSTANT).gameObject;
 			sprite_animation_name = "item instant bingo";
 			SoundManager.Instance.Play("insert_instant", 0.3f);
 			break;
-		case BoneItemType.BIG_XP:
+		case BoneItemType.DOUBLE_XP:
 			instant_bingo = CellEffectPoolManager.Instance.MakeCellEffect(gameObject, CellEffectType.INSERT_XP).gameObject;
 			sprite_animation_name = "item xp2";
 			SoundManager.Instance.Play("insert_xp", 0.3f);
 			break;
-		case BoneItemType.BIG_C:
+		case BoneItemType.DOUBLE_COIN:
 			instant_bingo = CellEffectPoolManager.Instance.MakeCellEffect(gameObject, CellEffectType.INSERT_COIN).gameObject;
 			sprite_animation_name = "item coin2";
 			SoundManager.Instance.Play("insert_coin", 0.3f);

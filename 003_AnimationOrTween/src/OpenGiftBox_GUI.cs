@@ -62,7 +62,7 @@ public class OpenGiftBox_GUI : MonoBehaviour
 			// A NO_BLANK gift shows the "blank" child, and every other type shows "no_blank". Only
 			// COIN and TICKET fill in the icon and label, so any other type keeps what the slot
 			// showed before.
-			if (list_gift_box_[i].type == packet.GiftBoxType.NO_BLANK)
+			if (list_gift_box_[i].type == packet.GiftBoxType.GIFT_BOX_BLANK)
 			{
 				objs_list_gift_box_[i].FindChild("blank").gameObject.SetActive(true);
 			}
@@ -71,14 +71,14 @@ public class OpenGiftBox_GUI : MonoBehaviour
 				UISprite gift_icon = objs_list_gift_box_[i].FindChild("no_blank").FindChild("icon").GetComponent<UISprite>();
 				UILabel gift_label = objs_list_gift_box_[i].FindChild("no_blank").FindChild("label").GetComponent<UILabel>();
 				objs_list_gift_box_[i].FindChild("no_blank").gameObject.SetActive(true);
-				if (list_gift_box_[i].type == packet.GiftBoxType.COIN)
+				if (list_gift_box_[i].type == packet.GiftBoxType.GIFT_BOX_COIN)
 				{
 					gift_icon.spriteName = "incoin";
 					gift_icon.MakePixelPerfect();
 					gift_icon.transform.localScale = new Vector2(0.65f, 0.65f);
 					gift_label.text = list_gift_box_[i].amount.ToString();
 				}
-				else if (list_gift_box_[i].type == packet.GiftBoxType.TICKET)
+				else if (list_gift_box_[i].type == packet.GiftBoxType.GIFT_BOX_TICKET)
 				{
 					gift_icon.spriteName = "ticket";
 					gift_icon.MakePixelPerfect();

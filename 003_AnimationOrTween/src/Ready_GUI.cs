@@ -101,19 +101,19 @@ public class Ready_GUI : MonoBehaviour {
     {
         GameData_Room game_room;
 
-        if(BingoManager.current_room_type_ == packet.GameType.NORMAL)
+        if(BingoManager.current_room_type_ == packet.GameType.GAME_MAIN)
         {
             game_room = GameDataManager.GetRoomData(BingoManager.current_room_id_);
         }
-        else if(BingoManager.current_room_type_ == packet.GameType.BAND)
+        else if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
             game_room = GameDataManager.GetRoomData("BINGO_BAND_ROOM");
         }
-        else if(BingoManager.current_room_type_ == packet.GameType.QUICK)
+        else if(BingoManager.current_room_type_ == packet.GameType.GAME_SEASON)
         {
             game_room = GameDataManager.GetRoomData("2001");
         }
-        else if(BingoManager.current_room_type_ == packet.GameType.FREE_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.TOURNAMENT)
+        else if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
         {
             game_room = GameDataManager.GetRoomData(BingoManager.current_room_id_);
         }

@@ -82,7 +82,7 @@ public class RoomController : MessageBehaviour
 
         // Cool time depends on room type: 15 seconds in BAND rooms, the room data in QUEUESHEET
         // and COUPON rooms, and none in RUSH.
-        if (BingoManager.current_room_type_ == packet.GameType.BAND)
+        if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
             cool_time_ = 15.0f;
             //현재와 같은 밴드룸에 접속해 있는 유저는 queuesheet를 출력한 ack를 받아보 입장해도 어색하지 않게 한다.
@@ -90,7 +90,7 @@ public class RoomController : MessageBehaviour
             packet.pGameBandRoomInfo packet = new packet.pGameBandRoomInfo();
             NetworkManager.Send(BingoManager.game_room, ePacketType.BINGO_PACKET_GAME_BAND_ROOM_INFO, NetworkManager.ToByteArray(packet));
         }
-        else if(BingoManager.current_room_type_ == packet.GameType.QUEUESHEET || BingoManager.current_room_type_ == packet.GameType.COUPON)
+        else if(BingoManager.current_room_type_ == packet.GameType.GAME_MAIN || BingoManager.current_room_type_ == packet.GameType.COUPON)
         {
             GameData_Room room_data = GameDataManager.GetRoomData(BingoManager.current_room_id_);
             cool_time_ = room_data.cool_time_;
@@ -181,7 +181,7 @@ public class RoomController : MessageBehaviour
 
             // Band end and round over are only registered for BAND rooms, so other rooms never
             // fill those slots.
-            if (BingoManager.current_room_type_ == packet.GameType.BAND)
+            if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
             {
                 BingoManager.game_room.SetRecvDelegate(ePacketType.BINGO_PACKET_GAME_PLAY_BAND_END_PUSH, OnRecvGamePlayBandEndPush);
                 BingoManager.game_room.SetRecvDelegate(ePacketType.BINGO_PACKET_GAME_PLAY_ROUND_OVER_PUSH, OnRecvGamePlayRoundOverPush);
@@ -348,21 +348,21 @@ public class RoomController : MessageBehaviour
 
             switch(packet_bone_up_.item)
             {
-            case packet.BoneItemType.RANDOM_BALL:
-            case packet.BoneItemType.RANDOM_GROUP:
-            case packet.BoneItemType.RANDOM_CHOICE:
+            case packet.BoneItemType.RANDOM_ONE:
+            case packet.BoneItemType.RANDOM_TWO:
+            case packet.BoneItemType.RANDOM_THREE:
                 StartCoroutine(UseRandomBall(packet_bone_up_)); 
                 break;
 
             case packet.BoneItemType.BOMB_X:
-            case packet.BoneItemType.BOMB_PLUS:
-            case packet.BoneItemType.BOMB_FIX:
+            case packet.BoneItemType.BOMB_P:
+            case packet.BoneItemType.BOMB_A:
                 StartCoroutine(UseBombs(packet_bone_up_));
                 break;
 
-            case packet.BoneItemType.INSTANT_BINGO:
-            case packet.BoneItemType.XP_UP:
-            case packet.BoneItemType.COIN_UP:
+            case packet.BoneItemType.INSTANT:
+            case packet.BoneItemType.DOUBLE_XP:
+            case packet.BoneItemType.DOUBLE_COIN:
                 StartCoroutine(UseInsertedItem(packet_bone_up_));
                 break;
             }
@@ -404,12 +404,12 @@ public class RoomController : MessageBehaviour
             }
             
             //성공의 경우..
-            if (BingoManager.current_room_type_ == packet.GameType.QUEUESHEET)
+            if (BingoManager.current_room_type_ == packet.GameType.GAME_MAIN)
             {
                 GameData_Room room_data = GameDataManager.GetRoomData(BingoManager.current_room_id_);
                 BingoManager.Instance.player_coin_ -= room_data.time_warp_price_;
             }
-            else if (BingoManager.current_room_type_ == packet.GameType.BAND)
+            else if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
             {
                 GameData_Room room_data = GameDataManager.GetRoomData("BINGO_BAND_ROOM");
                 BingoManager.Instance.player_coin_ -= room_data.time_warp_price_;
@@ -433,7 +433,7 @@ public class RoomController : MessageBehaviour
         else if (packet_end_push_ != null)
         {
             // QUEUESHEET rooms always show zero bingos left at the end, whatever the packet says.
-            if (BingoManager.current_room_type_ == packet.GameType.QUEUESHEET)
+            if (BingoManager.current_room_type_ == packet.GameType.GAME_MAIN)
             {
                 BingoManager.current_room_left_bingo_ = 0;
                 //명이 0명 되는 순간 EVENT 화면을 띄워주기 때문에 굳이... ㅜ.ㅠ 몬가 그래야 할 것 같다.
@@ -522,7 +522,7 @@ public class RoomController : MessageBehaviour
             if (ui_manager_.obj_watch_game_.gameObject.activeSelf || ui_manager_.Panel_Buy_Card.gameObject.activeSelf == true)
             {
                 Refresh();
-                if(BingoManager.current_room_type_ == packet.GameType.BAND)
+                if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
                 {
                     BingoManager.current_room_left_bingo_ = 0;
                     BingoManager.current_room_total_card_ = 0;
@@ -1134,13 +1134,13 @@ public class RoomController : MessageBehaviour
 
         switch(_bone_up.item)
         {
-            case packet.BoneItemType.RANDOM_BALL:
+            case packet.BoneItemType.RANDOM_ONE:
                 effect_type = eInGameEffectType.RANDOMBALL_1;
                 break;
-            case packet.BoneItemType.RANDOM_GROUP:
+            case packet.BoneItemType.RANDOM_TWO:
                 effect_type = eInGameEffectType.RANDOMBALL_2;
                 break;
-            case packet.BoneItemType.RANDOM_CHOICE:
+            case packet.BoneItemType.RANDOM_THREE:
                 effect_type = eInGameEffectType.RANDOMBALL_3;
                 break;
         }
@@ -1171,13 +1171,13 @@ public class RoomController : MessageBehaviour
 
         switch (_bone_up.item)
         {
-            case packet.BoneItemType.BOMB_FIX:
+            case packet.BoneItemType.BOMB_A:
                 effect_type = eInGameEffectType.FIXBALL_BOMB;
                 break;
             case packet.BoneItemType.BOMB_X:
                 effect_type = eInGameEffectType.X_BOMB;
                 break;
-            case packet.BoneItemType.BOMB_PLUS:
+            case packet.BoneItemType.BOMB_P:
                 effect_type = eInGameEffectType.PLUS_BOMB;
                 break;
         }
@@ -1204,13 +1204,13 @@ public class RoomController : MessageBehaviour
         switch (_bone_up.item)
         {
             //INSTANT_BINGO,XP_UP,COIN_UP
-            case packet.BoneItemType.INSTANT_BINGO:
+            case packet.BoneItemType.INSTANT:
                 effect_type = eInGameEffectType.INSTANT_BINGO;
                 break;
-            case packet.BoneItemType.XP_UP:
+            case packet.BoneItemType.DOUBLE_XP:
                 effect_type = eInGameEffectType.XP2;
                 break;
-            case packet.BoneItemType.COIN_UP:
+            case packet.BoneItemType.DOUBLE_COIN:
                 effect_type = eInGameEffectType.COIN2;
                 break;
         }

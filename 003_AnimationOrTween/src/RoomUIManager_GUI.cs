@@ -227,7 +227,7 @@ public class RoomUIManager_GUI : MonoBehaviour {
         uint card_count_type = Panel_Buy_Card.GetComponent<BuyCard_GUI>().bet_value_;
 
         // Increase game limited score.
-        if(BingoManager.current_room_type_ == packet.GameType.NORMAL || BingoManager.current_room_type_ == packet.GameType.QUICK || BingoManager.current_room_type_ == packet.GameType.TOURNAMENT)
+        if(BingoManager.current_room_type_ == packet.GameType.GAME_MAIN || BingoManager.current_room_type_ == packet.GameType.GAME_SEASON || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
         {
             // Tickets are the room's price for the bought card count times bet_value_. For
             // example, price 10 and bet 3 give 30. Card counts other than 1 to 4 add 0.
@@ -387,7 +387,7 @@ public class RoomUIManager_GUI : MonoBehaviour {
         }
 
         // Band rooms never offer the extra ball, even when the push allows it.
-        if (_end_push.extra && BingoManager.current_room_type_ != packet.GameType.BAND)
+        if (_end_push.extra && BingoManager.current_room_type_ != packet.GameType.GAME_BAND)
         {
             StartCoroutine(obj_in_game_effect_.Play(eInGameEffectType.ROUND_OVER, AfterGameEndEnalbeExtraBall));
         }
@@ -414,11 +414,11 @@ public class RoomUIManager_GUI : MonoBehaviour {
         // Waits 1.5 seconds after the round-over effect before showing the result.
         yield return new WaitForSeconds(1.5f);
 
-        if (BingoManager.current_room_type_ == packet.GameType.NORMAL || BingoManager.current_room_type_ == packet.GameType.QUICK || BingoManager.current_room_type_ == packet.GameType.FREE_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.TOURNAMENT)
+        if (BingoManager.current_room_type_ == packet.GameType.GAME_MAIN || BingoManager.current_room_type_ == packet.GameType.GAME_SEASON || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
         {
             obj_game_summary_.Show();
         }
-        else if(BingoManager.current_room_type_ == packet.GameType.BAND)
+        else if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
             Panel_Result_In_Band_.SetActive(true);
             obj_bandroom_result_.Show();
@@ -480,14 +480,14 @@ public class RoomUIManager_GUI : MonoBehaviour {
     /// </summary>
     public void ReEntryRoom()
     {
-        if (BingoManager.current_room_type_ == packet.GameType.BAND)
+        if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
             packet.pGameBandRoomInfo band_room_info_packet = new packet.pGameBandRoomInfo();
 
             NetworkManager.Send(BingoManager.game_room, ePacketType.BINGO_PACKET_GAME_BAND_ROOM_INFO, NetworkManager.ToByteArray(band_room_info_packet));
 
         }
-		else if(BingoManager.current_room_type_ == packet.GameType.FREE_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.TOURNAMENT)
+		else if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
 		{
 			Application.LoadLevel("tournament");
 		}
@@ -678,7 +678,7 @@ public class RoomUIManager_GUI : MonoBehaviour {
             	BingoManager.game_room = null;
 			}
 
-            if(BingoManager.current_room_type_ == packet.GameType.FREE_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.TOURNAMENT)
+            if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
             {
                 // Unused assets are freed before the next scene is loaded.
                 Resources.UnloadUnusedAssets();
@@ -710,7 +710,7 @@ public class RoomUIManager_GUI : MonoBehaviour {
                 BingoManager.game_room = null;
             }
 
-            if(BingoManager.current_room_type_ == packet.GameType.FREE_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.TOURNAMENT)
+            if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
             {
                 Resources.UnloadUnusedAssets();
                 Application.LoadLevel("tournament");

@@ -57,12 +57,12 @@ public class SelectItem_GUI : MonoBehaviour {
 
 		// Slot names are the item ids later parsed with uint.Parse and priced by ToItemPrice;
 		// "soon" marks a slot that is shown but cannot be bought.
-		if(BingoManager.current_room_type_ == GameType.BAR_SINGLE || BingoManager.current_room_type_ == GameType.BAND_MATCH ||
-		   BingoManager.current_room_type_ == GameType.NEWYAR_TOURNAMENT || BingoManager.current_room_type_ == GameType.EXTRA_ROUND) {
+		if(BingoManager.current_room_type_ == GameType.GAME_MAIN || BingoManager.current_room_type_ == GameType.GAME_BAND ||
+		   BingoManager.current_room_type_ == GameType.GAME_TOURNAMENT || BingoManager.current_room_type_ == GameType.GAME_TOURNAMENT_EXTRA) {
 			this.obj_item_list_[0].name = "2000";
 			this.obj_item_list_[1].name = "2001";
 			this.obj_item_list_[2].name = "soon";
-		} else if(BingoManager.current_room_type_ == GameType.FOOD_RUSH){
+		} else if(BingoManager.current_room_type_ == GameType.GAME_SEASON){
 			this.obj_item_list_[0].name = "2000";
 			this.obj_item_list_[1].name = "2001";
 			this.obj_item_list_[2].name = "soon";
@@ -367,14 +367,14 @@ public class SelectItem_GUI : MonoBehaviour {
 	/// </summary>
 	private uint ToItemPrice(string _item_name) {
 		GameData_Room game_data_room;
-		if(BingoManager.current_room_type_ == packet.GameType.BAR_SINGLE) {
+		if(BingoManager.current_room_type_ == packet.GameType.GAME_MAIN) {
 			game_data_room = GameDataManager.GetRoomData(BingoManager.current_room_id_);
-		} else if(BingoManager.current_room_type_ == packet.GameType.BAND_MATCH) {
+		} else if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND) {
 			game_data_room = GameDataManager.GetRoomData("BINGO_BAND_ROOM");
-		} else if(BingoManager.current_room_type_ == packet.GameType.FOOD_RUSH) {
+		} else if(BingoManager.current_room_type_ == packet.GameType.GAME_SEASON) {
 			// Food rush prices always come from room data "2001", whatever the current room id.
 			game_data_room = GameDataManager.GetRoomData("2001");
-		} else if(BingoManager.current_room_type_ == packet.GameType.NEWYAR_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.EXTRA_ROUND) {
+		} else if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA) {
 			game_data_room = GameDataManager.GetRoomData(BingoManager.current_room_id_);
 		} else {
 			return 0;

@@ -433,7 +433,7 @@ public class SocialCenter_GUI : MonoBehaviour {
         SoundManager.Instance.Play("ui_button_a", 0.3f);
 
         gGamePlay _game_play_packet = new gGamePlay();
-        _game_play_packet.type = GameType.BAND;
+        _game_play_packet.type = GameType.GAME_BAND;
         Band_SC_GUI gui_Band = obj_selected_band_.GetComponent<Band_SC_GUI>();
         // The room id is the band object's name, which Start set to the band key.
         _game_play_packet.id = gui_Band.name;

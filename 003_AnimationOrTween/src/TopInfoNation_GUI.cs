@@ -25,23 +25,23 @@ public class TopInfoNation_GUI : MonoBehaviour {
 		}
 
 		// Band and food rush titles override any room-id title set above.
-		if(BingoManager.current_room_type_ == packet.GameType.BAND_MATCH) {
+		if(BingoManager.current_room_type_ == packet.GameType.GAME_BAND) {
 			file_name = "band_title";
 		}
 
-		if(BingoManager.current_room_type_ == packet.GameType.FOOD_RUSH) {
+		if(BingoManager.current_room_type_ == packet.GameType.GAME_SEASON) {
 			file_name = "foodplab_title";
 		}
 
 		// Tournament and extra rounds hide the title texture and show a text label instead, but
 		// the load below still runs.
-		if(BingoManager.current_room_type_ == packet.GameType.NEWYAR_TOURNAMENT) {
+		if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT) {
 			this.obj_nation_.gameObject.SetActive(false);
 			this.obj_text_label_.text = "Round " + BingoManager.current_tornament_round_;
 			this.obj_text_label_.gameObject.SetActive(true);
 		}
 
-		if(BingoManager.current_room_type_ == packet.GameType.EXTRA_ROUND) {
+		if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA) {
 			this.obj_nation_.gameObject.SetActive(false);
 			this.obj_text_label_.text = "Extra Round";
 			this.obj_text_label_.gameObject.SetActive(true);

@@ -162,7 +162,7 @@ public class TournamentController : MonoBehaviour {
         is_already_push_start_ = true;
 
         packet.gGamePlay packet = new packet.gGamePlay();
-        packet.type = global::packet.GameType.TOURNAMENT;
+        packet.type = global::packet.GameType.GAME_TOURNAMENT;
         // Room id and background are stored on BingoManager before sending so the game scene can
         // read them when the reply arrives.
         packet.id = "3001";
@@ -188,7 +188,7 @@ public class TournamentController : MonoBehaviour {
         // dialog.
         if (_obj_button.name == "3.button_countinue") {
             packet.gGamePlay packet = new packet.gGamePlay();
-            packet.type = global::packet.GameType.TOURNAMENT_CHALLENGE;
+            packet.type = global::packet.GameType.GAME_TOURNAMENT_EXTRA;
             packet.id = "3002";
             BingoManager.current_room_type_ = packet.type;
             BingoManager.current_room_id_ = packet.id;

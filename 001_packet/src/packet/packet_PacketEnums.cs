@@ -67,7 +67,9 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"BONE_ULTRA", Value=2)]
 			BONE_ULTRA = 2,
 			[global::ProtoBuf.ProtoEnum(Name=@"BONE_SUPER_ULTRA", Value=3)]
-			BONE_SUPER_ULTRA = 3
+			BONE_SUPER_ULTRA = 3,
+			[global::ProtoBuf.ProtoEnum(Name=@"BONE_TYPE_DOUBLE", Value=4)]
+			BONE_TYPE_DOUBLE = 4
         }
 	
 	/// <summary>
@@ -89,7 +91,15 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"CELL_ITEM_BONE_ONE", Value=5)]
 			CELL_ITEM_BONE_ONE = 5,
 			[global::ProtoBuf.ProtoEnum(Name=@"CELL_ITEM_BONE_TWO", Value=6)]
-			CELL_ITEM_BONE_TWO = 6
+			CELL_ITEM_BONE_TWO = 6,
+			[global::ProtoBuf.ProtoEnum(Name=@"BOMB", Value=7)]
+			BOMB = 7,
+			[global::ProtoBuf.ProtoEnum(Name=@"CARD_ITEM_BUBBLE", Value=8)]
+			CARD_ITEM_BUBBLE = 8,
+			[global::ProtoBuf.ProtoEnum(Name=@"CARD_ITEM_RANDOM", Value=9)]
+			CARD_ITEM_RANDOM = 9,
+			[global::ProtoBuf.ProtoEnum(Name=@"CARD_ITEM_WATER", Value=10)]
+			CARD_ITEM_WATER = 10
         }
 	
 	/// <summary>
@@ -140,7 +150,23 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"GAME_TOURNAMENT_EXTRA", Value=4)]
 			GAME_TOURNAMENT_EXTRA = 4,
 			[global::ProtoBuf.ProtoEnum(Name=@"GAME_SEASON", Value=5)]
-			GAME_SEASON = 5
+			GAME_SEASON = 5,
+			[global::ProtoBuf.ProtoEnum(Name=@"COUPON", Value=6)]
+			COUPON = 6,
+			[global::ProtoBuf.ProtoEnum(Name=@"RUSH", Value=7)]
+			RUSH = 7,
+			[global::ProtoBuf.ProtoEnum(Name=@"TYPE_GAME_BIG", Value=8)]
+			TYPE_GAME_BIG = 8,
+			[global::ProtoBuf.ProtoEnum(Name=@"TYPE_GAME_DOUBLE", Value=9)]
+			TYPE_GAME_DOUBLE = 9,
+			[global::ProtoBuf.ProtoEnum(Name=@"TYPE_GAME_UNLIMITED", Value=10)]
+			TYPE_GAME_UNLIMITED = 10,
+			[global::ProtoBuf.ProtoEnum(Name=@"TYPE_GAME_UNLIMITED_DOUBLE", Value=11)]
+			TYPE_GAME_UNLIMITED_DOUBLE = 11,
+			[global::ProtoBuf.ProtoEnum(Name=@"eGBT_BIGFOOT", Value=12)]
+			eGBT_BIGFOOT = 12,
+			[global::ProtoBuf.ProtoEnum(Name=@"eGBT_CROSSROAD", Value=13)]
+			eGBT_CROSSROAD = 13
         }
 	
 	[global::ProtoBuf.ProtoContract(Name=@"GiftBoxType")]
@@ -189,7 +215,9 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"MAKER_MOCHA", Value=3)]
 			MAKER_MOCHA = 3,
 			[global::ProtoBuf.ProtoEnum(Name=@"MAKER_YURI", Value=4)]
-			MAKER_YURI = 4
+			MAKER_YURI = 4,
+			[global::ProtoBuf.ProtoEnum(Name=@"EVLEREX", Value=5)]
+			EVLEREX = 5
         }
 	
 	/// <summary>
@@ -264,7 +292,13 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"MSG_BINGO_INVITE_REWARD_ONE", Value=28)]
 			MSG_BINGO_INVITE_REWARD_ONE = 28,
 			[global::ProtoBuf.ProtoEnum(Name=@"MSG_BINGO_INVITE_REWARD_BLOCK", Value=29)]
-			MSG_BINGO_INVITE_REWARD_BLOCK = 29
+			MSG_BINGO_INVITE_REWARD_BLOCK = 29,
+			[global::ProtoBuf.ProtoEnum(Name=@"AcceptCoin", Value=30)]
+			AcceptCoin = 30,
+			[global::ProtoBuf.ProtoEnum(Name=@"BuyCoinItem", Value=31)]
+			BuyCoinItem = 31,
+			[global::ProtoBuf.ProtoEnum(Name=@"CostInviteTicket2", Value=32)]
+			CostInviteTicket2 = 32
         }
 	
 	/// <summary>
@@ -360,7 +394,9 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"DAUB_TRIGGER_BOMB_X", Value=5)]
 			DAUB_TRIGGER_BOMB_X = 5,
 			[global::ProtoBuf.ProtoEnum(Name=@"DAUB_TRIGGER_BOMB_P", Value=6)]
-			DAUB_TRIGGER_BOMB_P = 6
+			DAUB_TRIGGER_BOMB_P = 6,
+			[global::ProtoBuf.ProtoEnum(Name=@"eGEPPET_BALL_EFFECT", Value=7)]
+			eGEPPET_BALL_EFFECT = 7
         }
 	
 }

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Packet;
+using packet;
 
 namespace NetworkDelegate
 {
