@@ -212,6 +212,7 @@ namespace UnityEngine
             string line = "[error] " + where.name + " (" + where.GetType().Name + ")." + what + ": " + e.GetType().Name + ": " + e.Message;
             Errors.Add(line + "\n" + e.StackTrace);
             Log.WriteLine(line);
+            if (Environment.GetEnvironmentVariable("BINGO_TRACE") != null) Log.WriteLine(e.StackTrace);
         }
 
         // ---------------------------------------------------------------- frame loop
@@ -440,7 +441,7 @@ namespace UnityEngine
                 try
                 {
                     found = build();
-                    foreach (Component c in pending) AutoFill(c);
+                    foreach (Component c in pending.ToList()) AutoFill(c);
                 }
                 finally
                 {

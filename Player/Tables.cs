@@ -1,0 +1,230 @@
+// The host's scene and prefab tables: what the game's scenes and prefabs hold, as far as the
+// scripts need it (the root objects and their scripts, the objects found by name, and the
+// inspector values the code reads). Fields left out are filled in by the engine stand-in.
+using System;
+using System.Linq;
+using SmoothMoves;
+using UnityEngine;
+
+public static class Tables
+{
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject child = new GameObject(name);
+        child.transform.parent = parent.transform;
+        return child;
+    }
+
+    static T Child<T>(GameObject parent, string name) where T : Component
+    {
+        GameObject child = Child(parent, name);
+        return typeof(T) == typeof(Transform) ? (T)(Component)child.transform : child.AddComponent<T>();
+    }
+
+    static T[] Children<T>(GameObject parent, string name, int count) where T : Component
+    {
+        return Enumerable.Range(0, count).Select(i => Child<T>(parent, name + i)).ToArray();
+    }
+
+    static UIAtlas Atlas(string name) { return ((GameObject)Resources.Load("atlas/" + name)).GetComponent<UIAtlas>(); }
+
+    static UISprite Sprite(GameObject parent, string name, string sprite, bool active = true)
+    {
+        UISprite s = Child<UISprite>(parent, name);
+        s.spriteName = sprite;
+        s.gameObject.SetActive(active);
+        return s;
+    }
+
+    static void Scene(string name, Action build) { Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build)); }
+
+    static void Prefab(string path, Action<GameObject> build = null, params Type[] components)
+    {
+        Engine.Prefabs["Prefab/" + path] = () =>
+        {
+            GameObject root = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+            foreach (Type t in components) root.AddComponent(t);
+            if (build != null) build(root);
+            return root;
+        };
+    }
+
+    static GameObject UIRoot()
+    {
+        GameObject root = new GameObject("UI Root");
+        root.AddComponent<UIRoot>();
+        root.AddComponent<PrefabFactory_Root>();
+        return root;
+    }
+
+    public static void Fill()
+    {
+        Scene("splash", () =>
+        {
+            GameObject splash = new GameObject("SplashController");
+            splash.AddComponent<PrefabFactory_Root>();
+            splash.AddComponent<AudioSource>();
+            splash.AddComponent<SplashController>();
+        });
+
+        Scene("title", () =>
+        {
+            GameObject root = UIRoot();
+            Agreement_GUI agreement = Child<Agreement_GUI>(root, "Panel-Agreement");
+            agreement.obj_button_gameservice_agree_ = Sprite(agreement.gameObject, "button_gameservice_agree", "button_agree_gray");
+            agreement.obj_button_personal_info_agree_ = Sprite(agreement.gameObject, "button_personal_info_agree", "button_agree_gray");
+            Child(agreement.gameObject, "gameservice_detal");
+            Child(agreement.gameObject, "personalinfo_detail");
+
+            TitleController title = new GameObject("TitleController").AddComponent<TitleController>();
+            title.game_server_ip_ = Program.Setting("BINGO_GAME_SERVER", "127.0.0.1");
+            title.game_server_port_ = int.Parse(Program.Setting("BINGO_GAME_PORT", "17001"));
+            title.obj_agreement_ = agreement;
+            title.obj_login_buttons_ = Child(root, "login_buttons");
+            Sprite(title.obj_login_buttons_, "button_guest", "button_login_guest");
+            Sprite(title.obj_login_buttons_, "button_band", "button_login_band");
+        });
+
+        Scene("sysnopsis", () =>
+        {
+            GameObject root = UIRoot();
+            MainSynopsisController story = Child<MainSynopsisController>(root, "MainSynopsisController");
+            story.obj_main_sprite_ = Sprite(story.gameObject, "story", "s_1");
+            story.obj_main_sprite_.atlas = Atlas("synopsis");
+            Sprite(story.gameObject, "button_skip", "button_skip");
+            Sprite(story.gameObject, "button_auto", "button_auto");
+        });
+
+        Scene("select_character", () =>
+        {
+            GameObject root = UIRoot();
+            SelectCharController select = Child<SelectCharController>(root, "SelectCharController");
+            UISprite[] cards = new[] { "1300", "1301", "1302" }.Select(id =>
+            {
+                UISprite card = Sprite(select.gameObject, id, "card_" + id);
+                card.atlas = Atlas("select_character");
+                Sprite(card.gameObject, "button", "button_select");
+                return card;
+            }).ToArray();
+            select.obj_alex_ = cards[0];
+            select.obj_sunny_ = cards[1];
+            select.obj_bass_ = cards[2];
+            select.obj_ment_ = Child<UILabel>(select.gameObject, "ment");
+            select.obj_ment_.text = "Choose your character";
+            select.obj_ment_.gameObject.SetActive(false);
+            Sprite(select.gameObject, "button_select", "button_ok");
+        });
+
+        Scene("lobby", () =>
+        {
+            GameObject root = UIRoot();
+            LobbyController lobby = new GameObject("LobbyController").AddComponent<LobbyController>();
+            lobby.ui_root_ = root.GetComponent<PrefabFactory_Root>();
+            Engine.Empty(lobby, "obj_bone_ani_player_");
+            GameObject top = Child(root, "Panel-TopInfo");
+            lobby.Panel_Wallet_GUI_ = top.AddComponent<UserWalletGUI>();
+            lobby.obj_daily_coin_timer_ = Child<DailyTicketTimer>(top, "daily_coin");
+            lobby.obj_daily_ticket_timer_ = Child<DailyTicketTimer>(top, "daily_ticket");
+            Child(root, "4.right_top");
+            Child(root, "5.notice");
+
+            MapManager map = Child<MapManager>(root, "Map");
+            map.obj_object_badges_ = Children<UITexture>(map.gameObject, "badge_", 3);
+            map.obj_mini_world_map_ = Child<MiniWorldMap_GUI>(root, "MiniWorldMap");
+            map.obj_mini_world_map_.obj_icons_ = Children<UISprite>(map.obj_mini_world_map_.gameObject, "icon_", 11);
+            lobby.obj_map_manager_ = map;
+            root.AddComponent<LobbySizer>();
+        });
+
+        Scene("room", () =>
+        {
+            GameObject root = UIRoot();
+            GameObject controller = new GameObject("GameRoomController");
+            controller.AddComponent<RoomController>();
+            RoomUIManager_GUI ui = controller.AddComponent<RoomUIManager_GUI>();
+            new GameObject("World").AddComponent<MessageManager>();
+            foreach (string label in new[] { "card_count", "player_count", "count_timer_label", "count_desc_label", "bingo_left_count" })
+                Child<UILabel>(root, label);
+            Child<UITexture>(root, "room_background");
+            root.AddComponent<RoomSizer>();
+            Child<TopInfoNation_GUI>(root, "TopInfoNation");
+
+            GameObject gaming = Child(root, "Panel-Gaming");
+            GameObject pivot = Child(Child(Child(gaming, "4.card_viewers"), "Panel-Cards"), "viewer_pivot");
+            ui.UI_card_viewers_ = pivot.transform.parent.parent.gameObject.AddComponent<CardViewers_GUI>();
+            ui.card_viewer_ = Enumerable.Range(0, 4).Select(i => Child<BingoCardViewer>(pivot, i + ".card_viewer")).ToArray();
+            ui.Panel_Gaming = gaming;
+            ui.Panel_BeforeGame_UI = Child<UserWalletGUI>(root, "Panel-BeforeGame");
+            ui.obj_bingo_left_in_game_ = Child<BingoLeftCount_GUI>(gaming, "bingo_left_in_game");
+            ui.item_slots_ = Children<ItemSlot_GUI>(gaming, "item_slot_", 3);
+            ui.obj_gaming_rail_ = Child<BallRail_GUI>(gaming, "ball_rail");
+            ui.obj_ball_rail_ = ui.obj_gaming_rail_;
+            ui.obj_in_game_effect_ = Child<InGameEffect_GUI>(root, "Panel-Effect");
+            ui.obj_ranking_ = Child<Ranking_GUI>(gaming, "ranking");
+            ui.Panel_ExtraBall = Child<Extraball_GUI>(root, "Panel-ExtraBall");
+            ui.obj_game_summary_ = Child<GameSummary_GUI>(root, "Panel-Result");
+            ui.queuesheet_extraball_ = Child<ExtraBall_QueueSheet>(root, "queuesheet_extraball");
+            ui.obj_level_up_ = Child<LevelUp_GUI>(root, "Panel-LevelUp");
+            ui.obj_open_gift_box_ = Child<OpenGiftBox_GUI>(root, "Panel-GiftBox");
+            ui.obj_bone_system_ = Child<CharBoneSystem_GUI>(gaming, "bone_system");
+            ui.obj_watch_game_ = Child<GameWatchView_GUI>(root, "Panel-Watch");
+            ui.obj_bandroom_result_ = Child<BandRoomResult_GUI>(root, "Panel-BandResult");
+        });
+
+        Scene("tournament", () =>
+        {
+            GameObject root = UIRoot();
+            TournamentController tournament = new GameObject("TournamentController").AddComponent<TournamentController>();
+            tournament.obj_leader_board_ = Child<LeaderBoard_GUI>(root, "LeaderBoard");
+            tournament.obj_round_result_ = Child<MyRoundResult_GUI>(root, "MyRoundResult");
+            tournament.obj_week_result_ = Child<WeekResult_GUI>(root, "WeekResult");
+            root.AddComponent<Tounament_Sizer>();
+        });
+
+        Prefab("ui_status_error", null, typeof(StatusError_GUI));
+        foreach (string character in new[] { "alex", "sunny", "bass" })
+            Prefab("characters/" + character + "_ingame", null, typeof(BoneAnimation));
+        Prefab("ui_notice", go => go.GetComponent<Notice_GUI>().objs_notices_sub_ = Children<UITexture>(go, "sub_", 3), typeof(Notice_GUI));
+        Prefab("tutorial_queuesheet_lobby", null, typeof(Tutorial_QueueSheet));
+        Prefab("tutorial_queuesheet_room", null, typeof(Tutorial_QueueSheet));
+        Prefab("tutorial_character", go => Child<UILabel>(go, "message_label"), typeof(UIPanel));
+        Prefab("ui_object_badges1", go =>
+        {
+            ObjectBadges_GUI badges = go.GetComponent<ObjectBadges_GUI>();
+            badges.obj_badge_icons_ = Children<UITexture>(go, "icon_", 3);
+            badges.obj_names_ = Children<UILabel>(go, "name_", 3);
+            badges.obj_desc_ = Children<UILabel>(go, "desc_", 3);
+            badges.obj_gauge_percent = Children<UILabel>(go, "percent_", 3);
+            badges.obj_gauge_ = Children<UITexture>(go, "gauge_", 3);
+        }, typeof(ObjectBadges_GUI));
+        Prefab("ui_message_center", null, typeof(MessageCenterGUI), typeof(TweenScale));
+        Prefab("ui_profile_box", null, typeof(ProfileGUI), typeof(TweenScale));
+        Prefab("ui_daily_reward", go =>
+        {
+            DailyReward_GUI reward = Child<DailyReward_GUI>(go, "Panel-DailyReward");
+            reward.obj_effect_icons_ = Children<Transform>(go, "effect_", 5);
+            reward.obj_daily_spin_ = Child<DailySpin_GUI>(go, "Panel-DailySpin");
+            reward.obj_daily_spin_.obj_items_ = Enumerable.Range(0, 8).Select(i => Child(reward.obj_daily_spin_.gameObject, "item_" + i)).ToArray();
+        });
+        Prefab("ui_get_badge", null, typeof(GetBadge_GUI));
+        Prefab("event_enter_balentine_room");
+        Prefab("ui_game_item_shop", null, typeof(ItemShopGUI));
+        Prefab("ui_game_settings", null, typeof(Settings_GUI));
+        Prefab("ui_connect_facebook", null, typeof(ConeectBand_GUI));
+        Prefab("facebook/ui_facebook_friends", null, typeof(FBUserListSetting));
+        Prefab("ui_enter_tournament_room", null, typeof(WidgetObject_GUI));
+        Prefab("ui_lock_open_new_map", null, typeof(BoneAnimation));
+        foreach (string alert in new[] { "ui_alert_message_center", "ui_alert_outofMoney", "ui_complete_buyitem", "ui_complete_coupon", "ui_need_coin_or_ticket", "ui_complete_invite" })
+            Prefab(alert, null, typeof(AlertInLobby_GUI));
+        Prefab("ui_alert_buy_item", null, typeof(AlertBuyItem));
+        Prefab("ui_alert_disconnect", null, typeof(AlertDisconnectOrLogout_GUI));
+        Prefab("ui_alert_logout", go => go.GetComponent<AlertDisconnectOrLogout_GUI>().is_logout = true, typeof(AlertDisconnectOrLogout_GUI));
+        Prefab("ui_credit", null, typeof(Developers_GUI));
+        Prefab("ui_register_coupon", go => go.GetComponent<RegisterCoupon_GUI>().objs_input_coupon_ = Children<UIInput>(go, "input_", 4), typeof(RegisterCoupon_GUI));
+        Prefab("ui_game_gift_shop", null, typeof(GiftShop_GUI));
+        Prefab("ui_social_invite_dialog", null, typeof(InviteDialog_GUI), typeof(UISprite));
+        Prefab("start_item_effect", null, typeof(BoneAnimation));
+        foreach (string effect in new[] { "", "highlight", "daub", "random_ball", "fix_ball", "bomb_a", "bomb_p", "bomb_x", "insert_bomb_a", "insert_bomb_p", "insert_bomb_x", "insert_coin", "insert_xp", "insert_instant", "daub_coin_double", "daub_xp_double" })
+            Prefab("celleffects/" + effect, null, typeof(CellEffect), typeof(BoneAnimation));
+    }
+}

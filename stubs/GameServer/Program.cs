@@ -1,0 +1,22 @@
+// Stand-in for the game's servers, as one program on 127.0.0.1: the game server and the web
+// pages. Ports and the status page come from settings (environment variables).
+using System;
+using System.Threading;
+
+public static class Program
+{
+    static int Setting(string name, int fallback)
+    {
+        int value;
+        return int.TryParse(Environment.GetEnvironmentVariable(name), out value) ? value : fallback;
+    }
+
+    public static void Main()
+    {
+        Server game = new Server(Setting("BINGO_GAME_PORT", 17001));
+        WebPages web = new WebPages(Setting("BINGO_WEB_PORT", 17080));
+        web.Status = (Environment.GetEnvironmentVariable("BINGO_STATUS") ?? "0").Replace("\\n", "\n");
+        Console.WriteLine("[servers] game 127.0.0.1:" + game.Port + ", web 127.0.0.1:" + web.Port);
+        Thread.Sleep(Timeout.Infinite);
+    }
+}

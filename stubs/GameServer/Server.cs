@@ -1,0 +1,186 @@
+// Stand-in for the game server. It speaks the client's own frames (type, length, djb2 digest,
+// protobuf body) and answers each request with its ack from a small in-memory player: account,
+// wallet, level, progress flags and badges. Nothing is kept on disk and nothing is checked
+// beyond what the acks need.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using packet;
+
+public class Account
+{
+    public string uid, pw, name, character = "";
+    public bool scenario_end, character_end, tutorial_end, logged_in;
+    public uint level = 1, xp = 0, xp_max = 100, coin = 5000, ticket = 10;
+    public string room_id = "1001";
+
+    public Wallet Wallet()
+    {
+        return new Wallet { level = level, xp = xp, xp_max = xp_max, coin = coin, ticket = ticket };
+    }
+}
+
+public class Server
+{
+    readonly TcpListener listener;
+    readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
+    readonly Random random = new Random();
+    int guests;
+
+    public Server(int port)
+    {
+        listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        Task.Run(Accept);
+    }
+
+    public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+    public void Stop() { listener.Stop(); }
+
+    async Task Accept()
+    {
+        while (true)
+        {
+            TcpClient peer;
+            try { peer = await listener.AcceptTcpClientAsync(); }
+            catch (Exception) { return; }
+            _ = Task.Run(() => Serve(new Connection(peer)));
+        }
+    }
+
+    /// <summary>One client: the frames it sends, each answered in turn.</summary>
+    public class Connection
+    {
+        public readonly NetworkStream stream;
+        public Account account;
+        public ulong key;
+
+        public Connection(TcpClient peer) { stream = peer.GetStream(); }
+
+        public byte[] Read(int count)
+        {
+            byte[] data = new byte[count];
+            for (int got = 0; got < count; )
+            {
+                int n = stream.Read(data, got, count - got);
+                if (n <= 0) throw new EndOfStreamException();
+                got += n;
+            }
+            return data;
+        }
+
+        public void Send(ePacketType type, object message)
+        {
+            byte[] body = NetworkManager.ToByteArray(message);
+            int n = 0;
+            MemoryStream frame = new MemoryStream();
+            frame.Write(ByteManager.UInt16ToBytes((ushort)type, ref n), 0, n);
+            frame.Write(ByteManager.UInt32ToBytes((uint)body.Length, ref n), 0, n);
+            frame.Write(ByteManager.UInt64ToBytes(HashFunction.djb2Hash(body, key), ref n), 0, n);
+            frame.Write(body, 0, body.Length);
+            lock (this) stream.Write(frame.ToArray(), 0, (int)frame.Length);
+        }
+    }
+
+    void Serve(Connection c)
+    {
+        try
+        {
+            while (true)
+            {
+                byte[] header = c.Read(14);
+                int offset = 0;
+                ePacketType type = (ePacketType)ByteManager.BytesToUInt16(header, ref offset);
+                uint length = ByteManager.BytesToUInt32(header, ref offset);
+                byte[] body = c.Read((int)length);
+                Console.WriteLine("[game] " + type);
+                lock (accounts) Answer(c, type, body);
+            }
+        }
+        catch (Exception e) when (e is IOException || e is EndOfStreamException || e is ObjectDisposedException)
+        {
+        }
+    }
+
+    static T Read<T>(byte[] body) { return (T)NetworkManager.ToObject<T>(body); }
+
+    static ePacketType Ack(ePacketType request) { return (ePacketType)Enum.Parse(typeof(ePacketType), request + "_ACK"); }
+
+    void Answer(Connection c, ePacketType type, byte[] body)
+    {
+        Account a = c.account;
+        switch (type)
+        {
+            case ePacketType.BINGO_PACKET_INIT:
+                gInitAck init = new gInitAck { ret = true, secret = (uint)random.Next(), session = (ulong)random.Next(), zip_ver = 1 };
+                c.Send(Ack(type), init);
+                c.key = init.secret;
+                break;
+            case ePacketType.BINGO_PACKET_REGISTER_GUEST:
+                a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };
+                accounts[a.uid] = a;
+                c.Send(Ack(type), new gRegisterGuestAck { ret = true, uid = a.uid, pw = a.pw });
+                break;
+            case ePacketType.BINGO_PACKET_LOGIN_GUEST:
+                gLoginGuest guest = Read<gLoginGuest>(body);
+                accounts.TryGetValue(guest.uid, out a);
+                c.Send(Ack(type), Login(c, a != null && a.pw == guest.pw ? a : null));
+                break;
+            case ePacketType.BINGO_PACKET_REGISTER_BAND:
+                gRegisterBand band = Read<gRegisterBand>(body);
+                if (!accounts.ContainsKey(band.uid)) accounts[band.uid] = new Account { uid = band.uid, pw = band.pw, name = band.name };
+                c.Send(Ack(type), new gRegisterBandAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_LOGIN_BAND:
+                accounts.TryGetValue(Read<gLoginBand>(body).uid, out a);
+                gLoginGuestAck login = Login(c, a);
+                c.Send(Ack(type), new gLoginBandAck { ret = login.ret, err = login.err, is_first_time = login.is_first_time });
+                break;
+            case ePacketType.BINGO_PACKET_LOGIN_INFO:
+                gLoginInfoAck info = new gLoginInfoAck
+                {
+                    ret = true, name = a.name, scenario_end = a.scenario_end, character_end = a.character_end, tutorial_end = a.tutorial_end,
+                    character = a.character, ticket_box_size = 20, level = a.level, room_id = a.room_id, max_betting = 5
+                };
+                c.Send(Ack(type), info);
+                break;
+            case ePacketType.BINGO_PACKET_INIT_DATA:
+                c.Send(Ack(type), new gInitDataAck { ret = true, zip_ver = 1, zip_ver_xml = 1, zip_ver_notice = 1 });
+                break;
+            case ePacketType.BINGO_PACKET_SCENARIO_END:
+                a.scenario_end = true;
+                c.Send(Ack(type), new gScenarioEndAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_CHARACTER_SELECT:
+                a.character = Read<gCharacterSelect>(body).character;
+                a.character_end = true;
+                c.Send(Ack(type), new gCharacterSelectAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_HOME:
+                c.Send(Ack(type), new gHomeAck { ret = true, wallet = a.Wallet(), coin_reward = true, coin_seconds = 0, ticket_reward = true, ticket_seconds = 0 });
+                break;
+            case ePacketType.BINGO_PACKET_WALLET:
+                c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
+                break;
+            case ePacketType.BINGO_PACKET_GAME_HEART_BEAT_CHECK:
+                c.Send(Ack(type), new gHeartBeatCheckAck());
+                break;
+            default:
+                Console.WriteLine("[game] no answer for " + type);
+                break;
+        }
+    }
+
+    static gLoginGuestAck Login(Connection c, Account a)
+    {
+        if (a == null) return new gLoginGuestAck { ret = false, err = 1 };
+        c.account = a;
+        bool first = !a.logged_in;
+        a.logged_in = true;
+        return new gLoginGuestAck { ret = true, is_first_time = first };
+    }
+}
