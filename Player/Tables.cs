@@ -81,6 +81,7 @@ public static class Tables
             title.game_server_port_ = int.Parse(Program.Setting("BINGO_GAME_PORT", "17001"));
             title.obj_agreement_ = agreement;
             title.obj_login_buttons_ = Child(root, "login_buttons");
+            title.obj_login_buttons_.SetActive(false);
             Sprite(title.obj_login_buttons_, "button_guest", "button_login_guest");
             Sprite(title.obj_login_buttons_, "button_band", "button_login_band");
         });

@@ -31,8 +31,6 @@ public class TitleController : MonoBehaviour
 
 	IEnumerator Start()
 	{
-		obj_login_buttons_.SetActive(false);
-
 		// The agreement panel hides itself in its own Start, so it is shown again one frame later.
 		yield return null;
 		if (PlayerPrefs.GetInt("agreement_in_title", 0) != 1)

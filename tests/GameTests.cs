@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using Xunit;
+
+/// <summary>
+/// The Player program, run as a player would run it: its own tables and frame loop, commands on
+/// stdin and the screen read back with "show", against the stand-in servers.
+/// </summary>
+public sealed class Game : IDisposable
+{
+    readonly Process player;
+    readonly BlockingCollection<string> lines = new BlockingCollection<string>();
+    public readonly StringBuilder Log = new StringBuilder();
+
+    public Game(Servers servers, string prefs, string proxy = null)
+    {
+        ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Player.dll") + "\"")
+        {
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            UseShellExecute = false,
+        };
+        start.Environment["BINGO_GAME_PORT"] = servers.Game.Port.ToString();
+        start.Environment["http_proxy"] = proxy ?? "http://127.0.0.1:" + servers.Web.Port;
+        start.Environment["BINGO_PREFS"] = prefs;
+        start.Environment["BINGO_SPEED"] = "4";
+        start.Environment["BINGO_BAND_USER"] = "minji";
+        player = Process.Start(start);
+        player.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); else lines.CompleteAdding(); };
+        player.BeginOutputReadLine();
+    }
+
+    public void Type(string command) { player.StandardInput.WriteLine(command); }
+
+    /// <summary>The screen (or one object on it) as the "show" command prints it.</summary>
+    public string Show(string obj = null)
+    {
+        Type(obj == null ? "show" : "show " + obj);
+        StringBuilder screen = new StringBuilder();
+        string line;
+        while (lines.TryTake(out line, 10000) && line != "--")
+        {
+            screen.AppendLine(line);
+            Log.AppendLine(line);
+        }
+        return screen.ToString();
+    }
+
+    /// <summary>Shows the screen until it holds the text.</summary>
+    public string WaitFor(string text, string obj = null, int seconds = 30)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        string screen;
+        while (!(screen = Show(obj)).Contains(text))
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < seconds, "never shown: " + text + "\n" + screen + Log);
+            System.Threading.Thread.Sleep(100);
+        }
+        return screen;
+    }
+
+    public void Dispose()
+    {
+        try { Type("quit"); } catch (IOException) { }
+        if (!player.WaitForExit(5000)) player.Kill();
+    }
+}
+
+/// <summary>The stand-in game server and web pages, on ports of their own.</summary>
+public sealed class Servers : IDisposable
+{
+    public readonly Server Game = new Server(0);
+    public readonly WebPages Web = new WebPages(0);
+    public readonly string Prefs = Directory.CreateTempSubdirectory("bingo").FullName;
+
+    public Game Start(string proxy = null) { return new Game(this, Prefs, proxy); }
+
+    public void Dispose()
+    {
+        Game.Stop();
+        Web.Stop();
+        Directory.Delete(Prefs, true);
+    }
+}
+
+public class GameTests
+{
+    static void Agree(Game game)
+    {
+        game.WaitFor("button_personal_info_agree");
+        game.Type("tap button_gameservice_agree Panel-Agreement OnButtonAgreement");
+        game.Type("tap button_personal_info_agree Panel-Agreement OnButtonAgreement");
+    }
+
+    static void LoginAsGuest(Game game)
+    {
+        Agree(game);
+        game.WaitFor("button_guest");
+        game.Type("tap button_guest TitleController OnButtonGuestLogin");
+    }
+
+    static void PickCharacter(Game game, string id)
+    {
+        game.WaitFor("Choose your character");
+        game.Type("tap " + id + " SelectCharController OnSelectCharacter");
+        game.Type("tap button_select SelectCharController OnButtonSelect");
+    }
+
+    [Theory]
+    [InlineData("0", "TitleController")]
+    [InlineData("1\nServer is busy\r\nTry later", "\"Server is busy\\nTry later\"")]
+    [InlineData("2", "[device] ShowNeedUpdateDialog()")]
+    [InlineData("3", "\"We'll be back.\"")]
+    [InlineData(null, "[device] ShowReconnectDialog()")]
+    public void SplashFollowsTheStatusPage(string status, string shown)
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Web.Status = status;
+            using (Game game = servers.Start(status == null ? "http://127.0.0.1:1" : null))
+                game.WaitFor(shown);
+        }
+    }
+
+    [Fact]
+    public void TermsAreAgreedOnce()
+    {
+        using (Servers servers = new Servers())
+        {
+            using (Game game = servers.Start())
+            {
+                Agree(game);
+                game.WaitFor("button_agree_green");
+                Assert.DoesNotContain("Panel-Agreement", game.WaitFor("button_guest"));
+            }
+            using (Game game = servers.Start())
+            {
+                Assert.DoesNotContain("Panel-Agreement", game.WaitFor("button_guest"));
+            }
+        }
+    }
+
+    [Fact]
+    public void AGuestRegistersOnceAndReachesTheLobby()
+    {
+        using (Servers servers = new Servers())
+        {
+            using (Game game = servers.Start())
+            {
+                LoginAsGuest(game);
+                game.WaitFor("MainSynopsisController");
+                game.Type("tap button_skip MainSynopsisController OnButtonSkip");
+                PickCharacter(game, "1300");
+                string top = game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
+                Assert.Contains("obj_player_lv_label_ \"1\"", top);
+                Assert.Contains("obj_user_name_ \"Guest 1\"", top);
+            }
+            using (Game game = servers.Start())
+            {
+                Assert.Contains("obj_user_name_ \"Guest 1\"", game.WaitFor("obj_money_label_", "Panel-TopInfo"));
+                Assert.DoesNotContain("button_guest", game.Log.ToString());
+            }
+        }
+    }
+
+    [Fact]
+    public void TheBandUserLogsIn()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = servers.Start())
+        {
+            Agree(game);
+            game.WaitFor("button_band");
+            game.Type("tap button_band TitleController OnButtonBandLogin");
+            game.WaitFor("MainSynopsisController");
+            game.Type("tap button_skip MainSynopsisController OnButtonSkip");
+            PickCharacter(game, "1302");
+            game.WaitFor("obj_user_name_ \"minji\"", "Panel-TopInfo");
+        }
+    }
+
+    [Fact]
+    public void TheSynopsisPagesThroughNinePagesThenMovesOn()
+    {
+        using (Servers servers = new Servers())
+        {
+            using (Game game = servers.Start())
+            {
+                LoginAsGuest(game);
+                for (int page = 2; page <= 10; page++)
+                {
+                    game.WaitFor("obj_next_icon_", "MainSynopsisController");
+                    string next = page <= 9 ? "[s_" + page + "]" : "Choose your character";
+                    // A touch while the page is still settling is not taken, so touch until it is.
+                    while (!game.Show().Contains(next))
+                    {
+                        game.Type("touch");
+                        System.Threading.Thread.Sleep(150);
+                    }
+                }
+            }
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("Choose your character");
+                Assert.DoesNotContain("MainSynopsisController", game.Log.ToString());
+            }
+        }
+    }
+
+    [Fact]
+    public void TheChosenCharacterStandsInTheLobby()
+    {
+        using (Servers servers = new Servers())
+        {
+            using (Game game = servers.Start())
+            {
+                LoginAsGuest(game);
+                game.WaitFor("MainSynopsisController");
+                game.Type("tap button_skip MainSynopsisController OnButtonSkip");
+                PickCharacter(game, "1301");
+                game.WaitFor("sunny_ingame(Clone) <Idle>");
+            }
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("sunny_ingame(Clone) <Idle>");
+            }
+        }
+    }
+}
