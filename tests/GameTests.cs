@@ -15,7 +15,7 @@ public sealed class Game : IDisposable
     readonly BlockingCollection<string> lines = new BlockingCollection<string>();
     public readonly StringBuilder Log = new StringBuilder();
 
-    public Game(Servers servers, string prefs, string proxy = null)
+    public Game(Servers servers, string prefs, string proxy = null, int port = 0)
     {
         ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Player.dll") + "\"")
         {
@@ -23,7 +23,7 @@ public sealed class Game : IDisposable
             RedirectStandardOutput = true,
             UseShellExecute = false,
         };
-        start.Environment["BINGO_GAME_PORT"] = servers.Game.Port.ToString();
+        start.Environment["BINGO_GAME_PORT"] = (port == 0 ? servers.Game.Port : port).ToString();
         start.Environment["http_proxy"] = proxy ?? "http://127.0.0.1:" + servers.Web.Port;
         start.Environment["BINGO_PREFS"] = prefs;
         start.Environment["BINGO_SPEED"] = "4";
@@ -76,7 +76,7 @@ public sealed class Servers : IDisposable
     public readonly WebPages Web = new WebPages(0);
     public readonly string Prefs = Directory.CreateTempSubdirectory("bingo").FullName;
 
-    public Game Start(string proxy = null) { return new Game(this, Prefs, proxy); }
+    public Game Start(string proxy = null, int port = 0) { return new Game(this, Prefs, proxy, port); }
 
     public void Dispose()
     {
@@ -102,6 +102,14 @@ public class GameTests
         game.Type("tap button_guest TitleController OnButtonGuestLogin");
     }
 
+    /// <summary>From the title to the lobby: skips the synopsis and picks the character.</summary>
+    static void SkipToLobby(Game game, string character)
+    {
+        game.WaitFor("MainSynopsisController");
+        game.Type("tap button_skip MainSynopsisController OnButtonSkip");
+        PickCharacter(game, character);
+    }
+
     static void PickCharacter(Game game, string id)
     {
         game.WaitFor("Choose your character");
@@ -122,6 +130,20 @@ public class GameTests
             servers.Web.Status = status;
             using (Game game = servers.Start(status == null ? "http://127.0.0.1:1" : null))
                 game.WaitFor(shown);
+        }
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void ATitleThatCannotLogInAsksToReconnect(bool serverDown)
+    {
+        using (Servers servers = new Servers())
+        {
+            // A guest the server does not know, or no game server at all.
+            File.WriteAllLines(Path.Combine(servers.Prefs, "prefs.txt"), new[] { "agreement_in_title=1", "user_key=guest-404", "user_pw=x" });
+            using (Game game = servers.Start(port: serverDown ? 1 : 0))
+                game.WaitFor("[device] ShowReconnectDialog()");
         }
     }
 
@@ -151,9 +173,7 @@ public class GameTests
             using (Game game = servers.Start())
             {
                 LoginAsGuest(game);
-                game.WaitFor("MainSynopsisController");
-                game.Type("tap button_skip MainSynopsisController OnButtonSkip");
-                PickCharacter(game, "1300");
+                SkipToLobby(game, "1300");
                 string top = game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
                 Assert.Contains("obj_player_lv_label_ \"1\"", top);
                 Assert.Contains("obj_user_name_ \"Guest 1\"", top);
@@ -175,9 +195,7 @@ public class GameTests
             Agree(game);
             game.WaitFor("button_band");
             game.Type("tap button_band TitleController OnButtonBandLogin");
-            game.WaitFor("MainSynopsisController");
-            game.Type("tap button_skip MainSynopsisController OnButtonSkip");
-            PickCharacter(game, "1302");
+            SkipToLobby(game, "1302");
             game.WaitFor("obj_user_name_ \"minji\"", "Panel-TopInfo");
         }
     }
@@ -218,9 +236,7 @@ public class GameTests
             using (Game game = servers.Start())
             {
                 LoginAsGuest(game);
-                game.WaitFor("MainSynopsisController");
-                game.Type("tap button_skip MainSynopsisController OnButtonSkip");
-                PickCharacter(game, "1301");
+                SkipToLobby(game, "1301");
                 game.WaitFor("sunny_ingame(Clone) <Idle>");
             }
             using (Game game = servers.Start())

@@ -106,7 +106,7 @@ public class GameSummary_GUI : MonoBehaviour {
 		this.gameObject.SetActive(true);
 
 		bool is_bingo = false;
-		// A round counts as a bingo if any card is NORMAL or EXTRABALL. An empty card list leaves
+		// A round counts as a bingo if any card is BINGO_NORMAL or BINGO_EXTRA. An empty card list leaves
 		// is_bingo false.
 		for(int card_count=0; card_count<packet_end_push_.cards.Count; ++card_count) {
 			if(packet_end_push_.cards[card_count].type==packet.BingoType.BINGO_NORMAL||
@@ -209,8 +209,8 @@ public class GameSummary_GUI : MonoBehaviour {
 			if(this.packet_end_push_.cards[i].type == packet.BingoType.BINGO_NORMAL ||
 				this.packet_end_push_.cards[i].type == packet.BingoType.BINGO_EXTRA)
 			{
-				// bingo_count_ starts at 0 in SetGameSummaryData and counts the same NORMAL and
-				// EXTRABALL types that Show checks.
+				// bingo_count_ starts at 0 in SetGameSummaryData and counts the same BINGO_NORMAL and
+				// BINGO_EXTRA types that Show checks.
 				++bingo_count_;
 				bingo_count_label_.text = bingo_count_.ToString();
 				// At two or more bingos the label switches to its plural sprite.
@@ -519,7 +519,7 @@ public class GameSummary_GUI : MonoBehaviour {
 
 			bg.enabled 		= true;
 
-			// MISS returns early with only the background and the bad-bingo result showing.
+			// BINGO_BAD returns early with only the background and the bad-bingo result showing.
 			if(_bingo_type == packet.BingoType.BINGO_BAD) {
 				bg.spriteName = "bingo badcard";
 				result.spriteName = "summary_badbingo";
@@ -548,7 +548,7 @@ public class GameSummary_GUI : MonoBehaviour {
 						img_rank.transform.localScale = new Vector2(0.3f , 0.3f);
 						break;
 					default:
-						// Ranks of 4 and above show as "Nth Place". Rank 0 for a NORMAL bingo
+						// Ranks of 4 and above show as "Nth Place". Rank 0 for a BINGO_NORMAL bingo
 						// shows "No Bingo".
 						rank.text        = _rank + "th\nPlace";
 						rank.enabled = true;

@@ -58,7 +58,7 @@ public class NumberInCard : MonoBehaviour
 	public void Select()
 	{
 		// Toggles the mark. Marking hides the item overlay, and unmarking restores it for any item
-		// type other than NORMAL.
+		// type other than CELL_ITEM_NONE.
 		is_selected = !is_selected;
 
 		if (is_selected)

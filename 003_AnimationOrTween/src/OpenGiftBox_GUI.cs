@@ -59,8 +59,8 @@ public class OpenGiftBox_GUI : MonoBehaviour
 			bone_ani.Play("giftbox_open3");
 			SoundManager.Instance.Play("start_item_highlight", 0.3f);
 
-			// A NO_BLANK gift shows the "blank" child, and every other type shows "no_blank". Only
-			// COIN and TICKET fill in the icon and label, so any other type keeps what the slot
+			// A GIFT_BOX_BLANK gift shows the "blank" child, and every other type shows "no_blank".
+			// Only GIFT_BOX_COIN and GIFT_BOX_TICKET fill in the icon and label, so any other type keeps what the slot
 			// showed before.
 			if (list_gift_box_[i].type == packet.GiftBoxType.GIFT_BOX_BLANK)
 			{

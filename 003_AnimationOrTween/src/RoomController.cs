@@ -80,7 +80,7 @@ public class RoomController : MessageBehaviour
 
         GameObject.Find("room_background").GetComponent<UITexture>().mainTexture = BingoManager.Instance.current_room_texture_;
 
-        // Cool time depends on room type: 15 seconds in BAND rooms, the room data in QUEUESHEET
+        // Cool time depends on room type: 15 seconds in GAME_BAND rooms, the room data in GAME_MAIN
         // and COUPON rooms, and none in RUSH.
         if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
         {
@@ -179,7 +179,7 @@ public class RoomController : MessageBehaviour
             BingoManager.game_room.SetRecvDelegate(ePacketType.BINGO_PACKET_GAME_PLAY_START_ITEM_ACK, OnRecvGamePlayStartItemAck);
             BingoManager.game_room.SetRecvDelegate(ePacketType.BINGO_PACKET_GAME_PLAY_BONE_UP_ACK, OnRecvGamePlayBoneUpAck);
 
-            // Band end and round over are only registered for BAND rooms, so other rooms never
+            // Band end and round over are only registered for GAME_BAND rooms, so other rooms never
             // fill those slots.
             if (BingoManager.current_room_type_ == packet.GameType.GAME_BAND)
             {
@@ -432,7 +432,7 @@ public class RoomController : MessageBehaviour
         }
         else if (packet_end_push_ != null)
         {
-            // QUEUESHEET rooms always show zero bingos left at the end, whatever the packet says.
+            // GAME_MAIN rooms always show zero bingos left at the end, whatever the packet says.
             if (BingoManager.current_room_type_ == packet.GameType.GAME_MAIN)
             {
                 BingoManager.current_room_left_bingo_ = 0;
