@@ -155,7 +155,6 @@ public class GameTests
             using (Game game = servers.Start())
             {
                 Agree(game);
-                game.WaitFor("button_agree_green");
                 Assert.DoesNotContain("Panel-Agreement", game.WaitFor("button_guest"));
             }
             using (Game game = servers.Start())

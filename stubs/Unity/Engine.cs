@@ -205,12 +205,9 @@ namespace UnityEngine
 
         internal static void Post(Action action) { posted.Enqueue(action); }
 
-        public static readonly List<string> Errors = new List<string>();
-
         static void Error(Object where, string what, Exception e)
         {
             string line = "[error] " + where.name + " (" + where.GetType().Name + ")." + what + ": " + e.GetType().Name + ": " + e.Message;
-            Errors.Add(line + "\n" + e.StackTrace);
             Log.WriteLine(line);
             if (Environment.GetEnvironmentVariable("BINGO_TRACE") != null) Log.WriteLine(e.StackTrace);
         }
@@ -565,28 +562,6 @@ namespace UnityEngine
             text.Append('\n');
             foreach (Transform child in t.m_children.ToList())
                 if (child.gameObject.m_active) Describe(child, depth + 1, text);
-        }
-
-        /// <summary>Everything goes: objects, tables, coroutines and the clock.</summary>
-        public static void Reset()
-        {
-            lock (Sync)
-            {
-                foreach (GameObject go in objects.ToList()) DestroyNow(go);
-                objects.Clear();
-                coroutines.Clear();
-                destroyQueue.Clear();
-                templates.Clear();
-                Scenes.Clear();
-                Prefabs.Clear();
-                Errors.Clear();
-                Action ignored;
-                while (posted.TryDequeue(out ignored)) { }
-                pendingLevel = null;
-                LoadedLevel = "";
-                HasQuit = false;
-                Now = 0;
-            }
         }
     }
 }
