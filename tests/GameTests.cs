@@ -78,6 +78,27 @@ public sealed class Servers : IDisposable
 
     public Game Start(string proxy = null, int port = 0) { return new Game(this, Prefs, proxy, port); }
 
+    /// <summary>A guest past the story, the character choice and the tutorial, whom the title logs in by itself.</summary>
+    public Account Player(string character = "1301")
+    {
+        Account a = new Account { uid = "guest-t", pw = "pw-t", name = "Tester", scenario_end = true, character_end = true, tutorial_end = true, character = character };
+        lock (Game.accounts) Game.accounts[a.uid] = a;
+        File.WriteAllLines(Path.Combine(Prefs, "prefs.txt"), new[] { "agreement_in_title=1", "user_key=" + a.uid, "user_pw=" + a.pw });
+        return a;
+    }
+
+    /// <summary>Waits until the game server has received a request of this type.</summary>
+    public void WaitFor(ePacketType type, int seconds = 30)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (true)
+        {
+            lock (Game.accounts) if (Game.received.Contains(type)) return;
+            Assert.True(clock.Elapsed.TotalSeconds < seconds, "never received: " + type);
+            System.Threading.Thread.Sleep(100);
+        }
+    }
+
     public void Dispose()
     {
         Game.Stop();
@@ -88,14 +109,14 @@ public sealed class Servers : IDisposable
 
 public class GameTests
 {
-    static void Agree(Game game)
+    internal static void Agree(Game game)
     {
         game.WaitFor("button_personal_info_agree");
         game.Type("tap button_gameservice_agree Panel-Agreement OnButtonAgreement");
         game.Type("tap button_personal_info_agree Panel-Agreement OnButtonAgreement");
     }
 
-    static void LoginAsGuest(Game game)
+    internal static void LoginAsGuest(Game game)
     {
         Agree(game);
         game.WaitFor("button_guest");
@@ -103,14 +124,14 @@ public class GameTests
     }
 
     /// <summary>From the title to the lobby: skips the synopsis and picks the character.</summary>
-    static void SkipToLobby(Game game, string character)
+    internal static void SkipToLobby(Game game, string character)
     {
         game.WaitFor("MainSynopsisController");
         game.Type("tap button_skip MainSynopsisController OnButtonSkip");
         PickCharacter(game, character);
     }
 
-    static void PickCharacter(Game game, string id)
+    internal static void PickCharacter(Game game, string id)
     {
         game.WaitFor("Choose your character");
         game.Type("tap " + id + " SelectCharController OnSelectCharacter");

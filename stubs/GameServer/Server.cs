@@ -26,7 +26,9 @@ public class Account
 public class Server
 {
     readonly TcpListener listener;
-    readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
+    public readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
+    /// <summary>Every request type received, in order.</summary>
+    public readonly List<ePacketType> received = new List<ePacketType>();
     readonly Random random = new Random();
     int guests;
 
@@ -98,7 +100,11 @@ public class Server
                 uint length = ByteManager.BytesToUInt32(header, ref offset);
                 byte[] body = c.Read((int)length);
                 Console.WriteLine("[game] " + type);
-                lock (accounts) Answer(c, type, body);
+                lock (accounts)
+                {
+                    received.Add(type);
+                    Answer(c, type, body);
+                }
             }
         }
         catch (Exception e) when (e is IOException || e is EndOfStreamException || e is ObjectDisposedException)
