@@ -1,6 +1,6 @@
 // Stand-in for the game server. It speaks the client's own frames (type, length, djb2 digest,
 // protobuf body) and answers each request with its ack from a small in-memory player: account,
-// wallet, level, progress flags and badges. Nothing is kept on disk and nothing is checked
+// wallet, level, progress flags, badges and items. Nothing is kept on disk and nothing is checked
 // beyond what the acks need.
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,7 @@ public class Account
     public bool scenario_end, character_end, tutorial_end, logged_in;
     public uint level = 1, xp = 0, xp_max = 100, coin = 5000, ticket = 10;
     public string room_id = "1001";
+    public readonly Dictionary<BoneItemType, uint> inventory = new Dictionary<BoneItemType, uint>();
 
     public Wallet Wallet()
     {
@@ -171,6 +172,15 @@ public class Server
                 break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
+                break;
+            case ePacketType.BINGO_PACKET_INVENTORY:
+                gInventoryAck held = new gInventoryAck { ret = true };
+                foreach (KeyValuePair<BoneItemType, uint> item in a.inventory)
+                {
+                    held.items.Add(new gInventoryAck.Item { id = item.Key, count = item.Value });
+                    held.total_items += item.Value;
+                }
+                c.Send(Ack(type), held);
                 break;
             case ePacketType.BINGO_PACKET_GAME_HEART_BEAT_CHECK:
                 c.Send(Ack(type), new gHeartBeatCheckAck());
