@@ -212,7 +212,27 @@ public static class Tables
         Prefab("ui_game_item_shop", null, typeof(ItemShopGUI));
         Prefab("ui_game_settings", null, typeof(Settings_GUI));
         Prefab("ui_connect_facebook", null, typeof(ConeectBand_GUI));
-        Prefab("facebook/ui_facebook_friends", null, typeof(FBUserListSetting));
+        Prefab("facebook/ui_facebook_friends", go =>
+        {
+            // The panel the lobby names Panel-SocialCenter: the Facebook friends and the Band social centre.
+            SocialCenter_GUI social = go.GetComponent<SocialCenter_GUI>();
+            social.pref_band_ = Child<Band_SC_GUI>(go, "pref_band").gameObject;
+            social.obj_prev_button_ = Sprite(go, "prev_button", "left_button_disable");
+            social.obj_next_button_ = Sprite(go, "next_button", "right_button_disable");
+            social.objs_members_ = Enumerable.Range(0, 8).Select(i =>
+            {
+                Member_SC_GUI member = Child<Member_SC_GUI>(go, "member_" + i);
+                member.obj_app_member_ = Child(member.gameObject, "app_member");
+                member.obj_send_gift_ = Child(member.obj_app_member_, "gift_" + i);
+                member.obj_send_ticket_ = Child(member.obj_app_member_, "ticket_" + i);
+                member.obj_user_level_ = Child<UILabel>(member.obj_app_member_, "level");
+                member.obj_is_online_ = Child(member.obj_app_member_, "online");
+                member.obj_not_app_member_ = Child(member.gameObject, "not_app_member");
+                member.obj_button_invite_ = Sprite(member.obj_not_app_member_, "invite_" + i, "button_invite");
+                member.gameObject.SetActive(false);
+                return member;
+            }).ToArray();
+        }, typeof(FBUserListSetting), typeof(SocialCenter_GUI));
         Prefab("ui_enter_tournament_room", null, typeof(WidgetObject_GUI));
         Prefab("ui_lock_open_new_map", null, typeof(BoneAnimation));
         foreach (string alert in new[] { "ui_alert_message_center", "ui_alert_outofMoney", "ui_complete_buyitem", "ui_complete_coupon", "ui_need_coin_or_ticket", "ui_complete_invite" })

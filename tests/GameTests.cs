@@ -28,6 +28,7 @@ public sealed class Game : IDisposable
         start.Environment["BINGO_PREFS"] = prefs;
         start.Environment["BINGO_SPEED"] = "4";
         start.Environment["BINGO_BAND_USER"] = "minji";
+        start.Environment["BINGO_BAND_MEMBERS"] = "+jisoo,+taeyang,dami,hana,yuna,seojun,doyun,jiho,mina";
         player = Process.Start(start);
         player.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); else lines.CompleteAdding(); };
         player.BeginOutputReadLine();

@@ -17,6 +17,8 @@ public class Account
     public uint level = 1, xp = 0, xp_max = 100, coin = 5000, ticket = 10;
     public string room_id = "1001";
     public readonly Dictionary<BoneItemType, uint> inventory = new Dictionary<BoneItemType, uint>();
+    /// <summary>The keys of the bands a Band player is in, as the last Band login named them.</summary>
+    public List<string> bands = new List<string>();
 
     public Wallet Wallet()
     {
@@ -143,7 +145,9 @@ public class Server
                 c.Send(Ack(type), new gRegisterBandAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_LOGIN_BAND:
-                accounts.TryGetValue(Read<gLoginBand>(body).uid, out a);
+                gLoginBand bandLogin = Read<gLoginBand>(body);
+                accounts.TryGetValue(bandLogin.uid, out a);
+                if (a != null) a.bands = new List<string>(bandLogin.band_key);
                 gLoginGuestAck login = Login(c, a);
                 c.Send(Ack(type), new gLoginBandAck { ret = login.ret, err = login.err, is_first_time = login.is_first_time });
                 break;
@@ -157,6 +161,19 @@ public class Server
                 break;
             case ePacketType.BINGO_PACKET_INIT_DATA:
                 c.Send(Ack(type), new gInitDataAck { ret = true, zip_ver = 1, zip_ver_xml = 1, zip_ver_notice = 1 });
+                break;
+            case ePacketType.BINGO_PACKET_SOCIALCENTER_INFO:
+                // No invitation is ever sent to this server, so the count stays 0.
+                gSocialCenterInfoAck centre = new gSocialCenterInfoAck { ret = true, invite_info = new gSocialCenterInfoAck.InviteInfo() };
+                foreach (string key in a.bands) centre.band_info.Add(new gSocialCenterInfoAck.BandInfo { band_key = key });
+                c.Send(Ack(type), centre);
+                break;
+            case ePacketType.BINGO_PACKET_SOCIALCENTER_MEMBER_INFO:
+                // The band's players: their levels, and online once they have logged in here.
+                gSocialCenterMemberInfoAck members = new gSocialCenterMemberInfoAck { ret = true, band_key = Read<gSocialCenterMemberInfo>(body).band_key };
+                foreach (Account m in accounts.Values)
+                    if (m.bands.Contains(members.band_key)) members.user_info.Add(new gSocialCenterMemberInfoAck.UserInfo { uid = m.uid, level = m.level, online = m.logged_in });
+                c.Send(Ack(type), members);
                 break;
             case ePacketType.BINGO_PACKET_SCENARIO_END:
                 a.scenario_end = true;

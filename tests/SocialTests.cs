@@ -1,0 +1,57 @@
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+/// <summary>The social jobs: the Band social centre, invitations, gifts, the friend panel and the Band post.</summary>
+public class SocialTests
+{
+    /// <summary>
+    /// minji, a Band player past the tutorial, logs in to the lobby by herself. Of her band
+    /// (GameTests' band members), jisoo (level 7, logged in) and taeyang (level 3) play too.
+    /// </summary>
+    static Game BandUserInLobby(Servers servers)
+    {
+        lock (servers.Game.accounts)
+        {
+            servers.Game.accounts["minji"] = new Account { uid = "minji", name = "minji", scenario_end = true, character_end = true, tutorial_end = true, character = "1302" };
+            servers.Game.accounts["jisoo"] = new Account { uid = "jisoo", level = 7, logged_in = true, bands = { "band-local-band" } };
+            servers.Game.accounts["taeyang"] = new Account { uid = "taeyang", level = 3, bands = { "band-local-band" } };
+        }
+        File.WriteAllLines(Path.Combine(servers.Prefs, "prefs.txt"), new[] { "agreement_in_title=1", "login_type=2" });
+        Game game = servers.Start();
+        game.WaitFor("obj_user_name_ \"minji\"", "Panel-TopInfo");
+        return game;
+    }
+
+    static Game InSocialCentre(Servers servers)
+    {
+        Game game = BandUserInLobby(servers);
+        game.Type("tap obj_social_center_icon_ LobbyController OnButtonOpenSocialCenter");
+        game.WaitFor("obj_user_name_ \"doyun\"", "Panel-SocialCenter");
+        return game;
+    }
+
+    [Fact]
+    public void TheSocialCentrePagesThroughTheBandsMembersEightAtATime()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = InSocialCentre(servers))
+        {
+            string centre = game.Show("Panel-SocialCenter");
+            Assert.Contains("obj_band_name_ \"local band\"", centre);
+            Assert.Contains("obj_total_member_count_ \"2\"", centre);
+            Assert.Contains("level \"7\"\n    online", game.Show("member_1"));
+            Assert.DoesNotContain("online", game.Show("member_2"));
+            Assert.DoesNotContain("ticket_0", game.Show("member_0"));
+            Assert.Contains("invite_3 [button_invite]", game.Show("member_3"));
+            Assert.Contains(ePacketType.BINGO_PACKET_SOCIALCENTER_MEMBER_INFO, servers.Game.received);
+
+            game.Type("tap next_button Panel-SocialCenter OnButtonNavigation");
+            game.Type("tap next_button Panel-SocialCenter OnButtonNavigation");
+            centre = game.WaitFor("obj_user_name_ \"mina\"", "Panel-SocialCenter");
+            Assert.Contains("obj_user_name_ \"jiho\"", centre);
+            Assert.Contains("next_button [right_button_disable]", centre);
+            Assert.Equal("", game.Show("member_2"));
+        }
+    }
+}
