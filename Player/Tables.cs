@@ -242,7 +242,11 @@ public static class Tables
         Prefab("ui_alert_logout", go => go.GetComponent<AlertDisconnectOrLogout_GUI>().is_logout = true, typeof(AlertDisconnectOrLogout_GUI));
         Prefab("ui_credit", null, typeof(Developers_GUI));
         Prefab("ui_register_coupon", go => go.GetComponent<RegisterCoupon_GUI>().objs_input_coupon_ = Children<UIInput>(go, "input_", 4), typeof(RegisterCoupon_GUI));
-        Prefab("ui_game_gift_shop", null, typeof(GiftShop_GUI));
+        Prefab("ui_game_gift_shop", go =>
+        {
+            go.GetComponent<GiftShop_GUI>().obj_coin_tab_ = Child(go, "4.coin_tab");
+            go.GetComponent<GiftShop_GUI>().obj_ticket_tab_ = Child(go, "5.ticket_tab");
+        }, typeof(GiftShop_GUI));
         Prefab("ui_social_invite_dialog", null, typeof(InviteDialog_GUI), typeof(UISprite));
         Prefab("start_item_effect", null, typeof(BoneAnimation));
         foreach (string effect in new[] { "", "highlight", "daub", "random_ball", "fix_ball", "bomb_a", "bomb_p", "bomb_x", "insert_bomb_a", "insert_bomb_p", "insert_bomb_x", "insert_coin", "insert_xp", "insert_instant", "daub_coin_double", "daub_xp_double" })

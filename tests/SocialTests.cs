@@ -54,4 +54,37 @@ public class SocialTests
             Assert.Equal("", game.Show("member_2"));
         }
     }
+
+    [Fact]
+    public void InvitingAFriendWhoDoesNotPlayAsksTheDeviceAndGreysTheButton()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = InSocialCentre(servers))
+        {
+            game.Type("tap invite_3 Panel-SocialCenter OnInvite");
+            game.WaitFor("dami[ffffff]", "ui_social_invite_dialog(Clone)");
+            game.Type("tap button_invite ui_social_invite_dialog(Clone) OnButtonInvite");
+            game.WaitFor("[device] InviteFriend(dami, ");
+
+            // The page is drawn again from the members: dami stays invited.
+            game.Type("tap next_button Panel-SocialCenter OnButtonNavigation");
+            game.Type("tap prev_button Panel-SocialCenter OnButtonNavigation");
+            Assert.Contains("invite_3 [button_invite_v]", game.WaitFor("\"dami\"", "member_3"));
+            Assert.Contains("invite_4 [button_invite]", game.Show("member_4"));
+        }
+    }
+
+    [Fact]
+    public void TheGiftButtonOpensTheGiftShopForThatFriend()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = InSocialCentre(servers))
+        {
+            game.Type("tap gift_1 Panel-SocialCenter OnButtonSendGift");
+            string shop = game.WaitFor("4.coin_tab [itemshop_tab_coins2]", "ui_game_gift_shop(Clone)");
+            Assert.Contains("obj_reciever_name_ \"jisoo\"", shop);
+            Assert.Contains("obj_coin_page_", shop);
+            Assert.DoesNotContain("obj_ticket_page_", shop);
+        }
+    }
 }
