@@ -31,6 +31,13 @@ public class SocialTests
         return game;
     }
 
+    static void WaitGone(Game game, string obj)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (game.Show(obj) != "")
+            Assert.True(clock.Elapsed.TotalSeconds < 30, "still shown: " + obj);
+    }
+
     [Fact]
     public void TheSocialCentrePagesThroughTheBandsMembersEightAtATime()
     {
@@ -85,6 +92,39 @@ public class SocialTests
             Assert.Contains("obj_reciever_name_ \"jisoo\"", shop);
             Assert.Contains("obj_coin_page_", shop);
             Assert.DoesNotContain("obj_ticket_page_", shop);
+        }
+    }
+
+    [Fact]
+    public void TheFriendPanelListsTheFriendsHeldAndTheConnectPanelCloses()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player();
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("obj_user_name_ \"Tester\"", "Panel-TopInfo");
+                game.Type("tap obj_social_center_icon_ LobbyController OnButtonOpenSocialCenter");
+                // No Facebook sign-in exists, so the game holds no friends: the list is empty.
+                Assert.Contains("  obj_friend_grid_\n  pref_friend_", game.WaitFor("obj_friend_grid_", "Panel-SocialCenter"));
+
+                game.Type("tap obj_connect_social_icon_ LobbyController OnButtonConnectSocialCenter");
+                game.WaitFor("ui_connect_facebook", "ui_connect_facebook");
+                game.Type("tap button_close ui_connect_facebook OnButtonClose");
+                WaitGone(game, "ui_connect_facebook");
+                Assert.DoesNotContain("[error]", game.Log.ToString());
+            }
+        }
+    }
+
+    [Fact]
+    public void TheTestPostAsksTheDeviceToPost()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = BandUserInLobby(servers))
+        {
+            game.Type("tap button_test_post LobbyController OnTestPosting");
+            game.WaitFor("[device] WriteTestPost(TestBody, ");
         }
     }
 }
