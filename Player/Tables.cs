@@ -212,7 +212,27 @@ public static class Tables
         Prefab("ui_game_item_shop", null, typeof(ItemShopGUI));
         Prefab("ui_game_settings", null, typeof(Settings_GUI));
         Prefab("ui_connect_facebook", null, typeof(ConeectBand_GUI));
-        Prefab("facebook/ui_facebook_friends", null, typeof(FBUserListSetting));
+        Prefab("facebook/ui_facebook_friends", go =>
+        {
+            // The panel the lobby names Panel-SocialCenter: the Facebook friends and the Band social centre.
+            SocialCenter_GUI social = go.GetComponent<SocialCenter_GUI>();
+            social.pref_band_ = Child<Band_SC_GUI>(go, "pref_band").gameObject;
+            social.obj_prev_button_ = Sprite(go, "prev_button", "left_button_disable");
+            social.obj_next_button_ = Sprite(go, "next_button", "right_button_disable");
+            social.objs_members_ = Enumerable.Range(0, 8).Select(i =>
+            {
+                Member_SC_GUI member = Child<Member_SC_GUI>(go, "member_" + i);
+                member.obj_app_member_ = Child(member.gameObject, "app_member");
+                member.obj_send_gift_ = Child(member.obj_app_member_, "gift_" + i);
+                member.obj_send_ticket_ = Child(member.obj_app_member_, "ticket_" + i);
+                member.obj_user_level_ = Child<UILabel>(member.obj_app_member_, "level");
+                member.obj_is_online_ = Child(member.obj_app_member_, "online");
+                member.obj_not_app_member_ = Child(member.gameObject, "not_app_member");
+                member.obj_button_invite_ = Sprite(member.obj_not_app_member_, "invite_" + i, "button_invite");
+                member.gameObject.SetActive(false);
+                return member;
+            }).ToArray();
+        }, typeof(FBUserListSetting), typeof(SocialCenter_GUI));
         Prefab("ui_enter_tournament_room", null, typeof(WidgetObject_GUI));
         Prefab("ui_lock_open_new_map", null, typeof(BoneAnimation));
         foreach (string alert in new[] { "ui_alert_message_center", "ui_alert_outofMoney", "ui_complete_buyitem", "ui_complete_coupon", "ui_need_coin_or_ticket", "ui_complete_invite" })
@@ -222,7 +242,11 @@ public static class Tables
         Prefab("ui_alert_logout", go => go.GetComponent<AlertDisconnectOrLogout_GUI>().is_logout = true, typeof(AlertDisconnectOrLogout_GUI));
         Prefab("ui_credit", null, typeof(Developers_GUI));
         Prefab("ui_register_coupon", go => go.GetComponent<RegisterCoupon_GUI>().objs_input_coupon_ = Children<UIInput>(go, "input_", 4), typeof(RegisterCoupon_GUI));
-        Prefab("ui_game_gift_shop", null, typeof(GiftShop_GUI));
+        Prefab("ui_game_gift_shop", go =>
+        {
+            go.GetComponent<GiftShop_GUI>().obj_coin_tab_ = Child(go, "4.coin_tab");
+            go.GetComponent<GiftShop_GUI>().obj_ticket_tab_ = Child(go, "5.ticket_tab");
+        }, typeof(GiftShop_GUI));
         Prefab("ui_social_invite_dialog", null, typeof(InviteDialog_GUI), typeof(UISprite));
         Prefab("start_item_effect", null, typeof(BoneAnimation));
         foreach (string effect in new[] { "", "highlight", "daub", "random_ball", "fix_ball", "bomb_a", "bomb_p", "bomb_x", "insert_bomb_a", "insert_bomb_p", "insert_bomb_x", "insert_coin", "insert_xp", "insert_instant", "daub_coin_double", "daub_xp_double" })
