@@ -209,7 +209,30 @@ public static class Tables
         });
         Prefab("ui_get_badge", null, typeof(GetBadge_GUI));
         Prefab("event_enter_balentine_room");
-        Prefab("ui_game_item_shop", null, typeof(ItemShopGUI));
+        Prefab("ui_game_item_shop", go =>
+        {
+            // Tabs by the names the shop matches; store packs under their SKU, one offer by its
+            // number, and the bone packs under power, ultra and super.
+            ItemShopGUI shop = go.GetComponent<ItemShopGUI>();
+            shop.obj_coin_tab_ = Sprite(go, "4.coin_tab", "itemshop_tab_coins1").gameObject;
+            shop.obj_ticket_tab_ = Sprite(go, "5.ticket_tab", "itemshop_tab_ticket1").gameObject;
+            shop.obj_item_tab_ = Sprite(go, "6.item_tab", "itemshop_tab_item1").gameObject;
+            shop.obj_coin_page_ = Child(go, "coin_page");
+            shop.obj_ticket_page_ = Child(go, "ticket_page");
+            shop.obj_item_page_ = Child(go, "item_page");
+            foreach (string sku in new[] { "coin_400", "coin_800", "coin_4000", "coin_8000", "coin_36000", "ticket_10", "ticket_20", "ticket_100", "ticket_200", "ticket_900" })
+                Sprite(Child(sku.StartsWith("coin") ? shop.obj_coin_page_ : shop.obj_ticket_page_, "fshop_" + sku), "buy_" + sku, "button_buy");
+            Sprite(shop.obj_ticket_page_, "1", "button_buy");
+            UISprite[] packs = new[] { "power", "ultra", "super" }.Select(pack =>
+            {
+                GameObject bone = Child(shop.obj_item_page_, pack);
+                Sprite(bone, "buy_" + pack, "button_buy");
+                return Sprite(bone, "select_" + pack, "item selectbox1");
+            }).ToArray();
+            shop.obj_power_bone_bg_ = packs[0];
+            shop.obj_ultra_bone_bg_ = packs[1];
+            shop.obj_super_bone_bg_ = packs[2];
+        }, typeof(ItemShopGUI));
         Prefab("ui_game_settings", null, typeof(Settings_GUI));
         Prefab("ui_connect_facebook", null, typeof(ConeectBand_GUI));
         Prefab("facebook/ui_facebook_friends", null, typeof(FBUserListSetting));

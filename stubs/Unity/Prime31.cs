@@ -1,5 +1,6 @@
-// Stand-in for the Prime31 Google Play billing plugin. Nothing is ever paid: the inventory is
-// empty and every purchase fails. Callbacks arrive on the main thread at the next frame.
+// Stand-in for the Prime31 Google Play billing plugin. Nothing is ever paid: every purchase
+// fails, unless a test in its own process has called GoogleIAB.PayNextPurchase; a paid product is
+// owned until it is consumed. Callbacks arrive on the main thread at the next frame.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -15,24 +16,40 @@ public class GoogleSkuInfo { }
 
 public class GoogleIAB
 {
+    static bool pay_next;
+    static readonly Dictionary<string, GooglePurchase> owned = new Dictionary<string, GooglePurchase>();
+
+    /// <summary>For a test's own code only: the store takes payment for the next purchase.</summary>
+    public static void PayNextPurchase() { pay_next = true; }
+
     public static void init(string publicKey) { Engine.Log.WriteLine("[billing] init"); }
 
     public static bool areSubscriptionsSupported() { return false; }
 
     public static void queryInventory(string[] skus)
     {
-        Engine.Post(GoogleIABManager.NothingOwned);
+        List<GooglePurchase> held = new List<GooglePurchase>(owned.Values);
+        Engine.Post(() => GoogleIABManager.Owned(held));
     }
 
     public static void purchaseProduct(string sku)
     {
-        Engine.Log.WriteLine("[billing] purchase " + sku + ": not paid");
-        Engine.Post(() => GoogleIABManager.PurchaseFailed(sku));
+        Engine.Log.WriteLine("[billing] purchase " + sku + (pay_next ? ": paid" : ": not paid"));
+        if (!pay_next)
+        {
+            Engine.Post(() => GoogleIABManager.PurchaseFailed(sku));
+            return;
+        }
+        pay_next = false;
+        GooglePurchase paid = owned[sku] = new GooglePurchase { productId = sku, originalJson = "{\"productId\":\"" + sku + "\",\"purchaseState\":0}" };
+        Engine.Post(() => GoogleIABManager.PurchaseSucceeded(paid));
     }
 
     public static void consumeProduct(string sku)
     {
-        Engine.Post(() => GoogleIABManager.ConsumeFailed(sku));
+        GooglePurchase held;
+        if (owned.Remove(sku, out held)) Engine.Post(() => GoogleIABManager.ConsumeSucceeded(held));
+        else Engine.Post(() => GoogleIABManager.ConsumeFailed(sku));
     }
 }
 
@@ -51,12 +68,16 @@ public class GoogleIABManager : Prime31.AbstractManager
 
 #pragma warning restore CS0067
 
-    internal static void NothingOwned()
+    internal static void Owned(List<GooglePurchase> held)
     {
-        if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(new List<GooglePurchase>(), new List<GoogleSkuInfo>());
+        if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(held, new List<GoogleSkuInfo>());
     }
 
     internal static void PurchaseFailed(string sku) { if (purchaseFailedEvent != null) purchaseFailedEvent(sku); }
+
+    internal static void PurchaseSucceeded(GooglePurchase p) { if (purchaseSucceededEvent != null) purchaseSucceededEvent(p); }
+
+    internal static void ConsumeSucceeded(GooglePurchase p) { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(p); }
 
     internal static void ConsumeFailed(string sku) { if (consumePurchaseFailedEvent != null) consumePurchaseFailedEvent(sku); }
 }
