@@ -214,6 +214,7 @@ public static class Tables
             // Tabs by the names the shop matches; store packs under their SKU, one offer by its
             // number, and the bone packs under power, ultra and super.
             ItemShopGUI shop = go.GetComponent<ItemShopGUI>();
+            Engine.Empty(shop, "obj_selected_tab_");
             shop.obj_coin_tab_ = Sprite(go, "4.coin_tab", "itemshop_tab_coins1").gameObject;
             shop.obj_ticket_tab_ = Sprite(go, "5.ticket_tab", "itemshop_tab_ticket1").gameObject;
             shop.obj_item_tab_ = Sprite(go, "6.item_tab", "itemshop_tab_item1").gameObject;
