@@ -176,8 +176,8 @@ public class Server
             case ePacketType.BINGO_PACKET_BUY_INGAME_ITEM:
                 // The shop's offers: coins and tickets given, and the price in coins; a price of 0
                 // is a store pack paid with real money, sold only with the store's receipt.
-                gBuyInGameItem buy = Read<gBuyInGameItem>(body);
-                Dictionary<string, (uint coin, uint ticket, uint price)> offers = new Dictionary<string, (uint coin, uint ticket, uint price)>
+                gBuyInGameItem shop_buy = Read<gBuyInGameItem>(body);
+                Dictionary<string, (uint coin, uint ticket, uint price)> shop_offers = new Dictionary<string, (uint coin, uint ticket, uint price)>
                 {
                     ["fshop_coin_400"] = (400, 0, 0), ["fshop_coin_800"] = (880, 0, 0), ["fshop_coin_4000"] = (4800, 0, 0),
                     ["fshop_coin_8000"] = (10400, 0, 0), ["fshop_coin_36000"] = (50400, 0, 0),
@@ -185,35 +185,35 @@ public class Server
                     ["fshop_ticket_200"] = (0, 260, 0), ["fshop_ticket_900"] = (0, 1260, 0),
                     ["1"] = (0, 10, 1000),
                 };
-                (uint coin, uint ticket, uint price) offer;
-                bool bought = offers.TryGetValue(buy.id, out offer) && (offer.price > 0 ? a.coin >= offer.price : buy.purchase_data != "");
-                if (bought)
+                (uint coin, uint ticket, uint price) shop_offer;
+                bool shop_bought = shop_offers.TryGetValue(shop_buy.id, out shop_offer) && (shop_offer.price > 0 ? a.coin >= shop_offer.price : shop_buy.purchase_data != "");
+                if (shop_bought)
                 {
-                    a.coin = a.coin - offer.price + offer.coin;
-                    a.ticket += offer.ticket;
+                    a.coin = a.coin - shop_offer.price + shop_offer.coin;
+                    a.ticket += shop_offer.ticket;
                 }
-                c.Send(Ack(type), new gBuyInGameItemAck { ret = bought, id = buy.id });
+                c.Send(Ack(type), new gBuyInGameItemAck { ret = shop_bought, id = shop_buy.id });
                 break;
             case ePacketType.BINGO_PACKET_BUY_BONE_ITEM:
                 // Power, ultra and super packs cost 500, 1,000 and 2,000 coins and give one item:
                 // a common one, a common or uncommon one, or any.
-                int pack = (int)Read<gBuyBoneItem>(body).bone;
-                uint[] pack_price = { 0, 500, 1000, 2000 };
-                BoneItemType[] pack_items =
+                int bone_pack = (int)Read<gBuyBoneItem>(body).bone;
+                uint[] bone_price = { 0, 500, 1000, 2000 };
+                BoneItemType[] bone_items =
                 {
                     BoneItemType.RANDOM_ONE, BoneItemType.DOUBLE_COIN, BoneItemType.RANDOM_TWO,
                     BoneItemType.DOUBLE_XP, BoneItemType.BOMB_P, BoneItemType.BOMB_X,
                     BoneItemType.RANDOM_THREE, BoneItemType.BOMB_A, BoneItemType.INSTANT,
                 };
-                gBuyBoneItemAck bone = new gBuyBoneItemAck { ret = pack >= 1 && pack <= 3 && a.coin >= pack_price[pack] };
-                if (bone.ret)
+                gBuyBoneItemAck bone_ack = new gBuyBoneItemAck { ret = bone_pack >= 1 && bone_pack <= 3 && a.coin >= bone_price[bone_pack] };
+                if (bone_ack.ret)
                 {
-                    a.coin -= pack_price[pack];
-                    BoneItemType got = pack_items[random.Next(3 * pack)];
-                    a.inventory[got] = (a.inventory.ContainsKey(got) ? a.inventory[got] : 0) + 1;
-                    bone.items.Add(got);
+                    a.coin -= bone_price[bone_pack];
+                    BoneItemType bone_got = bone_items[random.Next(3 * bone_pack)];
+                    a.inventory[bone_got] = (a.inventory.ContainsKey(bone_got) ? a.inventory[bone_got] : 0) + 1;
+                    bone_ack.items.Add(bone_got);
                 }
-                c.Send(Ack(type), bone);
+                c.Send(Ack(type), bone_ack);
                 break;
             case ePacketType.BINGO_PACKET_INVENTORY:
                 gInventoryAck held = new gInventoryAck { ret = true };
