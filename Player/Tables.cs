@@ -135,6 +135,22 @@ public static class Tables
             map.obj_mini_world_map_.obj_icons_ = Children<UISprite>(map.obj_mini_world_map_.gameObject, "icon_", 11);
             lobby.obj_map_manager_ = map;
             root.AddComponent<LobbySizer>();
+
+            SlotMachine_GUI slot = Child<SlotMachine_GUI>(root, "SlotMachine");
+            Cell_In_Slots_GUI[] lines = new[] { "left", "center", "right" }.Select(line =>
+            {
+                Cell_In_Slots_GUI cells = Child<Cell_In_Slots_GUI>(slot.gameObject, line + "_line");
+                cells.objs_cells = Enumerable.Range(0, 4).Select(i =>
+                {
+                    GameObject cell = Child<UISprite>(cells.gameObject, "cell_" + i).gameObject;
+                    Child<UISprite>(cell, "symbol");
+                    return cell;
+                }).ToArray();
+                return cells;
+            }).ToArray();
+            slot.obj_left_line_ = lines[0];
+            slot.obj_center_line_ = lines[1];
+            slot.obj_right_line_ = lines[2];
         });
 
         Scene("room", () =>
@@ -210,7 +226,20 @@ public static class Tables
         Prefab("ui_get_badge", null, typeof(GetBadge_GUI));
         Prefab("event_enter_balentine_room");
         Prefab("ui_game_item_shop", null, typeof(ItemShopGUI));
-        Prefab("ui_game_settings", null, typeof(Settings_GUI));
+        Prefab("ui_game_settings", go =>
+        {
+            Settings_GUI settings = go.GetComponent<Settings_GUI>();
+            foreach (string button in new[] { "effect", "bgm", "vibration", "number_voice", "contact", "coupon", "developers", "sysnopsis", "button_close" })
+                Child(go, button);
+            settings.obj_logout_button_ = Child<UIButton>(go, "logout");
+            settings.obj_band_withdraw_ = Child(go, "withdraw");
+            Child(settings.obj_band_withdraw_, "leave_game");
+            settings.obj_band_withdraw_.SetActive(false);
+            settings.obj_inquiry_ = Child(go, "inquiry");
+            Child(settings.obj_inquiry_, "button_close_inquiry");
+            settings.obj_inquiry_.SetActive(false);
+        }, typeof(Settings_GUI), typeof(GameSetting_GUI));
+        Prefab("ui_extend_ticket", go => Child(go, "button_extend"), typeof(ExtendTicket_GUI));
         Prefab("ui_connect_facebook", null, typeof(ConeectBand_GUI));
         Prefab("facebook/ui_facebook_friends", null, typeof(FBUserListSetting));
         Prefab("ui_enter_tournament_room", null, typeof(WidgetObject_GUI));
@@ -218,10 +247,22 @@ public static class Tables
         foreach (string alert in new[] { "ui_alert_message_center", "ui_alert_outofMoney", "ui_complete_buyitem", "ui_complete_coupon", "ui_need_coin_or_ticket", "ui_complete_invite" })
             Prefab(alert, null, typeof(AlertInLobby_GUI));
         Prefab("ui_alert_buy_item", null, typeof(AlertBuyItem));
-        Prefab("ui_alert_disconnect", null, typeof(AlertDisconnectOrLogout_GUI));
-        Prefab("ui_alert_logout", go => go.GetComponent<AlertDisconnectOrLogout_GUI>().is_logout = true, typeof(AlertDisconnectOrLogout_GUI));
-        Prefab("ui_credit", null, typeof(Developers_GUI));
-        Prefab("ui_register_coupon", go => go.GetComponent<RegisterCoupon_GUI>().objs_input_coupon_ = Children<UIInput>(go, "input_", 4), typeof(RegisterCoupon_GUI));
+        Prefab("ui_alert_disconnect", go => Child(go, "button_ok"), typeof(AlertDisconnectOrLogout_GUI));
+        Prefab("ui_alert_logout", go =>
+        {
+            go.GetComponent<AlertDisconnectOrLogout_GUI>().is_logout = true;
+            Child(go, "button_ok");
+        }, typeof(AlertDisconnectOrLogout_GUI));
+        Prefab("ui_credit", go =>
+        {
+            Sprite(go, "maker_1", "maker_1");
+            Sprite(go, "maker_2", "maker_2");
+        }, typeof(Developers_GUI));
+        Prefab("ui_register_coupon", go =>
+        {
+            go.GetComponent<RegisterCoupon_GUI>().objs_input_coupon_ = Children<UIInput>(go, "input_", 4);
+            Child(go, "button_ok");
+        }, typeof(RegisterCoupon_GUI));
         Prefab("ui_game_gift_shop", null, typeof(GiftShop_GUI));
         Prefab("ui_social_invite_dialog", null, typeof(InviteDialog_GUI), typeof(UISprite));
         Prefab("start_item_effect", null, typeof(BoneAnimation));

@@ -478,7 +478,7 @@ public class BingoManager : MonoBehaviour
 	/// <summary>
 	/// Waits up to check_latancy_ seconds, checking the reply flag each frame. On a reply it
 	/// re-arms the timer; on timeout it starts a reconnect and leaves the wait flag set, so no new
-	/// heartbeat goes out.
+	/// heartbeat goes out until the reconnect's REINIT is answered.
 	/// </summary>
 	IEnumerator WaitForSendGameServerHeartHeat()
 	{
@@ -521,6 +521,8 @@ public class BingoManager : MonoBehaviour
 	{
 		packet.gReinitAck gameServerReInitPacket = NetworkManager.ToObject<packet.gReinitAck>( buff ) as packet.gReinitAck;
 		NetworkManager.client_session = gameServerReInitPacket.session;
+		// The game server is back, so its heartbeats go out again.
+		is_wait_heartbeat_game_server_ = false;
 	}
 	
 	bool is_reiniting_now = false;
@@ -568,16 +570,16 @@ public class BingoManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Waits one second, then tries again. The DNS lookup throws SocketException when the network
-	/// is unreachable, and that retries after another second with no limit on attempts. The socket
-	/// reconnects to the stored address, not the looked-up one.
+	/// Waits one second, then tries again. The DNS lookup of the stored address throws
+	/// SocketException when the network is unreachable, and that retries after another second with
+	/// no limit on attempts. The socket then reconnects to the stored address.
 	/// </summary>
 	IEnumerator ReConnectGameServer()
 	{
 		yield return new WaitForSeconds(1f);
 		try
 		{
-			Dns.GetHostEntry("game.bingo.example");
+			Dns.GetHostEntry(current_game_server_ip_);
 			
 			client.Create( OnRecvReConnectedGameServer, current_game_server_ip_, current_game_server_port_ );
 		}
@@ -594,7 +596,7 @@ public class BingoManager : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		try
 		{
-			Dns.GetHostEntry("game.bingo.example");
+			Dns.GetHostEntry(current_play_server_ip_);
 			game_room.Create( OnRecvReConnectedPlayServer, current_play_server_ip_, current_play_server_port_ );
 		}
 		catch(SocketException _exception)

@@ -31,7 +31,8 @@ public class Developers_GUI : MonoBehaviour
 	private void OnClickIcon( GameObject _obj_target)
 	{
 		gMakerClick packet = new gMakerClick() ;
-		// Only the two icon names send a packet; any other object returns without sending.
+		// Only the two icon names send a packet; any other object returns without sending. The
+		// second icon is the second maker on the wire.
 		switch( _obj_target.name )
 		{
 		case "maker_1" :
@@ -39,7 +40,7 @@ public class Developers_GUI : MonoBehaviour
 			break ;
 
 		case "maker_2" :
-			packet.who = MakerType.EVLEREX ;
+			packet.who = MakerType.MAKER_KUKURI ;
 			break ;
 		default :
 			return ;

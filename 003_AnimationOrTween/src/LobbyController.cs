@@ -377,6 +377,7 @@ public class LobbyController : MonoBehaviour {
         }
         else if (packet_ticket_box_ack != null)
         {
+            ui_root_.CreatePrefab("ui_extend_ticket").GetComponent<ExtendTicket_GUI>().Inititialize(packet_ticket_box_ack);
             packet_ticket_box_ack = null;
         }
         else if (packet_ticket_box_upgrade_ack != null)
@@ -691,6 +692,15 @@ public class LobbyController : MonoBehaviour {
 
         packet.gSpinReward packet_spin_reward = new packet.gSpinReward();
         NetworkManager.Send(BingoManager.client, ePacketType.BINGO_PACKET_SPIN_REWARD, NetworkManager.ToByteArray(packet_spin_reward));
+    }
+
+    /// <summary>
+    /// The reply opens the ticket box panel with the current and the next size in Update.
+    /// </summary>
+    private void OnOpenTicketBox()
+    {
+        packet.gTicketBoxInfo packet_ticket_box_info = new packet.gTicketBoxInfo();
+        NetworkManager.Send(BingoManager.client, ePacketType.BINGO_PACKET_TICKET_BOX_INFO, NetworkManager.ToByteArray(packet_ticket_box_info));
     }
 
     private void OnButtonCollectTicket()

@@ -24,11 +24,12 @@ public class RegisterCoupon_GUI : MonoBehaviour {
 				NetworkManager.Send( BingoManager.client, ePacketType.BINGO_PACKET_WALLET, NetworkManager.ToByteArray(wallet_req) );
 			}
 
-			// A coin or ticket type shows the granted amount. Failures are told apart by error
-			// codes 24, 25 and 26. Any other case leaves the alert's default text.
-			if( enter_coupon_ack.type == CouponType.COUPON_COIN ) 
+			// A granted coin or ticket coupon shows the amount (a refusal also reads as the ticket
+			// type, the type's default). Failures are told apart by error codes 24, 25 and 26.
+			// Any other case leaves the alert's default text.
+			if( enter_coupon_ack.ret && enter_coupon_ack.type == CouponType.COUPON_COIN ) 
 				obj.GetComponent<AlertInLobby_GUI>().obj_description_.text = enter_coupon_ack.number.ToString() + "코인을 지급받았습니다.";
-			else if( enter_coupon_ack.type == CouponType.COUPON_TICKET ) 
+			else if( enter_coupon_ack.ret && enter_coupon_ack.type == CouponType.COUPON_TICKET ) 
 				obj.GetComponent<AlertInLobby_GUI>().obj_description_.text = enter_coupon_ack.number.ToString() + "티켓을 지급받았습니다.";
 			else if( enter_coupon_ack.err == 24 ) 
 				obj.GetComponent<AlertInLobby_GUI>().obj_description_.text = "잘못된 쿠폰 번호 입니다. \n 다시 확인 해주세요.";

@@ -16,6 +16,8 @@ public static class Program
         Server game = new Server(Setting("BINGO_GAME_PORT", 17001));
         WebPages web = new WebPages(Setting("BINGO_WEB_PORT", 17080));
         web.Status = (Environment.GetEnvironmentVariable("BINGO_STATUS") ?? "0").Replace("\\n", "\n");
+        game.AddCoupons(Environment.GetEnvironmentVariable("BINGO_COUPONS") ?? "COIN1000AAAABBBB=coin:1000,COIN0500CCCCDDDD=coin:500,TICK0005AAAABBBB=ticket:5,TICK0003CCCCDDDD=ticket:3,OLD0COIN0000AAAA=coin:100:expired");
+        game.drops = Setting("BINGO_DROPS", 0);
         Console.WriteLine("[servers] game 127.0.0.1:" + game.Port + ", web 127.0.0.1:" + web.Port);
         Thread.Sleep(Timeout.Infinite);
     }

@@ -17,6 +17,8 @@ public class Account
     public uint level = 1, xp = 0, xp_max = 100, coin = 5000, ticket = 10;
     public string room_id = "1001";
     public readonly Dictionary<BoneItemType, uint> inventory = new Dictionary<BoneItemType, uint>();
+    public uint ticket_box_size = 20;
+    public ulong session;
 
     public Wallet Wallet()
     {
@@ -32,6 +34,31 @@ public class Server
     public readonly List<ePacketType> received = new List<ePacketType>();
     readonly Random random = new Random();
     int guests;
+    /// <summary>Coupon codes and what each gives; a coupon is used once.</summary>
+    public readonly Dictionary<string, Coupon> coupons = new Dictionary<string, Coupon>();
+    /// <summary>Taps on each developer's icon in the credits.</summary>
+    public readonly Dictionary<MakerType, int> maker_clicks = new Dictionary<MakerType, int>();
+    /// <summary>How many heartbeats are still to be answered by dropping the connection.</summary>
+    public int drops;
+    /// <summary>Clients connected now.</summary>
+    public int online;
+
+    public class Coupon
+    {
+        public CouponType type;
+        public uint number;
+        public bool expired, used;
+    }
+
+    /// <summary>Coupons from a setting: "CODE=coin:1000,CODE=ticket:5:expired".</summary>
+    public void AddCoupons(string setting)
+    {
+        foreach (string entry in setting.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            string[] code = entry.Split('='), kind = code[1].Split(':');
+            coupons[code[0]] = new Coupon { type = kind[0] == "coin" ? CouponType.COUPON_COIN : CouponType.COUPON_TICKET, number = uint.Parse(kind[1]), expired = kind.Length > 2 };
+        }
+    }
 
     public Server(int port)
     {
@@ -60,7 +87,7 @@ public class Server
     {
         public readonly NetworkStream stream;
         public Account account;
-        public ulong key;
+        public ulong key, session;
 
         public Connection(TcpClient peer) { stream = peer.GetStream(); }
 
@@ -91,6 +118,7 @@ public class Server
 
     void Serve(Connection c)
     {
+        lock (accounts) online++;
         try
         {
             while (true)
@@ -111,6 +139,10 @@ public class Server
         catch (Exception e) when (e is IOException || e is EndOfStreamException || e is ObjectDisposedException)
         {
         }
+        finally
+        {
+            lock (accounts) online--;
+        }
     }
 
     static T Read<T>(byte[] body) { return (T)NetworkManager.ToObject<T>(body); }
@@ -126,6 +158,7 @@ public class Server
                 gInitAck init = new gInitAck { ret = true, secret = (uint)random.Next(), session = (ulong)random.Next(), zip_ver = 1 };
                 c.Send(Ack(type), init);
                 c.key = init.secret;
+                c.session = init.session;
                 break;
             case ePacketType.BINGO_PACKET_REGISTER_GUEST:
                 a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };
@@ -151,7 +184,7 @@ public class Server
                 gLoginInfoAck info = new gLoginInfoAck
                 {
                     ret = true, name = a.name, scenario_end = a.scenario_end, character_end = a.character_end, tutorial_end = a.tutorial_end,
-                    character = a.character, ticket_box_size = 20, level = a.level, room_id = a.room_id, max_betting = 5
+                    character = a.character, ticket_box_size = a.ticket_box_size, level = a.level, room_id = a.room_id, max_betting = 5
                 };
                 c.Send(Ack(type), info);
                 break;
@@ -183,7 +216,57 @@ public class Server
                 c.Send(Ack(type), held);
                 break;
             case ePacketType.BINGO_PACKET_GAME_HEART_BEAT_CHECK:
+                if (drops > 0)
+                {
+                    drops--;
+                    c.stream.Close();
+                    break;
+                }
                 c.Send(Ack(type), new gHeartBeatCheckAck());
+                break;
+            case ePacketType.BINGO_PACKET_REINIT:
+                gReinit reinit = Read<gReinit>(body);
+                foreach (Account known in accounts.Values)
+                    if (known.session == reinit.session && reinit.session != 0) c.account = known;
+                c.session = reinit.session;
+                c.Send(Ack(type), new gReinitAck { ret = c.account != null, err = c.account != null ? 0u : 1u, session = reinit.session });
+                break;
+            case ePacketType.BINGO_PACKET_COUPON_ENTER:
+                Coupon coupon;
+                coupons.TryGetValue(Read<gCouponEnter>(body).no ?? "", out coupon);
+                uint coupon_refused = coupon == null ? 24u : coupon.expired ? 25u : coupon.used ? 26u : 0u;
+                if (coupon_refused != 0)
+                {
+                    c.Send(Ack(type), new gCouponEnterAck { ret = false, err = coupon_refused });
+                    break;
+                }
+                coupon.used = true;
+                if (coupon.type == CouponType.COUPON_COIN) a.coin += coupon.number;
+                else a.ticket += coupon.number;
+                c.Send(Ack(type), new gCouponEnterAck { ret = true, type = coupon.type, number = coupon.number });
+                break;
+            case ePacketType.BINGO_PACKET_MAKER_CLICK:
+                MakerType maker = Read<gMakerClick>(body).who;
+                maker_clicks[maker] = (maker_clicks.TryGetValue(maker, out int maker_clicked) ? maker_clicked : 0) + 1;
+                c.Send(Ack(type), new gMakerClickAck());
+                break;
+            case ePacketType.BINGO_PACKET_DEREGISTER:
+                if (a != null) accounts.Remove(a.uid);
+                c.account = null;
+                c.Send(Ack(type), new gDeregisterAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_TICKET_BOX_INFO:
+                c.Send(Ack(type), TicketBox(a));
+                break;
+            case ePacketType.BINGO_PACKET_TICKET_BOX_UPGRADE:
+                gTicketBoxInfoAck ticket_box = TicketBox(a);
+                bool box_paid = a.coin >= ticket_box.next_ticket_box_price;
+                if (box_paid)
+                {
+                    a.coin -= ticket_box.next_ticket_box_price;
+                    a.ticket_box_size = ticket_box.next_ticket_box_size;
+                }
+                c.Send(Ack(type), new gTicketBoxUpgradeAck { ret = box_paid, err = box_paid ? 0u : 1u, ticket_box_size = a.ticket_box_size });
                 break;
             default:
                 Console.WriteLine("[game] no answer for " + type);
@@ -191,10 +274,17 @@ public class Server
         }
     }
 
+    /// <summary>The ticket box grows by ten for a hundred coins a ticket of the larger box.</summary>
+    static gTicketBoxInfoAck TicketBox(Account a)
+    {
+        return new gTicketBoxInfoAck { ret = true, ticket_box_size = a.ticket_box_size, next_ticket_box_size = a.ticket_box_size + 10, next_ticket_box_price = (a.ticket_box_size + 10) * 100 };
+    }
+
     static gLoginGuestAck Login(Connection c, Account a)
     {
         if (a == null) return new gLoginGuestAck { ret = false, err = 1 };
         c.account = a;
+        a.session = c.session;
         bool first = !a.logged_in;
         a.logged_in = true;
         return new gLoginGuestAck { ret = true, is_first_time = first };

@@ -59,6 +59,8 @@ namespace UnityEngine
         public void Play() { startedAt = Engine.Now; }
 
         public void Stop() { startedAt = -1f; }
+
+        internal override string Shown() { return isPlaying && m_clip != null ? "(" + m_clip.name + ")" : null; }
     }
 
     public sealed class AnimationState

@@ -215,9 +215,7 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"MAKER_MOCHA", Value=3)]
 			MAKER_MOCHA = 3,
 			[global::ProtoBuf.ProtoEnum(Name=@"MAKER_YURI", Value=4)]
-			MAKER_YURI = 4,
-			[global::ProtoBuf.ProtoEnum(Name=@"EVLEREX", Value=5)]
-			EVLEREX = 5
+			MAKER_YURI = 4
         }
 	
 	/// <summary>
