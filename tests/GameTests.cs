@@ -62,6 +62,16 @@ public sealed class Game : IDisposable
         return screen;
     }
 
+    /// <summary>Waits until the Player ends by itself; what it printed last goes to Log.</summary>
+    public bool Ends(int seconds = 30)
+    {
+        if (!player.WaitForExit(seconds * 1000)) return false;
+        player.WaitForExit();
+        string line;
+        while (lines.TryTake(out line)) Log.AppendLine(line);
+        return true;
+    }
+
     public void Dispose()
     {
         try { Type("quit"); } catch (IOException) { }
