@@ -226,6 +226,7 @@ public class TitleController : MonoBehaviour
 		BingoManager.purchase_count_ = _info.purchase_count;
 		BingoManager.max_bet_value_ = _info.max_betting;
 		BingoManager.last_can_enter_room_id_ = _info.room_id;
+		BingoManager.current_room_id_ = _info.room_id;
 
 		foreach (gLoginInfoAck.Badge badge in _info.badges)
 		{

@@ -17,6 +17,11 @@ public class Account
     public uint level = 1, xp = 0, xp_max = 100, coin = 5000, ticket = 10;
     public string room_id = "1001";
     public readonly Dictionary<BoneItemType, uint> inventory = new Dictionary<BoneItemType, uint>();
+    // The lobby: when the daily coins and tickets may next be collected, the gifts in the message box
+    // and the highest message id the box has listed.
+    public DateTime coin_reward_at, ticket_reward_at;
+    public readonly List<gMsgBoxAck.Msg> messages = new List<gMsgBoxAck.Msg>();
+    public ulong messages_seen;
 
     public Wallet Wallet()
     {
@@ -168,7 +173,13 @@ public class Server
                 c.Send(Ack(type), new gCharacterSelectAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_HOME:
-                c.Send(Ack(type), new gHomeAck { ret = true, wallet = a.Wallet(), coin_reward = true, coin_seconds = 0, ticket_reward = true, ticket_seconds = 0 });
+                c.Send(Ack(type), new gHomeAck
+                {
+                    ret = true, wallet = a.Wallet(),
+                    coin_reward = DateTime.UtcNow >= a.coin_reward_at, coin_seconds = SecondsTo(a.coin_reward_at),
+                    ticket_reward = DateTime.UtcNow >= a.ticket_reward_at, ticket_seconds = SecondsTo(a.ticket_reward_at),
+                    msg_new = a.messages.Exists(m => m.id > a.messages_seen)
+                });
                 break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
@@ -190,6 +201,8 @@ public class Server
                 break;
         }
     }
+
+    static uint SecondsTo(DateTime at) { return at > DateTime.UtcNow ? (uint)Math.Ceiling((at - DateTime.UtcNow).TotalSeconds) : 0; }
 
     static gLoginGuestAck Login(Connection c, Account a)
     {
