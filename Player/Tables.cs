@@ -123,7 +123,16 @@ public static class Tables
             lobby.ui_root_ = root.GetComponent<PrefabFactory_Root>();
             Engine.Empty(lobby, "obj_bone_ani_player_");
             GameObject top = Child(root, "Panel-TopInfo");
-            lobby.Panel_Wallet_GUI_ = top.AddComponent<UserWalletGUI>();
+            UserWalletGUI wallet = lobby.Panel_Wallet_GUI_ = top.AddComponent<UserWalletGUI>();
+            // The reward icons fly up to the coin and ticket icons; the amounts count up on the labels.
+            wallet.obj_coin_ = Child<UISprite>(top, "obj_coin_");
+            wallet.obj_coin_.transform.localPosition = new Vector3(-0.2f, 0.9f);
+            wallet.obj_ticket_ = Child<UISprite>(top, "obj_ticket_");
+            wallet.obj_ticket_.transform.localPosition = new Vector3(0.4f, 0.9f);
+            wallet.obj_money_label_ = Child<UILabel>(top, "obj_money_label_");
+            wallet.obj_money_label_.gameObject.AddComponent<TweenNumberCounting>();
+            wallet.obj_ticket_label_ = Child<UILabel>(top, "obj_ticket_label_");
+            wallet.obj_ticket_label_.gameObject.AddComponent<TweenNumberCounting>();
             lobby.obj_daily_coin_timer_ = Child<DailyTicketTimer>(top, "daily_coin");
             lobby.obj_daily_ticket_timer_ = Child<DailyTicketTimer>(top, "daily_ticket");
             Child(root, "4.right_top");
@@ -203,8 +212,13 @@ public static class Tables
         Prefab("ui_daily_reward", go =>
         {
             DailyReward_GUI reward = Child<DailyReward_GUI>(go, "Panel-DailyReward");
-            reward.obj_effect_icons_ = Children<Transform>(go, "effect_", 5);
+            Child(reward.gameObject, "button_ok");
+            reward.obj_effect_icons_ = Children<Transform>(go, "effect_", 8);
+            foreach (Transform icon in reward.obj_effect_icons_) icon.gameObject.SetActive(false);
             reward.obj_daily_spin_ = Child<DailySpin_GUI>(go, "Panel-DailySpin");
+            reward.obj_daily_spin_.gameObject.SetActive(false);
+            reward.obj_daily_spin_.obj_result_ = Child(reward.obj_daily_spin_.gameObject, "result");
+            reward.obj_daily_spin_.obj_result_.SetActive(false);
             reward.obj_daily_spin_.obj_items_ = Enumerable.Range(0, 8).Select(i => Child(reward.obj_daily_spin_.gameObject, "item_" + i)).ToArray();
         });
         Prefab("ui_get_badge", null, typeof(GetBadge_GUI));

@@ -27,4 +27,56 @@ public class LobbyTests
             }
         }
     }
+
+    [Fact]
+    public void TheDailyCoinsGoToTheWalletAndTheWheelStopsOnTheServersPrize()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("button_", "daily_coin");
+                game.Type("tap daily_coin LobbyController OnButtonCollectCoin");
+                game.WaitFor("obj_value_ \"600\"", "Panel-DailyReward");
+                game.Type("tap button_ok Panel-DailyReward OnClose");
+                game.WaitFor("obj_money_label_ \"5,600\"", "Panel-TopInfo");
+                game.WaitFor("spin_button_", "Panel-DailySpin");
+                game.Type("tap spin_button_ Panel-DailySpin OnButtonSpin");
+                BoneItemType prize = Assert.Single(a.inventory.Keys);
+                game.WaitFor("0.item [" + Wheel[prize] + "]", "Panel-DailySpin");
+                Assert.Equal(5600u, a.coin);
+                // Once collected, the next HOME counts down the day to the next.
+                game.Type("tap x Panel-DailySpin OnButtonClose");
+                game.Type("tap refresh LobbyController OnRefresh");
+                Assert.DoesNotContain("button_", game.WaitFor("hour_0 [top_time num2]", "daily_coin"));
+            }
+        }
+    }
+
+    static readonly System.Collections.Generic.Dictionary<BoneItemType, string> Wheel = new System.Collections.Generic.Dictionary<BoneItemType, string>
+    {
+        [BoneItemType.DOUBLE_COIN] = "spin_item_coin2", [BoneItemType.BOMB_X] = "spin_item_Xball_bomb", [BoneItemType.RANDOM_ONE] = "spin_item_randomball1",
+        [BoneItemType.RANDOM_THREE] = "spin_item_randomball3", [BoneItemType.DOUBLE_XP] = "spin_item_xp2", [BoneItemType.BOMB_P] = "spin_item_plusball_bomb",
+        [BoneItemType.RANDOM_TWO] = "spin_item_randomball2", [BoneItemType.BOMB_A] = "spin_item_fixball_bomb",
+    };
+
+    [Fact]
+    public void TheDailyTicketsGoToTheWallet()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("button_", "daily_ticket");
+                game.Type("tap daily_ticket LobbyController OnButtonCollectTicket");
+                game.WaitFor("obj_value_ \"5\"", "Panel-DailyReward");
+                game.Type("tap button_ok Panel-DailyReward OnClose");
+                game.WaitFor("obj_ticket_label_ \"15\"", "Panel-TopInfo");
+                Assert.Equal(15u, a.ticket);
+                Assert.DoesNotContain("Panel-DailySpin", game.Show());
+            }
+        }
+    }
 }

@@ -19,7 +19,7 @@ public class Account
     public readonly Dictionary<BoneItemType, uint> inventory = new Dictionary<BoneItemType, uint>();
     // The lobby: when the daily coins and tickets may next be collected, the gifts in the message box
     // and the highest message id the box has listed.
-    public DateTime coin_reward_at, ticket_reward_at;
+    public DateTime coin_reward_at, spin_reward_at, ticket_reward_at;
     public readonly List<gMsgBoxAck.Msg> messages = new List<gMsgBoxAck.Msg>();
     public ulong messages_seen;
 
@@ -181,6 +181,24 @@ public class Server
                     msg_new = a.messages.Exists(m => m.id > a.messages_seen)
                 });
                 break;
+            case ePacketType.BINGO_PACKET_COIN_REWARD:
+                uint coins = Daily(ref a.coin_reward_at) ? 500 + 100 * a.level : 0;
+                a.coin += coins;
+                c.Send(Ack(type), new gCoinRewardAck { ret = coins > 0, coin = coins });
+                break;
+            case ePacketType.BINGO_PACKET_SPIN_REWARD:
+                // The wheel's eight prizes, one a day, kept with the player's items.
+                BoneItemType[] wheel = { BoneItemType.RANDOM_ONE, BoneItemType.RANDOM_TWO, BoneItemType.RANDOM_THREE, BoneItemType.BOMB_A, BoneItemType.BOMB_X, BoneItemType.BOMB_P, BoneItemType.DOUBLE_COIN, BoneItemType.DOUBLE_XP };
+                BoneItemType prize = Daily(ref a.spin_reward_at) ? wheel[random.Next(wheel.Length)] : BoneItemType.NONE;
+                uint count;
+                if (prize != BoneItemType.NONE) a.inventory[prize] = (a.inventory.TryGetValue(prize, out count) ? count : 0) + 1;
+                c.Send(Ack(type), new gSpinRewardAck { ret = prize != BoneItemType.NONE, item = prize });
+                break;
+            case ePacketType.BINGO_PACKET_TICKET_REWARD:
+                uint tickets = Daily(ref a.ticket_reward_at) ? 5u : 0;
+                a.ticket += tickets;
+                c.Send(Ack(type), new gTicketRewardAck { ret = tickets > 0, ticket = tickets });
+                break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
                 break;
@@ -200,6 +218,14 @@ public class Server
                 Console.WriteLine("[game] no answer for " + type);
                 break;
         }
+    }
+
+    /// <summary>Whether a daily reward is due now; if so the next is due a day later.</summary>
+    static bool Daily(ref DateTime at)
+    {
+        if (DateTime.UtcNow < at) return false;
+        at = DateTime.UtcNow.AddDays(1);
+        return true;
     }
 
     static uint SecondsTo(DateTime at) { return at > DateTime.UtcNow ? (uint)Math.Ceiling((at - DateTime.UtcNow).TotalSeconds) : 0; }
