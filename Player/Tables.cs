@@ -139,7 +139,7 @@ public static class Tables
             Child(root, "5.notice");
 
             MapManager map = Child<MapManager>(root, "Map");
-            map.obj_object_badges_ = Children<UITexture>(map.gameObject, "badge_", 3);
+            map.obj_object_badges_ = Children<UITexture>(map.gameObject, "badge_", 4);
             map.obj_mini_world_map_ = Child<MiniWorldMap_GUI>(root, "MiniWorldMap");
             map.obj_mini_world_map_.obj_icons_ = Children<UISprite>(map.obj_mini_world_map_.gameObject, "icon_", 11);
             lobby.obj_map_manager_ = map;
@@ -201,11 +201,11 @@ public static class Tables
         Prefab("ui_object_badges1", go =>
         {
             ObjectBadges_GUI badges = go.GetComponent<ObjectBadges_GUI>();
-            badges.obj_badge_icons_ = Children<UITexture>(go, "icon_", 3);
-            badges.obj_names_ = Children<UILabel>(go, "name_", 3);
-            badges.obj_desc_ = Children<UILabel>(go, "desc_", 3);
-            badges.obj_gauge_percent = Children<UILabel>(go, "percent_", 3);
-            badges.obj_gauge_ = Children<UITexture>(go, "gauge_", 3);
+            badges.obj_badge_icons_ = Children<UITexture>(go, "icon_", 4);
+            badges.obj_names_ = Children<UILabel>(go, "name_", 4);
+            badges.obj_desc_ = Children<UILabel>(go, "desc_", 4);
+            badges.obj_gauge_percent = Children<UILabel>(go, "percent_", 4);
+            badges.obj_gauge_ = Children<UITexture>(go, "gauge_", 4);
         }, typeof(ObjectBadges_GUI));
         Prefab("ui_message_center", null, typeof(MessageCenterGUI), typeof(TweenScale));
         Prefab("ui_profile_box", null, typeof(ProfileGUI), typeof(TweenScale));

@@ -79,4 +79,31 @@ public class LobbyTests
             }
         }
     }
+
+    [Fact]
+    public void NewBadgesPopUpOneAfterAnotherAndTheMapMarksThem()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            using (Game game = servers.Start())
+            {
+                // After the tip block the map draws its badges from the login's gauges.
+                Assert.Contains("badge_1 {badge_gray_s}", game.WaitFor("<Newyork_Idle>", "Map"));
+                lock (servers.Game.accounts)
+                {
+                    a.gauges[1001] = 5;
+                    a.gauges[1002] = 10;
+                    a.new_badges.AddRange(new uint[] { 1001, 1002 });
+                }
+                game.Type("tap refresh LobbyController OnRefresh");
+                Assert.Contains("{badge_newyork_1}", game.WaitFor("obj_badge_name_ \"Newyork 1\"", "ui_get_badge(Clone)"));
+                game.Type("tap x ui_get_badge(Clone) OnButtonClose");
+                Assert.Contains("{badge_newyork_2}", game.WaitFor("obj_badge_name_ \"Newyork 2\"", "ui_get_badge(Clone)"));
+                game.Type("tap x ui_get_badge(Clone) OnButtonClose");
+                Assert.Contains("badge_1 {badge_newyork_1_s}", game.WaitFor("badge_2 {badge_newyork_2_s}", "Map"));
+                Assert.Empty(a.new_badges);
+            }
+        }
+    }
 }

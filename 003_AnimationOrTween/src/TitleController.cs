@@ -221,6 +221,7 @@ public class TitleController : MonoBehaviour
 		BingoManager.user_name_ = _info.name;
 		BingoManager.character_id_ = _info.character == string.Empty ? 0 : uint.Parse(_info.character);
 		BingoManager.is_tutorial_ = !_info.tutorial_end;
+		BingoManager.is_tutorial_next = BingoManager.is_tutorial_;
 		BingoManager.player_level_ = _info.level;
 		BingoManager.ticket_box_size_ = _info.ticket_box_size;
 		BingoManager.purchase_count_ = _info.purchase_count;

@@ -22,6 +22,21 @@ public class Account
     public DateTime coin_reward_at, spin_reward_at, ticket_reward_at;
     public readonly List<gMsgBoxAck.Msg> messages = new List<gMsgBoxAck.Msg>();
     public ulong messages_seen;
+    // Badges, four a city from 1000 as the guide data lists them: each one's gauge, and those that
+    // reached their goal and are not yet shown.
+    public readonly Dictionary<uint, uint> gauges = new Dictionary<uint, uint>();
+    public readonly List<uint> new_badges = new List<uint>();
+
+    /// <summary>The badges of the open cities as {id, gauge, goal}; the first, the newbie badge, is the tutorial's.</summary>
+    public IEnumerable<uint[]> Badges()
+    {
+        for (uint id = 1000; id < 1000 + 4 * (uint.Parse(room_id) - 1000); id++)
+        {
+            uint gauge;
+            if (!gauges.TryGetValue(id, out gauge) && id == 1000 && tutorial_end) gauge = 1;
+            yield return new[] { id, gauge, id % 4 == 0 ? 1 : 5 * (id % 4) };
+        }
+    }
 
     public Wallet Wallet()
     {
@@ -158,6 +173,7 @@ public class Server
                     ret = true, name = a.name, scenario_end = a.scenario_end, character_end = a.character_end, tutorial_end = a.tutorial_end,
                     character = a.character, ticket_box_size = 20, level = a.level, room_id = a.room_id, max_betting = 5
                 };
+                foreach (uint[] b in a.Badges()) info.badges.Add(new gLoginInfoAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
                 c.Send(Ack(type), info);
                 break;
             case ePacketType.BINGO_PACKET_INIT_DATA:
@@ -178,7 +194,7 @@ public class Server
                     ret = true, wallet = a.Wallet(),
                     coin_reward = DateTime.UtcNow >= a.coin_reward_at, coin_seconds = SecondsTo(a.coin_reward_at),
                     ticket_reward = DateTime.UtcNow >= a.ticket_reward_at, ticket_seconds = SecondsTo(a.ticket_reward_at),
-                    msg_new = a.messages.Exists(m => m.id > a.messages_seen)
+                    msg_new = a.messages.Exists(m => m.id > a.messages_seen), badge_new = a.new_badges.Count > 0
                 });
                 break;
             case ePacketType.BINGO_PACKET_COIN_REWARD:
@@ -198,6 +214,13 @@ public class Server
                 uint tickets = Daily(ref a.ticket_reward_at) ? 5u : 0;
                 a.ticket += tickets;
                 c.Send(Ack(type), new gTicketRewardAck { ret = tickets > 0, ticket = tickets });
+                break;
+            case ePacketType.BINGO_PACKET_BADGE_ACQUIRED:
+                gBadgeAcquiredAck acquired = new gBadgeAcquiredAck { ret = true };
+                foreach (uint[] b in a.Badges())
+                    if (a.new_badges.Contains(b[0])) acquired.badges.Add(new gBadgeAcquiredAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
+                a.new_badges.Clear();
+                c.Send(Ack(type), acquired);
                 break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
