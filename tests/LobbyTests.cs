@@ -106,4 +106,31 @@ public class LobbyTests
             }
         }
     }
+
+    [Fact]
+    public void TheCitysBadgesShowTheGaugesBadgeAnswers()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("<Newyork_Idle>", "Map");
+                // Gauges moved since the login: the panel shows BADGE's answer.
+                lock (servers.Game.accounts)
+                {
+                    a.gauges[1001] = 3;
+                    a.gauges[1002] = 10;
+                }
+                game.Type("tap badges LobbyController OnButtonObjectBadges");
+                string badges = game.WaitFor("percent_1 \"(3/5)\"", "ui_object_badges1(Clone)");
+                Assert.Contains("gauge_1 {badge_bar_green}", badges);
+                Assert.Contains("percent_2 \"(10/10)\"", badges);
+                Assert.Contains("gauge_2 {badge_bar_orange}", badges);
+                Assert.Contains("name_0 \"Newbie\"", badges);
+                Assert.Contains("desc_0 \"Finished the tutorial.\"", badges);
+                Assert.Contains("icon_3 {badge_newyork_3}", badges);
+            }
+        }
+    }
 }

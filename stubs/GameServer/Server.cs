@@ -222,6 +222,11 @@ public class Server
                 a.new_badges.Clear();
                 c.Send(Ack(type), acquired);
                 break;
+            case ePacketType.BINGO_PACKET_BADGE:
+                gBadgeAck listed = new gBadgeAck { ret = true };
+                foreach (uint[] b in a.Badges()) listed.badges.Add(new gBadgeAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
+                c.Send(Ack(type), listed);
+                break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
                 break;
