@@ -133,4 +133,32 @@ public class LobbyTests
             }
         }
     }
+
+    [Fact]
+    public void TheMapMovesBetweenCitiesAndLocksThoseAboveThePlayersRoom()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            a.room_id = "1002";
+            using (Game game = servers.Start())
+            {
+                // The map opens on the player's last city.
+                game.WaitFor("<Japan_Idle>", "Map");
+                game.Type("tap x Map OnButtonLeft");
+                string map = game.WaitFor("<Newyork_Idle>", "Map");
+                Assert.Contains("obj_button_game_start_", map);
+                Assert.DoesNotContain("obj_button_left_", map);
+                game.Type("tap x Map OnButtonRight");
+                Assert.Contains("obj_button_game_start_", game.WaitFor("<Japan_Idle>", "Map"));
+                game.Type("tap x Map OnButtonRight");
+                map = game.WaitFor("obj_lock_level_ \"Unlock at level 10\"", "Map");
+                Assert.DoesNotContain("obj_button_game_start_", map);
+                string mini = game.Show("MiniWorldMap");
+                Assert.Contains("icon_1 [nara_select2]", mini);
+                Assert.Contains("icon_2 [nara_select1]", mini);
+                Assert.Contains("icon_3 [nara_select3]", mini);
+            }
+        }
+    }
 }
