@@ -161,4 +161,21 @@ public class LobbyTests
             }
         }
     }
+
+    [Fact]
+    public void TappingTheBirdShakesItAndTellsTheServer()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player().room_id = "1006";
+            using (Game game = servers.Start())
+            {
+                // The bird box sits in the glowing cities, Russia the first.
+                game.WaitFor("obj_bird_box", "Map");
+                game.Type("tap obj_bird_box Map Bird_Click");
+                game.WaitFor("obj_bird_box <shake>", "Map");
+                servers.WaitFor(ePacketType.BINGO_PACKET_CHICKEN_TOUCH);
+            }
+        }
+    }
 }

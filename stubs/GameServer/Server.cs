@@ -227,6 +227,9 @@ public class Server
                 foreach (uint[] b in a.Badges()) listed.badges.Add(new gBadgeAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
                 c.Send(Ack(type), listed);
                 break;
+            case ePacketType.BINGO_PACKET_CHICKEN_TOUCH:
+                c.Send(Ack(type), new gChickenTouchAck { ret = true });
+                break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
                 break;
