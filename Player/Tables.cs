@@ -194,7 +194,12 @@ public static class Tables
         Prefab("ui_status_error", null, typeof(StatusError_GUI));
         foreach (string character in new[] { "alex", "sunny", "bass" })
             Prefab("characters/" + character + "_ingame", null, typeof(BoneAnimation));
-        Prefab("ui_notice", go => go.GetComponent<Notice_GUI>().objs_notices_sub_ = Children<UITexture>(go, "sub_", 3), typeof(Notice_GUI));
+        Prefab("ui_notice", go =>
+        {
+            go.GetComponent<Notice_GUI>().objs_notices_sub_ = Children<UITexture>(go, "sub_", 3);
+            Child(go, "left");
+            Child(go, "right");
+        }, typeof(Notice_GUI));
         Prefab("tutorial_queuesheet_lobby", null, typeof(Tutorial_QueueSheet));
         Prefab("tutorial_queuesheet_room", null, typeof(Tutorial_QueueSheet));
         Prefab("tutorial_character", go => Child<UILabel>(go, "message_label"), typeof(UIPanel));

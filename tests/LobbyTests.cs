@@ -5,6 +5,17 @@ using Xunit;
 /// <summary>The lobby's jobs, run by a seeded guest past the tutorial.</summary>
 public class LobbyTests
 {
+    /// <summary>Shows the screen until the text has gone from it (a destroyed object goes at the frame's end).</summary>
+    static void WaitForGone(Game game, string text)
+    {
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (game.Show().Contains(text))
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < 30, "never gone: " + text);
+            System.Threading.Thread.Sleep(100);
+        }
+    }
+
     [Fact]
     public void HomeShowsTheWalletTheDailyTimersAndANewMessage()
     {
@@ -175,6 +186,28 @@ public class LobbyTests
                 game.Type("tap obj_bird_box Map Bird_Click");
                 game.WaitFor("obj_bird_box <shake>", "Map");
                 servers.WaitFor(ePacketType.BINGO_PACKET_CHICKEN_TOUCH);
+            }
+        }
+    }
+
+    [Fact]
+    public void TheNoticesRotateAndTheirLinksOpenTheCoinShopOrTheirPage()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player();
+            using (Game game = servers.Start())
+            {
+                Assert.Contains("sub_0 {notice_welcome}", game.WaitFor("obj_notice_main_ {notice_shop}", "ui_notice(Clone)"));
+                game.Type("tap right ui_notice(Clone) OnClickNextButton");
+                game.WaitFor("obj_notice_main_ {notice_band}", "ui_notice(Clone)");
+                game.Type("tap obj_button_in_desc_ ui_notice(Clone) OnClickDescButton");
+                game.WaitFor("[device] open http://cdn.bingo.example/band.html");
+                game.Type("tap left ui_notice(Clone) OnClickNextButton");
+                game.WaitFor("obj_notice_main_ {notice_shop}", "ui_notice(Clone)");
+                game.Type("tap obj_button_in_desc_ ui_notice(Clone) OnClickDescButton");
+                game.WaitFor("ui_game_item_shop(Clone)");
+                WaitForGone(game, "ui_notice(Clone)");
             }
         }
     }
