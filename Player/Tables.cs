@@ -212,7 +212,14 @@ public static class Tables
             badges.obj_gauge_percent = Children<UILabel>(go, "percent_", 4);
             badges.obj_gauge_ = Children<UITexture>(go, "gauge_", 4);
         }, typeof(ObjectBadges_GUI));
-        Prefab("ui_message_center", null, typeof(MessageCenterGUI), typeof(TweenScale));
+        Prefab("ui_message_center", go =>
+        {
+            MessageCenterGUI box = go.GetComponent<MessageCenterGUI>();
+            box.message_center_prefab_ = (GameObject)Resources.Load("Prefab/ui_message_in_box");
+            box.if_no_message_ = Child<UITexture>(go, "if_no_message_");
+            box.if_no_message_.gameObject.SetActive(false);
+        }, typeof(MessageCenterGUI), typeof(TweenScale));
+        Prefab("ui_message_in_box", null, typeof(MessageInBoxGUI), typeof(UIDragScrollView));
         Prefab("ui_profile_box", null, typeof(ProfileGUI), typeof(TweenScale));
         Prefab("ui_daily_reward", go =>
         {

@@ -211,4 +211,49 @@ public class LobbyTests
             }
         }
     }
+
+    [Fact]
+    public void GiftsAreListedAndAcceptedOneOrAllIntoTheWallet()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            a.messages.Add(new gMsgBoxAck.Msg { id = 1, type = MsgType.MSG_COUPON_COIN, value = "500", manager = true });
+            a.messages.Add(new gMsgBoxAck.Msg { id = 2, type = MsgType.MSG_SOCIAL_TICKET, value = "3", uid = "guest-9" });
+            a.messages.Add(new gMsgBoxAck.Msg { id = 3, type = MsgType.MSG_TICKET, value = "2" });
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("obj_msg_new_badge_", "LobbyController");
+                game.Type("tap x LobbyController OnOpenMessageBox");
+                string box = game.WaitFor("obj_label_messages_ \"Manager sent you 500 coins.\"", "ui_message_center(Clone)");
+                Assert.Contains("obj_label_messages_ \"Guest User sent you 3 tickets.\"", box);
+                Assert.Contains("obj_label_messages_ \"You won 2 tickets.\"", box);
+                Assert.DoesNotContain("obj_msg_new_badge_", game.Show("LobbyController"));
+                game.Type("tap x 2 OnAccept");
+                game.WaitFor("obj_ticket_label_ \"13\"", "Panel-TopInfo");
+                Assert.DoesNotContain("obj_button_accept_", game.Show("2"));
+                Assert.Contains("obj_button_accept_", game.Show("3"));
+                game.Type("tap x ui_message_center(Clone) OnAcceptAll");
+                Assert.Contains("obj_ticket_label_ \"15\"", game.WaitFor("obj_money_label_ \"5,500\"", "Panel-TopInfo"));
+                Assert.DoesNotContain("obj_button_accept_", game.Show("ui_message_center(Clone)"));
+                Assert.Equal(new uint[] { 5500, 15 }, new[] { a.coin, a.ticket });
+                Assert.Empty(a.messages);
+            }
+        }
+    }
+
+    [Fact]
+    public void AnEmptyMessageBoxShowsTheNoMessagePicture()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player();
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("obj_money_label_", "Panel-TopInfo");
+                game.Type("tap x LobbyController OnOpenMessageBox");
+                Assert.DoesNotContain("obj_label_messages_", game.WaitFor("if_no_message_ {nomessage}", "ui_message_center(Clone)"));
+            }
+        }
+    }
 }

@@ -80,9 +80,11 @@ public class LocalStringManager
             // 폰트 컬러가 자기가 지정했던 것과 다른 곳에서 나오는 문제때문에 삭제
             string result = SetFontColor(getString);            
 
+            // Each value fills the next [:replace], in order.
             foreach (var v in _replaceStringList)
             {
-                result = result.Replace("[:replace]", v);
+                int at = result.IndexOf("[:replace]");
+                if (at >= 0) result = result.Remove(at, "[:replace]".Length).Insert(at, v);
             }
 
             return result;

@@ -59,26 +59,26 @@ public class MessageCenterGUI : MonoBehaviour {
 				
 				if(item == null) continue;
 				
-				// Only the first message in the ack is matched; an accept-all ack that lists
-				// several ids confirms one row.
-				if(item.id_ == packet_msg_accept_ack_.msgs[0].id && packet_msg_accept_ack_.ret == true) {
+				// Each accepted message in the ack confirms its row; accept-all lists several.
+				foreach(packet.gMsgAcceptAck.Msg msg in packet_msg_accept_ack_.msgs)
+				if(item.id_ == msg.id && packet_msg_accept_ack_.ret == true) {
 					item.ConfirmMessage();
 					
 					// These types credit the value as tickets, the next group as money; value must
 					// parse as an int or this throws.
-					if(packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_SOCIAL_TICKET ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_FIRST_PURCHASE_TICKET ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_MANAGER_TICKET ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_TICKET ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_COUPON_TICKET ||
-					   packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_BINGO_POINT_TICKET ) {
-						GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.CalcTicket(int.Parse(packet_msg_accept_ack_.msgs[0].value));
-					} else if(packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_COIN ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_FIRST_PURCHASE_COIN ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_MANAGER_COIN ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_COUPON_COIN ||
-					 packet_msg_accept_ack_.msgs[0].type == packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS) {
-						GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.CalcMoney(int.Parse(packet_msg_accept_ack_.msgs[0].value));
+					if(msg.type == packet.MsgType.MSG_SOCIAL_TICKET ||
+					   msg.type == packet.MsgType.MSG_FIRST_PURCHASE_TICKET ||
+					   msg.type == packet.MsgType.MSG_MANAGER_TICKET ||
+					   msg.type == packet.MsgType.MSG_TICKET ||
+					   msg.type == packet.MsgType.MSG_COUPON_TICKET ||
+					   msg.type == packet.MsgType.MSG_BINGO_POINT_TICKET ) {
+						GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.CalcTicket(int.Parse(msg.value));
+					} else if(msg.type == packet.MsgType.MSG_COIN ||
+					 msg.type == packet.MsgType.MSG_FIRST_PURCHASE_COIN ||
+					 msg.type == packet.MsgType.MSG_MANAGER_COIN ||
+					 msg.type == packet.MsgType.MSG_COUPON_COIN ||
+					 msg.type == packet.MsgType.MSG_TOURNAMENT_OPEN_BONUS) {
+						GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.CalcMoney(int.Parse(msg.value));
 					}
 				}
 			}

@@ -230,6 +230,27 @@ public class Server
             case ePacketType.BINGO_PACKET_CHICKEN_TOUCH:
                 c.Send(Ack(type), new gChickenTouchAck { ret = true });
                 break;
+            case ePacketType.BINGO_PACKET_MSG_BOX:
+                gMsgBoxAck box = new gMsgBoxAck { ret = true };
+                box.msgs.AddRange(a.messages);
+                foreach (gMsgBoxAck.Msg m in a.messages) a.messages_seen = Math.Max(a.messages_seen, m.id);
+                c.Send(Ack(type), box);
+                break;
+            case ePacketType.BINGO_PACKET_MSG_ACCEPT:
+                // An accepted gift leaves the box; tickets and coins go to the wallet, as the client groups the types.
+                List<ulong> ids = Read<gMsgAccept>(body).id;
+                gMsgAcceptAck accepted = new gMsgAcceptAck { ret = true };
+                foreach (gMsgBoxAck.Msg m in a.messages.FindAll(m => ids.Contains(m.id)))
+                {
+                    uint value;
+                    uint.TryParse(m.value, out value);
+                    if (m.type.ToString().Contains("TICKET")) a.ticket += value;
+                    else if (m.type.ToString().Contains("COIN") || m.type == MsgType.MSG_TOURNAMENT_OPEN_BONUS) a.coin += value;
+                    a.messages.Remove(m);
+                    accepted.msgs.Add(new gMsgAcceptAck.Msg { id = m.id, type = m.type, value = m.value });
+                }
+                c.Send(Ack(type), accepted);
+                break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
                 break;
