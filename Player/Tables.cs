@@ -220,7 +220,22 @@ public static class Tables
             box.if_no_message_.gameObject.SetActive(false);
         }, typeof(MessageCenterGUI), typeof(TweenScale));
         Prefab("ui_message_in_box", null, typeof(MessageInBoxGUI), typeof(UIDragScrollView));
-        Prefab("ui_profile_box", null, typeof(ProfileGUI), typeof(TweenScale));
+        Prefab("ui_profile_box", go =>
+        {
+            // The profile page shows first; the badge grid and a badge's page open from their tabs.
+            ProfileGUI profile = go.GetComponent<ProfileGUI>();
+            profile.obj_page_profile_ = Child(go, "page_profile");
+            profile.obj_page_badge_ = Child(go, "page_badge");
+            profile.obj_page_badge_.SetActive(false);
+            profile.obj_page_badge_dsec_ = Child(go, "page_badge_desc");
+            profile.obj_page_badge_dsec_.SetActive(false);
+            profile.obj_badge_grid_ = Child<UIGrid>(profile.obj_page_badge_, "grid");
+            profile.pref_badge_ = (GameObject)Resources.Load("Prefab/ui_profile_badge");
+            profile.obj_rename_popup_ = Child(go, "rename_popup");
+            profile.obj_rename_popup_.SetActive(false);
+            profile.InputBox = Child<UIInput>(profile.obj_rename_popup_, "input").gameObject;
+        }, typeof(ProfileGUI), typeof(TweenScale));
+        Prefab("ui_profile_badge");
         Prefab("ui_daily_reward", go =>
         {
             DailyReward_GUI reward = Child<DailyReward_GUI>(go, "Panel-DailyReward");

@@ -256,4 +256,45 @@ public class LobbyTests
             }
         }
     }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void TheProfileShowsWhatProfileAnswersForAGuestAndABandUser(bool band)
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            if (band)
+            {
+                // The local Band user, past the tutorial, who signs in from the title.
+                servers.Game.accounts.Remove(a.uid);
+                a.uid = a.name = "minji";
+                servers.Game.accounts[a.uid] = a;
+                System.IO.File.WriteAllLines(System.IO.Path.Combine(servers.Prefs, "prefs.txt"), new[] { "agreement_in_title=1" });
+            }
+            a.level = 4; a.bingos = 12; a.games = 30; a.gauges[1001] = 5;
+            using (Game game = servers.Start())
+            {
+                if (band)
+                {
+                    game.WaitFor("button_band");
+                    game.Type("tap button_band TitleController OnButtonBandLogin");
+                }
+                game.WaitFor("obj_money_label_", "Panel-TopInfo");
+                game.Type("tap x LobbyController OnOpenProfileBox");
+                string box = game.WaitFor("obj_level_label_ \"Level. 4\"", "ui_profile_box(Clone)");
+                Assert.Contains(band ? "obj_user_name_ \"minji\"" : "obj_user_name_ \"Tester\"", box);
+                Assert.Equal(!band, box.Contains("obj_button_rename_"));
+                Assert.Contains("obj_bingo_count_ \"12\"", box);
+                Assert.Contains("obj_total_bingo_count_ \"30\"", box);
+                Assert.Contains("obj_character_portrait_ {profile_photo_sunny}", box);
+                // The badge tab: the newbie badge and Newyork 1 are earned, the others grey.
+                game.Type("tap obj_tab_badge_ ui_profile_box(Clone) OnTabProfile");
+                game.WaitFor("count \"2\"", "page_badge");
+                Assert.Contains("icon {badge_newyork_1}", game.Show("1001"));
+                Assert.Contains("icon {badge_gray}", game.Show("1002"));
+            }
+        }
+    }
 }

@@ -17,6 +17,12 @@ public class Account
     public uint level = 1, xp = 0, xp_max = 100, coin = 5000, ticket = 10;
     public string room_id = "1001";
     public readonly Dictionary<BoneItemType, uint> inventory = new Dictionary<BoneItemType, uint>();
+
+    public Wallet Wallet()
+    {
+        return new Wallet { level = level, xp = xp, xp_max = xp_max, coin = coin, ticket = ticket };
+    }
+
     // The lobby: when the daily coins and tickets may next be collected, the gifts in the message box
     // and the highest message id the box has listed.
     public DateTime coin_reward_at, spin_reward_at, ticket_reward_at;
@@ -26,6 +32,8 @@ public class Account
     // reached their goal and are not yet shown.
     public readonly Dictionary<uint, uint> gauges = new Dictionary<uint, uint>();
     public readonly List<uint> new_badges = new List<uint>();
+    // Bingos called and games played, as the profile shows them.
+    public uint bingos, games;
 
     /// <summary>The badges of the open cities as {id, gauge, goal}; the first, the newbie badge, is the tutorial's.</summary>
     public IEnumerable<uint[]> Badges()
@@ -36,11 +44,6 @@ public class Account
             if (!gauges.TryGetValue(id, out gauge) && id == 1000 && tutorial_end) gauge = 1;
             yield return new[] { id, gauge, id % 4 == 0 ? 1 : 5 * (id % 4) };
         }
-    }
-
-    public Wallet Wallet()
-    {
-        return new Wallet { level = level, xp = xp, xp_max = xp_max, coin = coin, ticket = ticket };
     }
 }
 
@@ -250,6 +253,28 @@ public class Server
                     accepted.msgs.Add(new gMsgAcceptAck.Msg { id = m.id, type = m.type, value = m.value });
                 }
                 c.Send(Ack(type), accepted);
+                break;
+            case ePacketType.BINGO_PACKET_PROFILE:
+                Account shown;
+                accounts.TryGetValue(Read<gProfile>(body).uid, out shown);
+                gProfileAck profile = new gProfileAck { ret = shown != null };
+                if (shown != null)
+                {
+                    profile.uid = shown.uid;
+                    profile.character_id = shown.character;
+                    profile.level = shown.level;
+                    profile.xp = shown.xp;
+                    profile.xp_max = shown.xp_max;
+                    profile.my_bingos = shown.bingos;
+                    profile.total_bingo_played = shown.games;
+                    foreach (uint[] b in shown.Badges())
+                        if (b[1] >= b[2]) profile.badges.Add(new gProfileAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
+                }
+                c.Send(Ack(type), profile);
+                break;
+            case ePacketType.BINGO_PACKET_RENAME:
+                a.name = Read<gRename>(body).name;
+                c.Send(Ack(type), new gRenameAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
