@@ -65,6 +65,12 @@ public static class Program
                 }
                 else if (button == null) Console.WriteLine("[player] no object " + words[1]);
                 break;
+            case "type":
+                // Text typed into an input field, as the device's keyboard enters it.
+                GameObject field = words.Length > 1 ? GameObject.Find(words[1]) : null;
+                if (field == null) Console.WriteLine("[player] no object " + (words.Length > 1 ? words[1] : ""));
+                else field.GetComponent<UIInput>().value = string.Join(" ", words.Skip(2));
+                break;
             case "touch":
                 Engine.Touching = true;
                 break;
@@ -79,7 +85,7 @@ public static class Program
             case "quit":
                 return false;
             default:
-                Console.WriteLine("[player] commands: tap BUTTON [TARGET METHOD], touch, key NAME, show [OBJECT], quit");
+                Console.WriteLine("[player] commands: tap BUTTON [TARGET METHOD], type INPUT TEXT, touch, key NAME, show [OBJECT], quit");
                 break;
         }
         return true;

@@ -234,6 +234,7 @@ public static class Tables
             profile.obj_rename_popup_ = Child(go, "rename_popup");
             profile.obj_rename_popup_.SetActive(false);
             profile.InputBox = Child<UIInput>(profile.obj_rename_popup_, "input").gameObject;
+            Child(profile.obj_rename_popup_, "button_ok");
         }, typeof(ProfileGUI), typeof(TweenScale));
         Prefab("ui_profile_badge");
         Prefab("ui_daily_reward", go =>

@@ -297,4 +297,36 @@ public class LobbyTests
             }
         }
     }
+
+    static void Rename(Game game, string name)
+    {
+        game.Type("tap obj_button_rename_ ui_profile_box(Clone) OnClickRenameButton");
+        game.WaitFor("rename_popup", "ui_profile_box(Clone)");
+        game.Type("type input " + name);
+        game.Type("tap button_ok ui_profile_box(Clone) GetMessage");
+        game.Type("tap button_ok ui_profile_box(Clone) OnClickRenameOk");
+    }
+
+    [Fact]
+    public void AGuestsNewNameShowsAndStaysAndAnEmptyNameSendsNothing()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account a = servers.Player();
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("obj_money_label_", "Panel-TopInfo");
+                game.Type("tap x LobbyController OnOpenProfileBox");
+                game.WaitFor("obj_button_rename_", "ui_profile_box(Clone)");
+                Rename(game, "");
+                WaitForGone(game, "rename_popup");
+                lock (servers.Game.accounts) Assert.DoesNotContain(ePacketType.BINGO_PACKET_RENAME, servers.Game.received);
+                Rename(game, "Lucky Star");
+                game.WaitFor("obj_user_name_ \"Lucky Star\"", "Panel-TopInfo");
+                Assert.Equal("Lucky Star", a.name);
+            }
+            using (Game game = servers.Start())
+                game.WaitFor("obj_user_name_ \"Lucky Star\"", "Panel-TopInfo");
+        }
+    }
 }

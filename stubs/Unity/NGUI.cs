@@ -167,7 +167,7 @@ public class UIInput : MonoBehaviour
         }
     }
 
-    public string value { get { return label.text; } }
+    public string value { get { return label.text; } set { label.text = value; } }
 }
 
 public class UIRoot : MonoBehaviour
