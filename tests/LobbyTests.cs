@@ -47,7 +47,7 @@ public class LobbyTests
             Account a = servers.Player();
             using (Game game = servers.Start())
             {
-                game.WaitFor("button_", "daily_coin");
+                game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
                 game.Type("tap daily_coin LobbyController OnButtonCollectCoin");
                 game.WaitFor("obj_value_ \"600\"", "Panel-DailyReward");
                 game.Type("tap button_ok Panel-DailyReward OnClose");
@@ -80,7 +80,7 @@ public class LobbyTests
             Account a = servers.Player();
             using (Game game = servers.Start())
             {
-                game.WaitFor("button_", "daily_ticket");
+                game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
                 game.Type("tap daily_ticket LobbyController OnButtonCollectTicket");
                 game.WaitFor("obj_value_ \"5\"", "Panel-DailyReward");
                 game.Type("tap button_ok Panel-DailyReward OnClose");
@@ -182,7 +182,7 @@ public class LobbyTests
             using (Game game = servers.Start())
             {
                 // The bird box sits in the glowing cities, Russia the first.
-                game.WaitFor("obj_bird_box", "Map");
+                game.WaitFor("<Glow Idle>", "Map");
                 game.Type("tap obj_bird_box Map Bird_Click");
                 game.WaitFor("obj_bird_box <shake>", "Map");
                 servers.WaitFor(ePacketType.BINGO_PACKET_CHICKEN_TOUCH);
@@ -250,7 +250,7 @@ public class LobbyTests
             servers.Player();
             using (Game game = servers.Start())
             {
-                game.WaitFor("obj_money_label_", "Panel-TopInfo");
+                game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
                 game.Type("tap x LobbyController OnOpenMessageBox");
                 Assert.DoesNotContain("obj_label_messages_", game.WaitFor("if_no_message_ {nomessage}", "ui_message_center(Clone)"));
             }
@@ -281,7 +281,7 @@ public class LobbyTests
                     game.WaitFor("button_band");
                     game.Type("tap button_band TitleController OnButtonBandLogin");
                 }
-                game.WaitFor("obj_money_label_", "Panel-TopInfo");
+                game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
                 game.Type("tap x LobbyController OnOpenProfileBox");
                 string box = game.WaitFor("obj_level_label_ \"Level. 4\"", "ui_profile_box(Clone)");
                 Assert.Contains(band ? "obj_user_name_ \"minji\"" : "obj_user_name_ \"Tester\"", box);
@@ -315,7 +315,7 @@ public class LobbyTests
             Account a = servers.Player();
             using (Game game = servers.Start())
             {
-                game.WaitFor("obj_money_label_", "Panel-TopInfo");
+                game.WaitFor("obj_money_label_ \"5,000\"", "Panel-TopInfo");
                 game.Type("tap x LobbyController OnOpenProfileBox");
                 game.WaitFor("obj_button_rename_", "ui_profile_box(Clone)");
                 Rename(game, "");
