@@ -123,14 +123,23 @@ public static class Tables
             lobby.ui_root_ = root.GetComponent<PrefabFactory_Root>();
             Engine.Empty(lobby, "obj_bone_ani_player_");
             GameObject top = Child(root, "Panel-TopInfo");
-            lobby.Panel_Wallet_GUI_ = top.AddComponent<UserWalletGUI>();
+            UserWalletGUI wallet = lobby.Panel_Wallet_GUI_ = top.AddComponent<UserWalletGUI>();
+            // The reward icons fly up to the coin and ticket icons; the amounts count up on the labels.
+            wallet.obj_coin_ = Child<UISprite>(top, "obj_coin_");
+            wallet.obj_coin_.transform.localPosition = new Vector3(-0.2f, 0.9f);
+            wallet.obj_ticket_ = Child<UISprite>(top, "obj_ticket_");
+            wallet.obj_ticket_.transform.localPosition = new Vector3(0.4f, 0.9f);
+            wallet.obj_money_label_ = Child<UILabel>(top, "obj_money_label_");
+            wallet.obj_money_label_.gameObject.AddComponent<TweenNumberCounting>();
+            wallet.obj_ticket_label_ = Child<UILabel>(top, "obj_ticket_label_");
+            wallet.obj_ticket_label_.gameObject.AddComponent<TweenNumberCounting>();
             lobby.obj_daily_coin_timer_ = Child<DailyTicketTimer>(top, "daily_coin");
             lobby.obj_daily_ticket_timer_ = Child<DailyTicketTimer>(top, "daily_ticket");
             Child(root, "4.right_top");
             Child(root, "5.notice");
 
             MapManager map = Child<MapManager>(root, "Map");
-            map.obj_object_badges_ = Children<UITexture>(map.gameObject, "badge_", 3);
+            map.obj_object_badges_ = Children<UITexture>(map.gameObject, "badge_", 4);
             map.obj_mini_world_map_ = Child<MiniWorldMap_GUI>(root, "MiniWorldMap");
             map.obj_mini_world_map_.obj_icons_ = Children<UISprite>(map.obj_mini_world_map_.gameObject, "icon_", 11);
             lobby.obj_map_manager_ = map;
@@ -201,26 +210,59 @@ public static class Tables
         Prefab("ui_status_error", null, typeof(StatusError_GUI));
         foreach (string character in new[] { "alex", "sunny", "bass" })
             Prefab("characters/" + character + "_ingame", null, typeof(BoneAnimation));
-        Prefab("ui_notice", go => go.GetComponent<Notice_GUI>().objs_notices_sub_ = Children<UITexture>(go, "sub_", 3), typeof(Notice_GUI));
+        Prefab("ui_notice", go =>
+        {
+            go.GetComponent<Notice_GUI>().objs_notices_sub_ = Children<UITexture>(go, "sub_", 3);
+            Child(go, "left");
+            Child(go, "right");
+        }, typeof(Notice_GUI));
         Prefab("tutorial_queuesheet_lobby", null, typeof(Tutorial_QueueSheet));
         Prefab("tutorial_queuesheet_room", null, typeof(Tutorial_QueueSheet));
         Prefab("tutorial_character", go => Child<UILabel>(go, "message_label"), typeof(UIPanel));
         Prefab("ui_object_badges1", go =>
         {
             ObjectBadges_GUI badges = go.GetComponent<ObjectBadges_GUI>();
-            badges.obj_badge_icons_ = Children<UITexture>(go, "icon_", 3);
-            badges.obj_names_ = Children<UILabel>(go, "name_", 3);
-            badges.obj_desc_ = Children<UILabel>(go, "desc_", 3);
-            badges.obj_gauge_percent = Children<UILabel>(go, "percent_", 3);
-            badges.obj_gauge_ = Children<UITexture>(go, "gauge_", 3);
+            badges.obj_badge_icons_ = Children<UITexture>(go, "icon_", 4);
+            badges.obj_names_ = Children<UILabel>(go, "name_", 4);
+            badges.obj_desc_ = Children<UILabel>(go, "desc_", 4);
+            badges.obj_gauge_percent = Children<UILabel>(go, "percent_", 4);
+            badges.obj_gauge_ = Children<UITexture>(go, "gauge_", 4);
         }, typeof(ObjectBadges_GUI));
-        Prefab("ui_message_center", null, typeof(MessageCenterGUI), typeof(TweenScale));
-        Prefab("ui_profile_box", null, typeof(ProfileGUI), typeof(TweenScale));
+        Prefab("ui_message_center", go =>
+        {
+            MessageCenterGUI box = go.GetComponent<MessageCenterGUI>();
+            box.message_center_prefab_ = (GameObject)Resources.Load("Prefab/ui_message_in_box");
+            box.if_no_message_ = Child<UITexture>(go, "if_no_message_");
+            box.if_no_message_.gameObject.SetActive(false);
+        }, typeof(MessageCenterGUI), typeof(TweenScale));
+        Prefab("ui_message_in_box", null, typeof(MessageInBoxGUI), typeof(UIDragScrollView));
+        Prefab("ui_profile_box", go =>
+        {
+            // The profile page shows first; the badge grid and a badge's page open from their tabs.
+            ProfileGUI profile = go.GetComponent<ProfileGUI>();
+            profile.obj_page_profile_ = Child(go, "page_profile");
+            profile.obj_page_badge_ = Child(go, "page_badge");
+            profile.obj_page_badge_.SetActive(false);
+            profile.obj_page_badge_dsec_ = Child(go, "page_badge_desc");
+            profile.obj_page_badge_dsec_.SetActive(false);
+            profile.obj_badge_grid_ = Child<UIGrid>(profile.obj_page_badge_, "grid");
+            profile.pref_badge_ = (GameObject)Resources.Load("Prefab/ui_profile_badge");
+            profile.obj_rename_popup_ = Child(go, "rename_popup");
+            profile.obj_rename_popup_.SetActive(false);
+            profile.InputBox = Child<UIInput>(profile.obj_rename_popup_, "input").gameObject;
+            Child(profile.obj_rename_popup_, "button_ok");
+        }, typeof(ProfileGUI), typeof(TweenScale));
+        Prefab("ui_profile_badge");
         Prefab("ui_daily_reward", go =>
         {
             DailyReward_GUI reward = Child<DailyReward_GUI>(go, "Panel-DailyReward");
-            reward.obj_effect_icons_ = Children<Transform>(go, "effect_", 5);
+            Child(reward.gameObject, "button_ok");
+            reward.obj_effect_icons_ = Children<Transform>(go, "effect_", 8);
+            foreach (Transform icon in reward.obj_effect_icons_) icon.gameObject.SetActive(false);
             reward.obj_daily_spin_ = Child<DailySpin_GUI>(go, "Panel-DailySpin");
+            reward.obj_daily_spin_.gameObject.SetActive(false);
+            reward.obj_daily_spin_.obj_result_ = Child(reward.obj_daily_spin_.gameObject, "result");
+            reward.obj_daily_spin_.obj_result_.SetActive(false);
             reward.obj_daily_spin_.obj_items_ = Enumerable.Range(0, 8).Select(i => Child(reward.obj_daily_spin_.gameObject, "item_" + i)).ToArray();
         });
         Prefab("ui_get_badge", null, typeof(GetBadge_GUI));

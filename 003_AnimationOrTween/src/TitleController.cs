@@ -221,11 +221,13 @@ public class TitleController : MonoBehaviour
 		BingoManager.user_name_ = _info.name;
 		BingoManager.character_id_ = _info.character == string.Empty ? 0 : uint.Parse(_info.character);
 		BingoManager.is_tutorial_ = !_info.tutorial_end;
+		BingoManager.is_tutorial_next = BingoManager.is_tutorial_;
 		BingoManager.player_level_ = _info.level;
 		BingoManager.ticket_box_size_ = _info.ticket_box_size;
 		BingoManager.purchase_count_ = _info.purchase_count;
 		BingoManager.max_bet_value_ = _info.max_betting;
 		BingoManager.last_can_enter_room_id_ = _info.room_id;
+		BingoManager.current_room_id_ = _info.room_id;
 
 		foreach (gLoginInfoAck.Badge badge in _info.badges)
 		{

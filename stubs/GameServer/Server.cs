@@ -26,6 +26,29 @@ public class Account
     {
         return new Wallet { level = level, xp = xp, xp_max = xp_max, coin = coin, ticket = ticket };
     }
+
+    // The lobby: when the daily coins and tickets may next be collected, the gifts in the message box
+    // and the highest message id the box has listed.
+    public DateTime coin_reward_at, spin_reward_at, ticket_reward_at;
+    public readonly List<gMsgBoxAck.Msg> messages = new List<gMsgBoxAck.Msg>();
+    public ulong messages_seen;
+    // Badges, four a city from 1000 as the guide data lists them: each one's gauge, and those that
+    // reached their goal and are not yet shown.
+    public readonly Dictionary<uint, uint> gauges = new Dictionary<uint, uint>();
+    public readonly List<uint> new_badges = new List<uint>();
+    // Bingos called and games played, as the profile shows them.
+    public uint bingos, games;
+
+    /// <summary>The badges of the open cities as {id, gauge, goal}; the first, the newbie badge, is the tutorial's.</summary>
+    public IEnumerable<uint[]> Badges()
+    {
+        for (uint id = 1000; id < 1000 + 4 * (uint.Parse(room_id) - 1000); id++)
+        {
+            uint gauge;
+            if (!gauges.TryGetValue(id, out gauge) && id == 1000 && tutorial_end) gauge = 1;
+            yield return new[] { id, gauge, id % 4 == 0 ? 1 : 5 * (id % 4) };
+        }
+    }
 }
 
 public class Server
@@ -190,6 +213,7 @@ public class Server
                     ret = true, name = a.name, scenario_end = a.scenario_end, character_end = a.character_end, tutorial_end = a.tutorial_end,
                     character = a.character, ticket_box_size = a.ticket_box_size, level = a.level, room_id = a.room_id, max_betting = 5
                 };
+                foreach (uint[] b in a.Badges()) info.badges.Add(new gLoginInfoAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
                 c.Send(Ack(type), info);
                 break;
             case ePacketType.BINGO_PACKET_INIT_DATA:
@@ -218,7 +242,89 @@ public class Server
                 c.Send(Ack(type), new gCharacterSelectAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_HOME:
-                c.Send(Ack(type), new gHomeAck { ret = true, wallet = a.Wallet(), coin_reward = true, coin_seconds = 0, ticket_reward = true, ticket_seconds = 0 });
+                c.Send(Ack(type), new gHomeAck
+                {
+                    ret = true, wallet = a.Wallet(),
+                    coin_reward = DateTime.UtcNow >= a.coin_reward_at, coin_seconds = SecondsTo(a.coin_reward_at),
+                    ticket_reward = DateTime.UtcNow >= a.ticket_reward_at, ticket_seconds = SecondsTo(a.ticket_reward_at),
+                    msg_new = a.messages.Exists(m => m.id > a.messages_seen), badge_new = a.new_badges.Count > 0
+                });
+                break;
+            case ePacketType.BINGO_PACKET_COIN_REWARD:
+                uint coins = Daily(ref a.coin_reward_at) ? 500 + 100 * a.level : 0;
+                a.coin += coins;
+                c.Send(Ack(type), new gCoinRewardAck { ret = coins > 0, coin = coins });
+                break;
+            case ePacketType.BINGO_PACKET_SPIN_REWARD:
+                // The wheel's eight prizes, one a day, kept with the player's items.
+                BoneItemType[] wheel = { BoneItemType.RANDOM_ONE, BoneItemType.RANDOM_TWO, BoneItemType.RANDOM_THREE, BoneItemType.BOMB_A, BoneItemType.BOMB_X, BoneItemType.BOMB_P, BoneItemType.DOUBLE_COIN, BoneItemType.DOUBLE_XP };
+                BoneItemType prize = Daily(ref a.spin_reward_at) ? wheel[random.Next(wheel.Length)] : BoneItemType.NONE;
+                uint count;
+                if (prize != BoneItemType.NONE) a.inventory[prize] = (a.inventory.TryGetValue(prize, out count) ? count : 0) + 1;
+                c.Send(Ack(type), new gSpinRewardAck { ret = prize != BoneItemType.NONE, item = prize });
+                break;
+            case ePacketType.BINGO_PACKET_TICKET_REWARD:
+                uint tickets = Daily(ref a.ticket_reward_at) ? 5u : 0;
+                a.ticket += tickets;
+                c.Send(Ack(type), new gTicketRewardAck { ret = tickets > 0, ticket = tickets });
+                break;
+            case ePacketType.BINGO_PACKET_BADGE_ACQUIRED:
+                gBadgeAcquiredAck acquired = new gBadgeAcquiredAck { ret = true };
+                foreach (uint[] b in a.Badges())
+                    if (a.new_badges.Contains(b[0])) acquired.badges.Add(new gBadgeAcquiredAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
+                a.new_badges.Clear();
+                c.Send(Ack(type), acquired);
+                break;
+            case ePacketType.BINGO_PACKET_BADGE:
+                gBadgeAck listed = new gBadgeAck { ret = true };
+                foreach (uint[] b in a.Badges()) listed.badges.Add(new gBadgeAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
+                c.Send(Ack(type), listed);
+                break;
+            case ePacketType.BINGO_PACKET_CHICKEN_TOUCH:
+                c.Send(Ack(type), new gChickenTouchAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_MSG_BOX:
+                gMsgBoxAck box = new gMsgBoxAck { ret = true };
+                box.msgs.AddRange(a.messages);
+                foreach (gMsgBoxAck.Msg m in a.messages) a.messages_seen = Math.Max(a.messages_seen, m.id);
+                c.Send(Ack(type), box);
+                break;
+            case ePacketType.BINGO_PACKET_MSG_ACCEPT:
+                // An accepted gift leaves the box; tickets and coins go to the wallet, as the client groups the types.
+                List<ulong> ids = Read<gMsgAccept>(body).id;
+                gMsgAcceptAck accepted = new gMsgAcceptAck { ret = true };
+                foreach (gMsgBoxAck.Msg m in a.messages.FindAll(m => ids.Contains(m.id)))
+                {
+                    uint value;
+                    uint.TryParse(m.value, out value);
+                    if (m.type.ToString().Contains("TICKET")) a.ticket += value;
+                    else if (m.type.ToString().Contains("COIN") || m.type == MsgType.MSG_TOURNAMENT_OPEN_BONUS) a.coin += value;
+                    a.messages.Remove(m);
+                    accepted.msgs.Add(new gMsgAcceptAck.Msg { id = m.id, type = m.type, value = m.value });
+                }
+                c.Send(Ack(type), accepted);
+                break;
+            case ePacketType.BINGO_PACKET_PROFILE:
+                Account shown;
+                accounts.TryGetValue(Read<gProfile>(body).uid, out shown);
+                gProfileAck profile = new gProfileAck { ret = shown != null };
+                if (shown != null)
+                {
+                    profile.uid = shown.uid;
+                    profile.character_id = shown.character;
+                    profile.level = shown.level;
+                    profile.xp = shown.xp;
+                    profile.xp_max = shown.xp_max;
+                    profile.my_bingos = shown.bingos;
+                    profile.total_bingo_played = shown.games;
+                    foreach (uint[] b in shown.Badges())
+                        if (b[1] >= b[2]) profile.badges.Add(new gProfileAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
+                }
+                c.Send(Ack(type), profile);
+                break;
+            case ePacketType.BINGO_PACKET_RENAME:
+                a.name = Read<gRename>(body).name;
+                c.Send(Ack(type), new gRenameAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_WALLET:
                 c.Send(Ack(type), new gWalletAck { ret = true, wallet = a.Wallet() });
@@ -338,6 +444,16 @@ public class Server
     {
         return new gTicketBoxInfoAck { ret = true, ticket_box_size = a.ticket_box_size, next_ticket_box_size = a.ticket_box_size + 10, next_ticket_box_price = (a.ticket_box_size + 10) * 100 };
     }
+
+    /// <summary>Whether a daily reward is due now; if so the next is due a day later.</summary>
+    static bool Daily(ref DateTime at)
+    {
+        if (DateTime.UtcNow < at) return false;
+        at = DateTime.UtcNow.AddDays(1);
+        return true;
+    }
+
+    static uint SecondsTo(DateTime at) { return at > DateTime.UtcNow ? (uint)Math.Ceiling((at - DateTime.UtcNow).TotalSeconds) : 0; }
 
     static gLoginGuestAck Login(Connection c, Account a)
     {
