@@ -211,7 +211,7 @@ public class GameTests
             }
             using (Game game = servers.Start())
             {
-                Assert.Contains("obj_user_name_ \"Guest 1\"", game.WaitFor("obj_money_label_", "Panel-TopInfo"));
+                game.WaitFor("obj_user_name_ \"Guest 1\"", "Panel-TopInfo");
                 Assert.DoesNotContain("button_guest", game.Log.ToString());
             }
         }

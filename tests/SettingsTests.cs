@@ -10,7 +10,7 @@ public class SettingsTests
 {
     const string Settings = "ui_game_settings(Clone)";
 
-    static void ToLobby(Game game) { game.WaitFor("obj_money_label_", "Panel-TopInfo"); }
+    static void ToLobby(Game game) { game.WaitFor("obj_money_label_ \"", "Panel-TopInfo"); }
 
     static void OpenSettings(Game game)
     {
