@@ -36,6 +36,46 @@ public static class Tables
         return s;
     }
 
+    /// <summary>A bingo card's view: 25 numbered cells named Button_B_0 to Button_O_4, the bingo and time-warp buttons.</summary>
+    static BingoCardViewer CardViewer(GameObject pivot, int index)
+    {
+        BingoCardViewer viewer = Child<BingoCardViewer>(pivot, index + ".card_viewer");
+        Sprite(viewer.gameObject, "background_image", "card_bg");
+        viewer.obj_button_bingo_ = Sprite(viewer.gameObject, "Button_Bingo", "button bingo");
+        Child<UISprite>(viewer.gameObject, "result");
+        Child<UILabel>(Sprite(viewer.gameObject, "use_time_warp", "button_timewarp").gameObject, "price");
+        viewer.number_labels_ = Child(viewer.gameObject, "Numbers");
+        foreach (string column in new[] { "B", "I", "N", "G", "O" })
+            for (int row = 0; row < 5; row++)
+            {
+                NumberInCard cell = Sprite(viewer.number_labels_, "Button_" + column + "_" + row, "").gameObject.AddComponent<NumberInCard>();
+                cell.viewer_ = viewer;
+                Child<UISprite>(cell.gameObject, "select");
+                Child<UISprite>(cell.gameObject, "1.item");
+                Engine.NoOtherChildren(cell.gameObject);
+            }
+        return viewer;
+    }
+
+    /// <summary>The result panel: totals, four card slots, the reward icons that fly and the continue button.</summary>
+    static GameSummary_GUI Summary(GameObject root, GameObject controller)
+    {
+        GameSummary_GUI summary = Child<GameSummary_GUI>(root, "Panel-Result");
+        foreach (string label in new[] { "coins_label_", "xp_label_", "tickets_label_", "obj_four_bingo_value_", "obj_fast_bingo_value_" })
+            typeof(GameSummary_GUI).GetField(label).SetValue(summary, Child<UILabel>(summary.gameObject, label.Trim('_')));
+        foreach (UILabel label in new[] { summary.coins_label_, summary.xp_label_, summary.tickets_label_, summary.obj_four_bingo_value_, summary.obj_fast_bingo_value_ })
+            label.gameObject.AddComponent<TweenNumberCounting>();
+        summary.obj_cards_ = Enumerable.Range(0, 4).Select(i => Child(summary.gameObject, "card_" + i)).ToArray();
+        summary.obj_icon_effects_ = Enumerable.Range(0, 5).Select(i => Sprite(summary.gameObject, "icon_effect_" + i, "incoin", false).transform).ToArray();
+        summary.obj_button_continue_ = Sprite(summary.gameObject, "4.button_continue", "button_continue");
+        summary.obj_button_continue_.gameObject.AddComponent<UIButtonLikeJelly>();
+        UIButtonMessage next = summary.obj_button_continue_.gameObject.AddComponent<UIButtonMessage>();
+        next.target = controller;
+        next.functionName = "OnContinueOnSummary";
+        summary.gameObject.SetActive(false);
+        return summary;
+    }
+
     static void Scene(string name, Action build) { Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build)); }
 
     static void Prefab(string path, Action<GameObject> build = null, params Type[] components)
@@ -141,35 +181,84 @@ public static class Tables
         {
             GameObject root = UIRoot();
             GameObject controller = new GameObject("GameRoomController");
-            controller.AddComponent<RoomController>();
+            RoomController room = controller.AddComponent<RoomController>();
             RoomUIManager_GUI ui = controller.AddComponent<RoomUIManager_GUI>();
+            Engine.Empty(ui, "obj_bone_ani_player_");
             new GameObject("World").AddComponent<MessageManager>();
-            foreach (string label in new[] { "card_count", "player_count", "count_timer_label", "count_desc_label", "bingo_left_count" })
+            foreach (string label in new[] { "card_count", "player_count", "count_timer_label" })
                 Child<UILabel>(root, label);
+            Child<UISprite>(root, "count_desc_label");
+            ui.obj_bingo_left_before_game_ = Child<UILabel>(root, "bingo_left_count");
             Child<UITexture>(root, "room_background");
             root.AddComponent<RoomSizer>();
             Child<TopInfoNation_GUI>(root, "TopInfoNation");
 
+            ui.Panel_BeforeGame_UI = Child<UserWalletGUI>(root, "Panel-BeforeGame");
+            ui.Panel_BeforeGame_UI.obj_money_label_ = Child<UILabel>(ui.Panel_BeforeGame_UI.gameObject, "money");
+            ui.Panel_BeforeGame_UI.obj_money_label_.gameObject.AddComponent<TweenNumberCounting>();
+            ui.Panel_BeforeGame_UI.obj_ticket_label_ = Child<UILabel>(ui.Panel_BeforeGame_UI.gameObject, "ticket");
+            ui.Panel_BeforeGame_UI.obj_ticket_label_.gameObject.AddComponent<TweenNumberCounting>();
+            BuyCard_GUI buy = Child<BuyCard_GUI>(root, "Panel-BuyCard");
+            ui.Panel_Buy_Card = buy.gameObject;
+            GameObject bg = Child(buy.gameObject, "0.bg");
+            for (int i = 1; i <= 4; i++)
+                Sprite(Child(bg, "1.bg_" + (i - 1)), "3.button_buy_" + i, "buycard" + i);
+            Ready_GUI ready = Child<Ready_GUI>(root, "Panel-Ready");
+            Engine.Empty(ready, "alert_outofmoney");
+            ui.Panel_Ready = ready.gameObject;
+            Sprite(ready.gameObject, "auto_daub", "item autodaub");
+            Sprite(ready.gameObject, "highlight", "itemb flash");
+            Sprite(ready.gameObject, "button_cancel", "button_cancel");
+
             GameObject gaming = Child(root, "Panel-Gaming");
+            ui.Panel_Gaming = gaming;
             GameObject pivot = Child(Child(Child(gaming, "4.card_viewers"), "Panel-Cards"), "viewer_pivot");
             ui.UI_card_viewers_ = pivot.transform.parent.parent.gameObject.AddComponent<CardViewers_GUI>();
-            ui.card_viewer_ = Enumerable.Range(0, 4).Select(i => Child<BingoCardViewer>(pivot, i + ".card_viewer")).ToArray();
-            ui.Panel_Gaming = gaming;
-            ui.Panel_BeforeGame_UI = Child<UserWalletGUI>(root, "Panel-BeforeGame");
+            ui.UI_card_viewers_.obj_cardviewers_pivot_ = pivot;
+            ui.card_viewer_ = Enumerable.Range(0, 4).Select(i => CardViewer(pivot, i)).ToArray();
             ui.obj_bingo_left_in_game_ = Child<BingoLeftCount_GUI>(gaming, "bingo_left_in_game");
-            ui.item_slots_ = Children<ItemSlot_GUI>(gaming, "item_slot_", 3);
+            ui.obj_bingo_left_in_game_.gameObject.AddComponent<UILabel>();
+            ui.item_slots_ = Enumerable.Range(0, 3).Select(i => Child<ItemSlot_GUI>(Child(gaming, "5.item"), i + ".item_slot")).ToArray();
             ui.obj_gaming_rail_ = Child<BallRail_GUI>(gaming, "ball_rail");
+            ui.obj_gaming_rail_.obj_balls = Children<BallInBallRail_GUI>(ui.obj_gaming_rail_.gameObject, "ball_", 7);
             ui.obj_ball_rail_ = ui.obj_gaming_rail_;
-            ui.obj_in_game_effect_ = Child<InGameEffect_GUI>(root, "Panel-Effect");
             ui.obj_ranking_ = Child<Ranking_GUI>(gaming, "ranking");
-            ui.Panel_ExtraBall = Child<Extraball_GUI>(root, "Panel-ExtraBall");
-            ui.obj_game_summary_ = Child<GameSummary_GUI>(root, "Panel-Result");
-            ui.queuesheet_extraball_ = Child<ExtraBall_QueueSheet>(root, "queuesheet_extraball");
-            ui.obj_level_up_ = Child<LevelUp_GUI>(root, "Panel-LevelUp");
-            ui.obj_open_gift_box_ = Child<OpenGiftBox_GUI>(root, "Panel-GiftBox");
             ui.obj_bone_system_ = Child<CharBoneSystem_GUI>(gaming, "bone_system");
+            ui.obj_bone_system_.panel_buy_item = room.panel_buy_item = Sprite(ui.obj_bone_system_.gameObject, "panel_buy_item", "button_buy_item").gameObject;
+
+            ui.obj_in_game_effect_ = Child<InGameEffect_GUI>(root, "Panel-Effect");
+            ui.Panel_ExtraBall = Child<Extraball_GUI>(root, "Panel-ExtraBall");
+            ui.Panel_ExtraBall.gameObject.SetActive(false);
+            Sprite(ui.Panel_ExtraBall.gameObject, "button_use", "button_extraball");
+            Sprite(ui.Panel_ExtraBall.gameObject, "button_no", "button_no");
+            ui.obj_game_summary_ = Summary(root, controller);
+            ui.queuesheet_extraball_ = Child<ExtraBall_QueueSheet>(root, "queuesheet_extraball");
+            ui.queuesheet_extraball_.room_controller_ = room;
+            ui.queuesheet_extraball_.ui_manager_ = ui;
+            ui.queuesheet_extraball_.obj_card_viewer_ = ui.UI_card_viewers_;
+            ui.queuesheet_extraball_.obj_ball_rail_ = ui.obj_gaming_rail_;
+            ui.obj_level_up_ = Child<LevelUp_GUI>(root, "Panel-LevelUp");
+            ui.obj_level_up_.gameObject.SetActive(false);
+            UIButtonMessage okay = Child<UIButtonMessage>(Child(Child(ui.obj_level_up_.gameObject, "GameObject"), "0.bg"), "2.okay");
+            okay.target = ui.obj_level_up_.gameObject;
+            okay.functionName = "OnButtonOkay";
+            ui.obj_open_gift_box_ = Child<OpenGiftBox_GUI>(root, "Panel-GiftBox");
+            ui.obj_open_gift_box_.objs_list_gift_box_ = Children<Transform>(ui.obj_open_gift_box_.gameObject, "gift_box_", 8).ToList();
+            ui.obj_open_gift_box_.list_gift_box_ = new System.Collections.Generic.List<packet.pGamePlayEndPush.GiftBox>();
+            ui.obj_open_gift_box_.gameObject.SetActive(false);
+            Sprite(ui.obj_open_gift_box_.gameObject, "button_continue", "button_continue");
             ui.obj_watch_game_ = Child<GameWatchView_GUI>(root, "Panel-Watch");
+            ui.obj_watch_game_.obj_ranker_img_ = Children<UITexture>(ui.obj_watch_game_.gameObject, "ranker_img_", 3);
+            ui.obj_watch_game_.obj_ranker_name_ = Children<UILabel>(ui.obj_watch_game_.gameObject, "ranker_name_", 3);
+            ui.obj_watch_game_.obj_active_users_ = Children<RankerInGameView_GUI>(ui.obj_watch_game_.gameObject, "active_user_", 3);
+            foreach (RankerInGameView_GUI user in ui.obj_watch_game_.obj_active_users_)
+                user.obj_mini_view_ = Enumerable.Range(0, 4).Select(i => Sprite(user.gameObject, "mini_view_" + i, "mini_card").gameObject.AddComponent<MiniView_GUI>()).ToArray();
+            ui.obj_watch_game_.obj_rest_users_ = Children<UITexture>(ui.obj_watch_game_.gameObject, "rest_user_", 5);
             ui.obj_bandroom_result_ = Child<BandRoomResult_GUI>(root, "Panel-BandResult");
+            ui.obj_panel_exit_game_alert_ = Child(root, "Panel-ExitGame");
+            ui.obj_panel_exit_game_alert_.SetActive(false);
+            Sprite(ui.obj_panel_exit_game_alert_, "3.button_ok", "button_ok");
+            Sprite(ui.obj_panel_exit_game_alert_, "3.button_cancel", "button_cancel");
         });
 
         Scene("tournament", () =>

@@ -69,12 +69,16 @@ public sealed class Game : IDisposable
     }
 }
 
-/// <summary>The stand-in game server and web pages, on ports of their own.</summary>
+/// <summary>The stand-in game server, play server and web pages, on ports of their own.</summary>
 public sealed class Servers : IDisposable
 {
     public readonly Server Game = new Server(0);
+    /// <summary>Rooms with a short count-down and numbers called quickly.</summary>
+    public readonly PlayServer Play;
     public readonly WebPages Web = new WebPages(0);
     public readonly string Prefs = Directory.CreateTempSubdirectory("bingo").FullName;
+
+    public Servers() { Play = new PlayServer(0, Game, 4, 200); }
 
     public Game Start(string proxy = null, int port = 0) { return new Game(this, Prefs, proxy, port); }
 
@@ -87,13 +91,14 @@ public sealed class Servers : IDisposable
         return a;
     }
 
-    /// <summary>Waits until the game server has received a request of this type.</summary>
+    /// <summary>Waits until the game or play server has received a request of this type.</summary>
     public void WaitFor(ePacketType type, int seconds = 30)
     {
         Stopwatch clock = Stopwatch.StartNew();
         while (true)
         {
             lock (Game.accounts) if (Game.received.Contains(type)) return;
+            lock (Play.accounts) if (Play.received.Contains(type)) return;
             Assert.True(clock.Elapsed.TotalSeconds < seconds, "never received: " + type);
             System.Threading.Thread.Sleep(100);
         }
@@ -102,6 +107,7 @@ public sealed class Servers : IDisposable
     public void Dispose()
     {
         Game.Stop();
+        Play.Stop();
         Web.Stop();
         Directory.Delete(Prefs, true);
     }

@@ -1,5 +1,6 @@
-// Stand-in for the game's servers, as one program on 127.0.0.1: the game server and the web
-// pages. Ports and the status page come from settings (environment variables).
+// Stand-in for the game's servers, as one program on 127.0.0.1: the game server, the play
+// server and the web pages. Ports, the status page and the rooms' count-down and number interval
+// come from settings (environment variables).
 using System;
 using System.Threading;
 
@@ -14,9 +15,10 @@ public static class Program
     public static void Main()
     {
         Server game = new Server(Setting("BINGO_GAME_PORT", 17001));
+        PlayServer play = new PlayServer(Setting("BINGO_PLAY_PORT", 17002), game, Setting("BINGO_COUNTDOWN", 20), Setting("BINGO_BALL_MS", 3000));
         WebPages web = new WebPages(Setting("BINGO_WEB_PORT", 17080));
         web.Status = (Environment.GetEnvironmentVariable("BINGO_STATUS") ?? "0").Replace("\\n", "\n");
-        Console.WriteLine("[servers] game 127.0.0.1:" + game.Port + ", web 127.0.0.1:" + web.Port);
+        Console.WriteLine("[servers] game 127.0.0.1:" + game.Port + ", play 127.0.0.1:" + play.Port + ", web 127.0.0.1:" + web.Port);
         Thread.Sleep(Timeout.Infinite);
     }
 }

@@ -30,6 +30,12 @@ public class Server
     public readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
     /// <summary>Every request type received, in order.</summary>
     public readonly List<ePacketType> received = new List<ePacketType>();
+    /// <summary>Each INIT's session, with its connection: the play server finds its player by it.</summary>
+    public readonly Dictionary<ulong, Connection> sessions = new Dictionary<ulong, Connection>();
+    /// <summary>The play server whose rooms GAME_PLAY hands out.</summary>
+    public PlayServer play;
+    /// <summary>The name its log lines carry.</summary>
+    protected string name = "game";
     readonly Random random = new Random();
     int guests;
 
@@ -100,7 +106,7 @@ public class Server
                 ePacketType type = (ePacketType)ByteManager.BytesToUInt16(header, ref offset);
                 uint length = ByteManager.BytesToUInt32(header, ref offset);
                 byte[] body = c.Read((int)length);
-                Console.WriteLine("[game] " + type);
+                Console.WriteLine("[" + name + "] " + type);
                 lock (accounts)
                 {
                     received.Add(type);
@@ -111,13 +117,17 @@ public class Server
         catch (Exception e) when (e is IOException || e is EndOfStreamException || e is ObjectDisposedException)
         {
         }
+        lock (accounts) Closed(c);
     }
 
-    static T Read<T>(byte[] body) { return (T)NetworkManager.ToObject<T>(body); }
+    /// <summary>The client has gone.</summary>
+    protected virtual void Closed(Connection c) { }
 
-    static ePacketType Ack(ePacketType request) { return (ePacketType)Enum.Parse(typeof(ePacketType), request + "_ACK"); }
+    protected static T Read<T>(byte[] body) { return (T)NetworkManager.ToObject<T>(body); }
 
-    void Answer(Connection c, ePacketType type, byte[] body)
+    protected static ePacketType Ack(ePacketType request) { return (ePacketType)Enum.Parse(typeof(ePacketType), request + "_ACK"); }
+
+    protected virtual void Answer(Connection c, ePacketType type, byte[] body)
     {
         Account a = c.account;
         switch (type)
@@ -126,6 +136,7 @@ public class Server
                 gInitAck init = new gInitAck { ret = true, secret = (uint)random.Next(), session = (ulong)random.Next(), zip_ver = 1 };
                 c.Send(Ack(type), init);
                 c.key = init.secret;
+                sessions[init.session] = c;
                 break;
             case ePacketType.BINGO_PACKET_REGISTER_GUEST:
                 a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };
@@ -166,6 +177,11 @@ public class Server
                 a.character = Read<gCharacterSelect>(body).character;
                 a.character_end = true;
                 c.Send(Ack(type), new gCharacterSelectAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_GAME_PLAY:
+                gGamePlay game_play = Read<gGamePlay>(body);
+                ulong room_no = play.Open(game_play.type, game_play.id);
+                c.Send(Ack(type), new gGamePlayAck { ret = true, playserver_ip = "127.0.0.1", playserver_port = (uint)play.Port, room_no = room_no });
                 break;
             case ePacketType.BINGO_PACKET_HOME:
                 c.Send(Ack(type), new gHomeAck { ret = true, wallet = a.Wallet(), coin_reward = true, coin_seconds = 0, ticket_reward = true, ticket_seconds = 0 });

@@ -41,6 +41,7 @@ namespace UnityEngine
         static readonly Dictionary<string, GameObject> templates = new Dictionary<string, GameObject>();
         static readonly ConcurrentQueue<Action> posted = new ConcurrentQueue<Action>();
         static readonly HashSet<Tuple<Component, string>> leftEmpty = new HashSet<Tuple<Component, string>>();
+        static readonly HashSet<GameObject> complete = new HashSet<GameObject>();
         static List<Component> pending;
         static string pendingLevel;
         static AsyncOperation pendingLoad;
@@ -64,6 +65,11 @@ namespace UnityEngine
         {
             foreach (string f in fields) leftEmpty.Add(Tuple.Create(c, f));
         }
+
+        /// <summary>An object whose children the table gives in full: a child it lacks is not found.</summary>
+        public static void NoOtherChildren(GameObject go) { lock (Sync) complete.Add(go); }
+
+        internal static bool IsComplete(GameObject go) { lock (Sync) return complete.Contains(go); }
 
         internal static GameObject MakeChild(GameObject parent, string name)
         {
@@ -403,6 +409,7 @@ namespace UnityEngine
             }
             foreach (GameObject go in objects.Where(o => o.transform.parent == null && !o.m_keep).ToList()) DestroyNow(go);
             leftEmpty.Clear();
+            complete.Clear();
             pending = new List<Component>();
             try { Scenes[index].Value(); }
             finally

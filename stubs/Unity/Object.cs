@@ -261,7 +261,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The named child, or a new empty one of that name where the scene would have held it.
+        /// The named child, or a new empty one of that name where the scene would have held it
+        /// (none under an object whose children the table gives in full).
         /// </summary>
         public Transform FindChild(string name)
         {
@@ -271,6 +272,7 @@ namespace UnityEngine
                 Transform next = at.m_children.FirstOrDefault(t => t.m_gameObject.m_name == part && !t.m_destroyed);
                 if (next == null)
                 {
+                    if (Engine.IsComplete(at.m_gameObject)) return null;
                     next = Engine.MakeChild(at.m_gameObject, part).transform;
                 }
                 at = next;
