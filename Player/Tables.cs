@@ -185,9 +185,8 @@ public static class Tables
             RoomUIManager_GUI ui = controller.AddComponent<RoomUIManager_GUI>();
             Engine.Empty(ui, "obj_bone_ani_player_");
             new GameObject("World").AddComponent<MessageManager>();
-            foreach (string label in new[] { "card_count", "player_count", "count_timer_label" })
+            foreach (string label in new[] { "card_count", "player_count" })
                 Child<UILabel>(root, label);
-            Child<UISprite>(root, "count_desc_label");
             ui.obj_bingo_left_before_game_ = Child<UILabel>(root, "bingo_left_count");
             Child<UITexture>(root, "room_background");
             root.AddComponent<RoomSizer>();
@@ -198,6 +197,8 @@ public static class Tables
             ui.Panel_BeforeGame_UI.obj_money_label_.gameObject.AddComponent<TweenNumberCounting>();
             ui.Panel_BeforeGame_UI.obj_ticket_label_ = Child<UILabel>(ui.Panel_BeforeGame_UI.gameObject, "ticket");
             ui.Panel_BeforeGame_UI.obj_ticket_label_.gameObject.AddComponent<TweenNumberCounting>();
+            Child<UILabel>(ui.Panel_BeforeGame_UI.gameObject, "count_timer_label");
+            Child<UISprite>(ui.Panel_BeforeGame_UI.gameObject, "count_desc_label");
             BuyCard_GUI buy = Child<BuyCard_GUI>(root, "Panel-BuyCard");
             ui.Panel_Buy_Card = buy.gameObject;
             GameObject bg = Child(buy.gameObject, "0.bg");
@@ -218,7 +219,8 @@ public static class Tables
             ui.card_viewer_ = Enumerable.Range(0, 4).Select(i => CardViewer(pivot, i)).ToArray();
             ui.obj_bingo_left_in_game_ = Child<BingoLeftCount_GUI>(gaming, "bingo_left_in_game");
             ui.obj_bingo_left_in_game_.gameObject.AddComponent<UILabel>();
-            ui.item_slots_ = Enumerable.Range(0, 3).Select(i => Child<ItemSlot_GUI>(Child(gaming, "5.item"), i + ".item_slot")).ToArray();
+            GameObject items = Child(gaming, "5.item");
+            ui.item_slots_ = Enumerable.Range(0, 3).Select(i => Child<ItemSlot_GUI>(items, i + ".item_slot")).ToArray();
             ui.obj_gaming_rail_ = Child<BallRail_GUI>(gaming, "ball_rail");
             ui.obj_gaming_rail_.obj_balls = Children<BallInBallRail_GUI>(ui.obj_gaming_rail_.gameObject, "ball_", 7);
             ui.obj_ball_rail_ = ui.obj_gaming_rail_;

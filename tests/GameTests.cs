@@ -73,12 +73,12 @@ public sealed class Game : IDisposable
 public sealed class Servers : IDisposable
 {
     public readonly Server Game = new Server(0);
-    /// <summary>Rooms with a short count-down and numbers called quickly.</summary>
+    /// <summary>Rooms whose count-down a test ends when it is ready, with numbers called quickly.</summary>
     public readonly PlayServer Play;
     public readonly WebPages Web = new WebPages(0);
     public readonly string Prefs = Directory.CreateTempSubdirectory("bingo").FullName;
 
-    public Servers() { Play = new PlayServer(0, Game, 4, 200); }
+    public Servers() { Play = new PlayServer(0, Game, 60, 100); }
 
     public Game Start(string proxy = null, int port = 0) { return new Game(this, Prefs, proxy, port); }
 

@@ -14,12 +14,29 @@ public class RoomTests
         game.WaitFor("3.button_buy_1");
     }
 
+    /// <summary>Ends the count-down of the room the player is in: the round starts at the next tick.</summary>
+    static void StartRound(Servers servers)
+    {
+        lock (servers.Game.accounts) servers.Play.rooms.Single().start = DateTime.UtcNow;
+    }
+
+    static PlayServer.Seat Seat(Servers servers)
+    {
+        lock (servers.Game.accounts) return servers.Play.rooms.Single().seats.Single();
+    }
+
+    /// <summary>A card's cells as the card viewer shows them: "Button_B_0 [bingo num b7]" ...</summary>
+    static string[] Cells(PlayServer.CardState card)
+    {
+        return Enumerable.Range(0, 25).Where(i => i != 12)
+            .Select(i => "Button_" + "BINGO"[i / 5] + "_" + i % 5 + " [bingo num b" + card.cells[i / 5, i % 5].no + "]").ToArray();
+    }
+
     [Fact]
     public void TheStartButtonEntersTheRoomOfTheCity()
     {
         using (Servers servers = new Servers())
         {
-            servers.Play.countdown = 60;
             servers.Player();
             using (Game game = servers.Start())
             {
@@ -29,6 +46,55 @@ public class RoomTests
                 Assert.Contains("count_desc_label [waiting_time_seconds]", room);
                 Assert.Contains("card_count \"0\"", room);
                 Assert.Equal(new[] { ePacketType.BINGO_PACKET_GAME_PLAY_INIT, ePacketType.BINGO_PACKET_GAME_PLAY_ENTER }, servers.Play.received.Take(2));
+            }
+        }
+    }
+
+    [Fact]
+    public void CardsAreBoughtAtTheBetAndShowTheServersNumbers()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                game.Type("tap obj_button_bet_high_ Panel-BuyCard OnChangeBetValue");
+                game.WaitFor("obj_bet_x_ \"x 2\"");
+                game.Type("tap 3.button_buy_2 GameRoomController OnClickBuyCard");
+                game.WaitFor("auto_daub");
+                Assert.Equal(6u, player.ticket);
+                game.Type("tap auto_daub Panel-Ready OnButtonStartItem");
+                game.WaitFor("obj_auto_daub_bg_ [item_selectbox2]");
+                StartRound(servers);
+                string card = game.WaitFor("Button_B_0 [bingo num", "0.card_viewer");
+                Assert.All(Cells(Seat(servers).cards[0]), cell => Assert.Contains(cell, card));
+                servers.WaitFor(ePacketType.BINGO_PACKET_GAME_PLAY_START_ITEM);
+                Assert.Equal(4700u, player.coin);
+            }
+        }
+    }
+
+    [Fact]
+    public void TooFewTicketsSendNothingAndARefundGivesThemBack()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            player.ticket = 3;
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                game.Type("tap 3.button_buy_4 GameRoomController OnClickBuyCard");
+                game.WaitFor("ui_need_coin_or_ticket(Clone)");
+                game.Type("tap 3.button_buy_3 GameRoomController OnClickBuyCard");
+                game.WaitFor("button_cancel");
+                Assert.Equal(0u, player.ticket);
+                game.Type("tap button_cancel GameRoomController RefundCard");
+                game.WaitFor("3.button_buy_1");
+                Assert.Equal(3u, player.ticket);
+                Assert.Single(servers.Play.received, ePacketType.BINGO_PACKET_GAME_PLAY_BUY_CARD);
+                Assert.Empty(Seat(servers).cards);
             }
         }
     }

@@ -38,6 +38,26 @@ public class PlayServer : Server
         /// <summary>Came in while the round ran: sees the leaders' progress until it buys cards.</summary>
         public bool watching;
         public bool started;
+        public readonly List<CardState> cards = new List<CardState>();
+        public uint bet, paid;
+    }
+
+    /// <summary>One bought card: its 5 x 5 cells, [column, row], columns B I N G O.</summary>
+    public class CardState
+    {
+        public readonly Card.Cell[,] cells = new Card.Cell[5, 5];
+        public bool bingo, bad;
+        public uint rank;
+
+        public Card ToCard(uint idx)
+        {
+            Card card = new Card { idx = idx };
+            List<Card.Cell>[] columns = { card.no_b, card.no_i, card.no_n, card.no_g, card.no_o };
+            for (int column = 0; column < 5; column++)
+                for (int row = 0; row < 5; row++)
+                    columns[column].Add(cells[column, row]);
+            return card;
+        }
     }
 
     readonly Server game;
@@ -110,6 +130,49 @@ public class PlayServer : Server
                     c.Send(Ack(type), new pGamePlayEnterAck { ret = true, seconds = seconds, type = room.type });
                     Info(room);
                     break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_BUY_CARD:
+                    pGamePlayBuyCard buy = Read<pGamePlayBuyCard>(body);
+                    pGamePlayBuyCardAck bought = new pGamePlayBuyCardAck();
+                    if (seat == null || seat.room == null) bought.err = 1;
+                    else if (seat.cards.Count > 0) bought.err = (uint)eErrType.ALREADY_BUY_CARD;
+                    else
+                    {
+                        uint price = buy.number_of_cards * Price(seat.room, "card_price_1") * buy.betting;
+                        if (buy.number_of_cards < 1 || buy.number_of_cards > 4 || buy.betting < 1 || seat.account.ticket < price) bought.err = 2;
+                        else
+                        {
+                            seat.account.ticket -= price;
+                            seat.paid = price;
+                            seat.bet = buy.betting;
+                            seat.watching = false;
+                            for (int i = 0; i < buy.number_of_cards; i++)
+                            {
+                                seat.cards.Add(NewCard());
+                                bought.cards.Add(seat.cards[i].ToCard((uint)i));
+                            }
+                            bought.ret = true;
+                        }
+                    }
+                    c.Send(Ack(type), bought);
+                    if (bought.ret) Info(seat.room);
+                    break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_REFUND_CARD:
+                    bool refund = seat != null && seat.cards.Count > 0 && !seat.room.running;
+                    if (refund)
+                    {
+                        seat.account.ticket += seat.paid;
+                        seat.cards.Clear();
+                        Info(seat.room);
+                    }
+                    c.Send(Ack(type), new pGamePlayRefundCardAck { ret = refund, err = refund ? 0u : 1u });
+                    break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_START_ITEM:
+                    pGamePlayStartItem item = Read<pGamePlayStartItem>(body);
+                    uint cost = seat == null ? 0 : (item.auto_daub ? Price(seat.room, "auto_duab_price") : 0) + (item.highlight ? Price(seat.room, "high_ligh_price") : 0);
+                    bool paid = seat != null && seat.account.coin >= cost;
+                    if (paid) seat.account.coin -= cost;
+                    c.Send(Ack(type), new pGamePlayStartItemAck { ret = paid, err = paid ? 0u : 2u });
+                    break;
                 case ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK:
                     c.Send(Ack(type), new gHeartBeatCheckAck());
                     break;
@@ -144,7 +207,28 @@ public class PlayServer : Server
 
     void Info(Room room)
     {
-        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_INFO_PUSH, new pGamePlayInfoPush { total_user = (uint)room.seats.Count, bingoes_left = room.bingoes_left });
+        uint cards = (uint)room.seats.Sum(seat => seat.cards.Count);
+        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_INFO_PUSH, new pGamePlayInfoPush { total_user = (uint)room.seats.Count, total_card = cards, bingoes_left = room.running ? room.bingoes_left : (cards + 1) / 2 });
+    }
+
+    /// <summary>
+    /// Five numbers drawn per column (B 1-15, I 16-30, N 31-45, G 46-60, O 61-75), a free centre,
+    /// and five cells carrying an item: two bones, coins of five and ten, a gift box.
+    /// </summary>
+    CardState NewCard()
+    {
+        CardState card = new CardState();
+        for (int column = 0; column < 5; column++)
+        {
+            List<uint> numbers = Enumerable.Range(1 + 15 * column, 15).Select(n => (uint)n).OrderBy(n => random.Next()).ToList();
+            for (int row = 0; row < 5; row++)
+                card.cells[column, row] = new Card.Cell { no = numbers[row], type = CellType.CELL_NUMBER, item = CellItemType.CELL_ITEM_NONE };
+        }
+        card.cells[2, 2] = new Card.Cell { no = 0, type = CellType.CELL_FREE, item = CellItemType.CELL_ITEM_NONE, daub = true };
+        CellItemType[] items = { CellItemType.CELL_ITEM_BONE_ONE, CellItemType.CELL_ITEM_BONE_TWO, CellItemType.CELL_ITEM_COIN_FIVE, CellItemType.CELL_ITEM_COIN_TEN, CellItemType.CELL_ITEM_GIFT_BOX };
+        int[] places = Enumerable.Range(0, 25).Where(i => i != 12).OrderBy(i => random.Next()).Take(items.Length).ToArray();
+        for (int i = 0; i < items.Length; i++) card.cells[places[i] / 5, places[i] % 5].item = items[i];
+        return card;
     }
 
     /// <summary>The room's clock: the count-down, then one number an interval, then the end; it stops once the room is empty.</summary>
@@ -174,6 +258,7 @@ public class PlayServer : Server
         room.called.Clear();
         room.draw.Clear();
         room.draw.AddRange(Enumerable.Range(1, 75).Select(n => (uint)n).OrderBy(n => random.Next()));
+        room.bingoes_left = (uint)(room.seats.Sum(seat => seat.cards.Count) + 1) / 2;
         foreach (Seat seat in room.seats) seat.started = true;
         Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_START_PUSH, new pGamePlayStartPush());
     }
@@ -191,5 +276,6 @@ public class PlayServer : Server
         room.running = false;
         room.start = DateTime.UtcNow.AddSeconds(countdown);
         Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_END_PUSH, new pGamePlayEndPush { bingoes_left = room.bingoes_left });
+        foreach (Seat seat in room.seats) seat.cards.Clear();
     }
 }
