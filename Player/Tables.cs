@@ -317,6 +317,6 @@ public static class Tables
         Prefab("ui_social_invite_dialog", null, typeof(InviteDialog_GUI), typeof(UISprite));
         Prefab("start_item_effect", null, typeof(BoneAnimation));
         foreach (string effect in new[] { "", "highlight", "daub", "random_ball", "fix_ball", "bomb_a", "bomb_p", "bomb_x", "insert_bomb_a", "insert_bomb_p", "insert_bomb_x", "insert_coin", "insert_xp", "insert_instant", "daub_coin_double", "daub_xp_double" })
-            Prefab("celleffects/" + effect, null, typeof(CellEffect), typeof(BoneAnimation));
+            Prefab("celleffects/" + effect, null, typeof(CellEffect), typeof(BoneAnimation), typeof(SkinnedMeshRenderer));
     }
 }

@@ -20,9 +20,25 @@ public class RoomTests
         lock (servers.Game.accounts) servers.Play.rooms.Single().start = DateTime.UtcNow;
     }
 
-    static PlayServer.Seat Seat(Servers servers)
+    static PlayServer.Seat Seat(Servers servers, Account player = null)
     {
-        lock (servers.Game.accounts) return servers.Play.rooms.Single().seats.Single();
+        lock (servers.Game.accounts) return servers.Play.rooms.Single().seats.Single(seat => player == null || seat.account == player);
+    }
+
+    /// <summary>A second seeded player, past the tutorial, with prefs of its own.</summary>
+    static Game Rival(Servers servers, out Account rival)
+    {
+        rival = new Account { uid = "guest-r", pw = "pw-r", name = "Rival", scenario_end = true, character_end = true, tutorial_end = true, character = "1300" };
+        lock (servers.Game.accounts) servers.Game.accounts[rival.uid] = rival;
+        string prefs = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(servers.Prefs, "rival")).FullName;
+        System.IO.File.WriteAllLines(System.IO.Path.Combine(prefs, "prefs.txt"), new[] { "agreement_in_title=1", "user_key=" + rival.uid, "user_pw=" + rival.pw });
+        return new Game(servers, prefs);
+    }
+
+    static void BuyCards(Game game, int count)
+    {
+        game.Type("tap 3.button_buy_" + count + " GameRoomController OnClickBuyCard");
+        game.WaitFor("button_cancel");
     }
 
     /// <summary>A card's cells as the card viewer shows them: "Button_B_0 [bingo num b7]" ...</summary>
@@ -95,6 +111,43 @@ public class RoomTests
                 Assert.Equal(3u, player.ticket);
                 Assert.Single(servers.Play.received, ePacketType.BINGO_PACKET_GAME_PLAY_BUY_CARD);
                 Assert.Empty(Seat(servers).cards);
+            }
+        }
+    }
+
+    [Fact]
+    public void CalledNumbersAreDaubedAndAGoodBingoShowsInEveryonesRanking()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Play.interval = 250;
+            Account player = servers.Player();
+            Account rival;
+            using (Game game = servers.Start())
+            using (Game other = Rival(servers, out rival))
+            {
+                EnterRoom(game);
+                EnterRoom(other);
+                BuyCards(game, 1);
+                BuyCards(other, 1);
+                StartRound(servers);
+                PlayServer.CardState card = Seat(servers, player).cards[0];
+                Func<uint, string> cell = no => Cells(card).First(c => c.EndsWith(" b" + no + "]")).Split(' ')[0];
+                uint first = 0;
+                for (; first == 0; System.Threading.Thread.Sleep(50))
+                    lock (servers.Game.accounts) first = servers.Play.rooms.Single().called.FirstOrDefault(no => card.Find(no) != null);
+                game.Type("tap " + cell(first) + " GameRoomController OnClick");
+                game.WaitFor(cell(first) + " [bingo num r" + first + "]", "0.card_viewer");
+                servers.WaitFor(ePacketType.BINGO_PACKET_GAME_PLAY_DAUB);
+                // The other numbers are marked ahead: each is daubed as it is called.
+                foreach (string other_cell in Cells(card).Select(c => c.Split(' ')[0]).Where(c => c != cell(first)))
+                    game.Type("tap " + other_cell + " GameRoomController OnClick");
+                game.WaitFor("obj_button_bingo_ani_", "0.card_viewer");
+                game.Type("tap Button_Bingo 0.card_viewer OnButtonBingo");
+                game.WaitFor("result_spr_ [first_bingo]", "0.card_viewer");
+                other.WaitFor("no_1_name_ \"Tester\"", "ranking");
+                Assert.True(card.bingo);
+                Assert.True(card.Find(first).daub);
             }
         }
     }

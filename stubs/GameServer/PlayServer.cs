@@ -25,7 +25,7 @@ public class PlayServer : Server
         public DateTime start;
         public readonly List<uint> draw = new List<uint>();
         public readonly List<uint> called = new List<uint>();
-        public uint bingoes_left;
+        public uint bingoes_left, bingos;
     }
 
     /// <summary>One player's place in a room: the connection, the account and the cards.</summary>
@@ -40,6 +40,8 @@ public class PlayServer : Server
         public bool started;
         public readonly List<CardState> cards = new List<CardState>();
         public uint bet, paid;
+        /// <summary>The bone gauge, 0 to 3: each daub fills it, a bone cell more.</summary>
+        public uint gauge;
     }
 
     /// <summary>One bought card: its 5 x 5 cells, [column, row], columns B I N G O.</summary>
@@ -48,6 +50,21 @@ public class PlayServer : Server
         public readonly Card.Cell[,] cells = new Card.Cell[5, 5];
         public bool bingo, bad;
         public uint rank;
+
+        /// <summary>The cell holding the number, or null.</summary>
+        public Card.Cell Find(uint no)
+        {
+            return cells.Cast<Card.Cell>().FirstOrDefault(cell => cell.no == no && cell.type == CellType.CELL_NUMBER);
+        }
+
+        /// <summary>The lines the client also looks for: a column, a row, a diagonal, the four corners.</summary>
+        public bool Line()
+        {
+            Func<int, int, bool> d = (column, row) => cells[column, row].daub;
+            for (int i = 0; i < 5; i++)
+                if (Enumerable.Range(0, 5).All(j => d(i, j)) || Enumerable.Range(0, 5).All(j => d(j, i))) return true;
+            return d(0, 0) && d(1, 1) && d(3, 3) && d(4, 4) || d(0, 4) && d(1, 3) && d(3, 1) && d(4, 0) || d(0, 0) && d(0, 4) && d(4, 0) && d(4, 4);
+        }
 
         public Card ToCard(uint idx)
         {
@@ -173,6 +190,36 @@ public class PlayServer : Server
                     if (paid) seat.account.coin -= cost;
                     c.Send(Ack(type), new pGamePlayStartItemAck { ret = paid, err = paid ? 0u : 2u });
                     break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_DAUB:
+                    pGamePlayDaub daub = Read<pGamePlayDaub>(body);
+                    pGamePlayDaubAck daubed = new pGamePlayDaubAck { ret = seat != null && seat.room.running };
+                    if (daubed.ret)
+                    {
+                        uint before = seat.gauge;
+                        for (int i = 0; i < daub.no.Count && i < daub.card_idx.Count; i++)
+                            Daub(seat, daub.card_idx[i], daub.no[i], daubed);
+                        daubed.bone_gauge = seat.gauge;
+                        daubed.bone_activate = before < 3 && seat.gauge == 3;
+                    }
+                    c.Send(Ack(type), daubed);
+                    break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_BINGO:
+                    uint claimed = Read<pGamePlayBingo>(body).card_idx;
+                    CardState claim = seat != null && seat.room.running && claimed < seat.cards.Count ? seat.cards[(int)claimed] : null;
+                    pGamePlayBingoAck judged = new pGamePlayBingoAck { ret = claim != null && !claim.bingo && !claim.bad, card_idx = claimed };
+                    if (judged.ret && claim.Line())
+                    {
+                        claim.bingo = true;
+                        judged.is_bingo = true;
+                        judged.rank = claim.rank = ++seat.room.bingos;
+                        seat.room.bingoes_left--;
+                    }
+                    else if (judged.ret) claim.bad = true;
+                    c.Send(Ack(type), judged);
+                    if (!judged.is_bingo) break;
+                    Push(seat.room, ePacketType.BINGO_PACKET_GAME_PLAY_BINGO_PUSH, new pGamePlayBingoPush { uid = seat.account.uid, name = seat.account.name, rank = claim.rank });
+                    if (seat.room.bingoes_left == 0) End(seat.room);
+                    break;
                 case ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK:
                     c.Send(Ack(type), new gHeartBeatCheckAck());
                     break;
@@ -203,6 +250,19 @@ public class PlayServer : Server
             try { seat.c.Send(type, message); }
             catch (IOException) { room.seats.Remove(seat); }
         }
+    }
+
+    /// <summary>Daubs a called number on a card that is still in play; the ack lists it.</summary>
+    void Daub(Seat seat, uint idx, uint no, pGamePlayDaubAck ack)
+    {
+        CardState card = idx < seat.cards.Count ? seat.cards[(int)idx] : null;
+        Card.Cell cell = card == null || card.bingo || card.bad ? null : card.Find(no);
+        if (cell == null || cell.daub || !seat.room.called.Contains(no)) return;
+        cell.daub = true;
+        seat.gauge = Math.Min(3, seat.gauge + 1 + (cell.item == CellItemType.CELL_ITEM_BONE_ONE ? 1u : cell.item == CellItemType.CELL_ITEM_BONE_TWO ? 2u : 0u));
+        pGamePlayDaubAck.Daub entry = new pGamePlayDaubAck.Daub { card_idx = idx };
+        entry.no.Add(no);
+        ack.daub.Add(entry);
     }
 
     void Info(Room room)
@@ -259,7 +319,12 @@ public class PlayServer : Server
         room.draw.Clear();
         room.draw.AddRange(Enumerable.Range(1, 75).Select(n => (uint)n).OrderBy(n => random.Next()));
         room.bingoes_left = (uint)(room.seats.Sum(seat => seat.cards.Count) + 1) / 2;
-        foreach (Seat seat in room.seats) seat.started = true;
+        room.bingos = 0;
+        foreach (Seat seat in room.seats)
+        {
+            seat.started = true;
+            seat.gauge = 0;
+        }
         Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_START_PUSH, new pGamePlayStartPush());
     }
 
