@@ -151,4 +151,28 @@ public class RoomTests
             }
         }
     }
+
+    [Fact]
+    public void ABadBingoIsUndoneByATimeWarp()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                BuyCards(game, 1);
+                StartRound(servers);
+                game.WaitFor("Button_Bingo [button bingo]", "0.card_viewer");
+                game.Type("tap Button_Bingo 0.card_viewer OnButtonBingo");
+                Assert.Contains("price \"50\"", game.WaitFor("use_time_warp [button_timewarp]", "0.card_viewer"));
+                Assert.True(Seat(servers).cards[0].bad);
+                game.Type("tap use_time_warp 0.card_viewer OnButtonTimeWarp");
+                game.WaitFor("Button_Bingo [button bingo]", "0.card_viewer");
+                Assert.DoesNotContain("use_time_warp", game.Show("0.card_viewer"));
+                Assert.False(Seat(servers).cards[0].bad);
+                Assert.Equal(4950u, player.coin);
+            }
+        }
+    }
 }

@@ -220,6 +220,20 @@ public class PlayServer : Server
                     Push(seat.room, ePacketType.BINGO_PACKET_GAME_PLAY_BINGO_PUSH, new pGamePlayBingoPush { uid = seat.account.uid, name = seat.account.name, rank = claim.rank });
                     if (seat.room.bingoes_left == 0) End(seat.room);
                     break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_TIME_WARP:
+                    uint warped = Read<pGamePlayTimeWarp>(body).card_idx;
+                    CardState warp = seat != null && warped < seat.cards.Count ? seat.cards[(int)warped] : null;
+                    pGamePlayTimeWarpAck back = new pGamePlayTimeWarpAck { card_idx = warped, err = 1 };
+                    if (warp != null && warp.bingo) back.err = (uint)eErrType.TIMEWARP_ALREADY_BINGO;
+                    else if (warp != null && warp.bad && seat.account.coin >= Price(seat.room, "time_warp_price"))
+                    {
+                        seat.account.coin -= Price(seat.room, "time_warp_price");
+                        warp.bad = false;
+                        back.ret = true;
+                        back.err = 0;
+                    }
+                    c.Send(Ack(type), back);
+                    break;
                 case ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK:
                     c.Send(Ack(type), new gHeartBeatCheckAck());
                     break;
