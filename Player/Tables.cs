@@ -308,7 +308,11 @@ public static class Tables
         Prefab("ui_lock_open_new_map", null, typeof(BoneAnimation));
         foreach (string alert in new[] { "ui_alert_message_center", "ui_alert_outofMoney", "ui_complete_buyitem", "ui_complete_coupon", "ui_need_coin_or_ticket", "ui_complete_invite" })
             Prefab(alert, null, typeof(AlertInLobby_GUI));
-        Prefab("ui_alert_buy_item", null, typeof(AlertBuyItem));
+        Prefab("ui_alert_buy_item", go =>
+        {
+            Sprite(go, "button_ok", "button_ok");
+            Sprite(go, "button_close", "button_close");
+        }, typeof(AlertBuyItem));
         Prefab("ui_alert_disconnect", null, typeof(AlertDisconnectOrLogout_GUI));
         Prefab("ui_alert_logout", go => go.GetComponent<AlertDisconnectOrLogout_GUI>().is_logout = true, typeof(AlertDisconnectOrLogout_GUI));
         Prefab("ui_credit", null, typeof(Developers_GUI));

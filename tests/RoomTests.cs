@@ -175,4 +175,67 @@ public class RoomTests
             }
         }
     }
+
+    /// <summary>Into a round with one card and auto-daub, which fills the bone gauge.</summary>
+    static void PlayAutoDaub(Servers servers, Game game, int cards = 1)
+    {
+        EnterRoom(game);
+        BuyCards(game, cards);
+        game.Type("tap auto_daub Panel-Ready OnButtonStartItem");
+        game.WaitFor("obj_auto_daub_bg_ [item_selectbox2]");
+        StartRound(servers);
+    }
+
+    [Theory]
+    [InlineData(BoneItemType.RANDOM_TWO, "[randomball]")]
+    [InlineData(BoneItemType.BOMB_X, "1.item [item_Xball_bomb]")]
+    [InlineData(BoneItemType.DOUBLE_COIN, "1.item [item coin2]")]
+    public void AFullGaugeUsesTheItemHeldOnTheCards(BoneItemType item, string shown)
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            player.inventory[item] = 1;
+            using (Game game = servers.Start())
+            {
+                PlayAutoDaub(servers, game);
+                game.WaitFor("sunny_ingame(Clone) <Ready_3>");
+                // No more numbers: the item stays on its cell.
+                servers.Play.interval = 60000;
+                game.Type("tap 2.item_slot GameRoomController OnButtonUseInGameItem");
+                game.WaitFor(shown, "0.card_viewer");
+                servers.WaitFor(ePacketType.BINGO_PACKET_GAME_PLAY_BONE_UP);
+                Assert.Equal(0u, player.inventory[item]);
+            }
+        }
+    }
+
+    [Theory]
+    [InlineData(5000, "sunny_ingame(Clone) <Ready_3>")]
+    [InlineData(400, "ui_alert_outofMoney(Clone)")]
+    public void WithNoItemAFullGaugeOffersOneToBuy(int coins, string shown)
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            player.coin = (uint)coins;
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                BuyCards(game, 1);
+                StartRound(servers);
+                // Every number marked: each is daubed as it is called, and the gauge fills.
+                game.WaitFor("Button_B_0", "0.card_viewer");
+                foreach (string cell in Cells(Seat(servers).cards[0]).Select(c => c.Split(' ')[0]))
+                    game.Type("tap " + cell + " GameRoomController OnClick");
+                game.WaitFor("sunny_ingame(Clone) <please born>");
+                game.Type("tap panel_buy_item GameRoomController OnButtonBuyBoneItem");
+                game.WaitFor("ui_alert_buy_item(Clone)");
+                game.Type("tap button_ok ui_alert_buy_item(Clone) OnOkay");
+                game.WaitFor(shown);
+                Assert.Equal(coins >= 500 ? 1u : 0u, (uint)player.inventory.Values.Sum(n => (int)n));
+                Assert.Equal((uint)(coins >= 500 ? coins - 500 : coins), player.coin);
+            }
+        }
+    }
 }

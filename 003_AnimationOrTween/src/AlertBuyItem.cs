@@ -3,7 +3,7 @@ using UnityEngine;
 using packet;
 
 /// <summary>
-/// Dialog that confirms buying a bone item; the request always asks for the double bone type.
+/// Dialog that confirms buying a bone item; the request always asks for the in-game bone type.
 /// </summary>
 public class AlertBuyItem : MessageBehaviour
 {
@@ -18,7 +18,7 @@ public class AlertBuyItem : MessageBehaviour
         packet.pGamePlayBuyBoneItem reqPacket = new packet.pGamePlayBuyBoneItem();
 
 
-        reqPacket.bone = BoneType.BONE_TYPE_DOUBLE;
+        reqPacket.bone = BoneType.BONE_INGAME;
 
         // Only sends the request and closes; the acknowledgement is handled elsewhere, not by this
         // dialog.

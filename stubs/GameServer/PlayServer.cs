@@ -50,6 +50,9 @@ public class PlayServer : Server
         public readonly Card.Cell[,] cells = new Card.Cell[5, 5];
         public bool bingo, bad;
         public uint rank;
+        /// <summary>Bone items put on cells (bombs, instant bingo, double coins or XP): they work when the cell is daubed.</summary>
+        public readonly Dictionary<uint, BoneItemType> put = new Dictionary<uint, BoneItemType>();
+        public bool instant, coin2, xp2;
 
         /// <summary>The cell holding the number, or null.</summary>
         public Card.Cell Find(uint no)
@@ -207,7 +210,7 @@ public class PlayServer : Server
                     uint claimed = Read<pGamePlayBingo>(body).card_idx;
                     CardState claim = seat != null && seat.room.running && claimed < seat.cards.Count ? seat.cards[(int)claimed] : null;
                     pGamePlayBingoAck judged = new pGamePlayBingoAck { ret = claim != null && !claim.bingo && !claim.bad, card_idx = claimed };
-                    if (judged.ret && claim.Line())
+                    if (judged.ret && (claim.Line() || claim.instant))
                     {
                         claim.bingo = true;
                         judged.is_bingo = true;
@@ -233,6 +236,41 @@ public class PlayServer : Server
                         back.err = 0;
                     }
                     c.Send(Ack(type), back);
+                    break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_BONE_UP:
+                    BoneItemType bone = seat == null ? BoneItemType.NONE : seat.account.inventory.Where(held => held.Value > 0).Select(held => held.Key).DefaultIfEmpty().Min();
+                    List<CardState> live = seat == null ? new List<CardState>() : seat.cards.Where(card => !card.bingo && !card.bad).ToList();
+                    pGamePlayBoneUpAck used = new pGamePlayBoneUpAck { ret = seat != null && seat.room.running && seat.gauge == 3 && bone != BoneItemType.NONE && live.Count > 0, item = bone, slot = 2 };
+                    if (used.ret)
+                    {
+                        seat.account.inventory[bone]--;
+                        seat.gauge = 0;
+                        // Random balls daub one to three cells at once; any other item is put on one cell.
+                        bool balls = bone <= BoneItemType.RANDOM_THREE;
+                        foreach (Tuple<CardState, Card.Cell> hit in live.SelectMany(card => card.cells.Cast<Card.Cell>().Where(cell => !cell.daub && !card.put.ContainsKey(cell.no)).Select(cell => Tuple.Create(card, cell))).OrderBy(hit => random.Next()).Take(balls ? (int)bone : 1))
+                        {
+                            pGamePlayBoneUpAck.Daub on = new pGamePlayBoneUpAck.Daub { card_idx = (uint)seat.cards.IndexOf(hit.Item1) };
+                            on.no.Add(hit.Item2.no);
+                            used.daubs.Add(on);
+                            if (balls) hit.Item2.daub = true;
+                            else hit.Item1.put[hit.Item2.no] = bone;
+                        }
+                    }
+                    else used.err = 1;
+                    c.Send(Ack(type), used);
+                    break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_BUY_BONE_ITEM:
+                    uint bone_price = seat == null ? 0 : Price(seat.room, "bone_power_price");
+                    pGamePlayBuyBoneItemAck sold = new pGamePlayBuyBoneItemAck { ret = seat != null && seat.account.coin >= bone_price };
+                    if (sold.ret)
+                    {
+                        BoneItemType got = (BoneItemType)random.Next(1, 10);
+                        seat.account.coin -= bone_price;
+                        seat.account.inventory[got] = (seat.account.inventory.ContainsKey(got) ? seat.account.inventory[got] : 0) + 1;
+                        sold.items.Add(got);
+                    }
+                    else sold.err = 2;
+                    c.Send(Ack(type), sold);
                     break;
                 case ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK:
                     c.Send(Ack(type), new gHeartBeatCheckAck());
@@ -277,6 +315,27 @@ public class PlayServer : Server
         pGamePlayDaubAck.Daub entry = new pGamePlayDaubAck.Daub { card_idx = idx };
         entry.no.Add(no);
         ack.daub.Add(entry);
+        BoneItemType item;
+        if (!card.put.TryGetValue(no, out item)) return;
+        card.put.Remove(no);
+        if (item == BoneItemType.INSTANT) card.instant = true;
+        if (item == BoneItemType.DOUBLE_COIN) card.coin2 = true;
+        if (item == BoneItemType.DOUBLE_XP) card.xp2 = true;
+        entry.trigger = item == BoneItemType.INSTANT ? TriggerType.DAUB_TRIGGER_INSTANT : item == BoneItemType.DOUBLE_COIN ? TriggerType.DAUB_TRIGGER_COIN_DOUBLE : TriggerType.DAUB_TRIGGER_XP_DOUBLE;
+        if (item != BoneItemType.BOMB_A && item != BoneItemType.BOMB_X && item != BoneItemType.BOMB_P) return;
+        // A bomb daubs the cells around it: all eight (A), the corners (X) or the sides (P).
+        entry.trigger = item == BoneItemType.BOMB_A ? TriggerType.DAUB_TRIGGER_BOMB_A : item == BoneItemType.BOMB_X ? TriggerType.DAUB_TRIGGER_BOMB_X : TriggerType.DAUB_TRIGGER_BOMB_P;
+        pGamePlayDaubAck.Daub blast = new pGamePlayDaubAck.Daub { card_idx = idx, trigger = entry.trigger };
+        int at = Enumerable.Range(0, 25).First(i => card.cells[i / 5, i % 5] == cell), column = at / 5, row = at % 5;
+        for (int x = Math.Max(0, column - 1); x <= Math.Min(4, column + 1); x++)
+            for (int y = Math.Max(0, row - 1); y <= Math.Min(4, row + 1); y++)
+            {
+                bool corner = x != column && y != row, side = (x == column) != (y == row);
+                if (card.cells[x, y].daub || card.cells[x, y].type != CellType.CELL_NUMBER || item == BoneItemType.BOMB_X && !corner || item == BoneItemType.BOMB_P && !side) continue;
+                card.cells[x, y].daub = true;
+                blast.no.Add(card.cells[x, y].no);
+            }
+        if (blast.no.Count > 0) ack.daub.Add(blast);
     }
 
     void Info(Room room)

@@ -67,9 +67,7 @@ namespace packet
 			[global::ProtoBuf.ProtoEnum(Name=@"BONE_ULTRA", Value=2)]
 			BONE_ULTRA = 2,
 			[global::ProtoBuf.ProtoEnum(Name=@"BONE_SUPER_ULTRA", Value=3)]
-			BONE_SUPER_ULTRA = 3,
-			[global::ProtoBuf.ProtoEnum(Name=@"BONE_TYPE_DOUBLE", Value=4)]
-			BONE_TYPE_DOUBLE = 4
+			BONE_SUPER_ULTRA = 3
         }
 	
 	/// <summary>
