@@ -180,6 +180,14 @@ public static class Tables
         Scene("room", () =>
         {
             GameObject root = UIRoot();
+            // Made before the room controller: its mini cards start while the panel is still shown.
+            GameWatchView_GUI watch = Child<GameWatchView_GUI>(root, "Panel-Watch");
+            watch.obj_ranker_img_ = Children<UITexture>(watch.gameObject, "ranker_img_", 3);
+            watch.obj_ranker_name_ = Children<UILabel>(watch.gameObject, "ranker_name_", 3);
+            watch.obj_active_users_ = Children<RankerInGameView_GUI>(watch.gameObject, "active_user_", 3);
+            foreach (RankerInGameView_GUI user in watch.obj_active_users_)
+                user.obj_mini_view_ = Enumerable.Range(0, 4).Select(i => Sprite(user.gameObject, "mini_view_" + i, "mini_card").gameObject.AddComponent<MiniView_GUI>()).ToArray();
+            watch.obj_rest_users_ = Children<UITexture>(watch.gameObject, "rest_user_", 5);
             GameObject controller = new GameObject("GameRoomController");
             RoomController room = controller.AddComponent<RoomController>();
             RoomUIManager_GUI ui = controller.AddComponent<RoomUIManager_GUI>();
@@ -228,6 +236,7 @@ public static class Tables
             ui.obj_bone_system_ = Child<CharBoneSystem_GUI>(gaming, "bone_system");
             ui.obj_bone_system_.panel_buy_item = room.panel_buy_item = Sprite(ui.obj_bone_system_.gameObject, "panel_buy_item", "button_buy_item").gameObject;
 
+            ui.pref_daub_effect_ = (GameObject)Resources.Load("Prefab/daub_effect");
             ui.obj_in_game_effect_ = Child<InGameEffect_GUI>(root, "Panel-Effect");
             ui.Panel_ExtraBall = Child<Extraball_GUI>(root, "Panel-ExtraBall");
             ui.Panel_ExtraBall.gameObject.SetActive(false);
@@ -241,6 +250,13 @@ public static class Tables
             ui.queuesheet_extraball_.obj_ball_rail_ = ui.obj_gaming_rail_;
             ui.obj_level_up_ = Child<LevelUp_GUI>(root, "Panel-LevelUp");
             ui.obj_level_up_.gameObject.SetActive(false);
+            ui.obj_level_up_.obj_reward_normal_ = Child(ui.obj_level_up_.gameObject, "reward_normal");
+            ui.obj_level_up_.obj_coin_ = Child<UILabel>(ui.obj_level_up_.obj_reward_normal_, "coin");
+            ui.obj_level_up_.obj_ticket_ = Child<UILabel>(ui.obj_level_up_.obj_reward_normal_, "ticket");
+            ui.obj_level_up_.obj_reward_max_bet_ = Child(ui.obj_level_up_.gameObject, "reward_max_bet");
+            ui.obj_level_up_.obj_max_bet_ = Child<UILabel>(ui.obj_level_up_.obj_reward_max_bet_, "max_bet");
+            ui.obj_level_up_.obj_reward_new_stage_ = Child(ui.obj_level_up_.gameObject, "reward_new_stage");
+            ui.obj_level_up_.obj_reward_new_stage_name_ = Child<UILabel>(ui.obj_level_up_.obj_reward_new_stage_, "city");
             UIButtonMessage okay = Child<UIButtonMessage>(Child(Child(ui.obj_level_up_.gameObject, "GameObject"), "0.bg"), "2.okay");
             okay.target = ui.obj_level_up_.gameObject;
             okay.functionName = "OnButtonOkay";
@@ -248,15 +264,10 @@ public static class Tables
             ui.obj_open_gift_box_.objs_list_gift_box_ = Children<Transform>(ui.obj_open_gift_box_.gameObject, "gift_box_", 8).ToList();
             ui.obj_open_gift_box_.list_gift_box_ = new System.Collections.Generic.List<packet.pGamePlayEndPush.GiftBox>();
             ui.obj_open_gift_box_.gameObject.SetActive(false);
-            Sprite(ui.obj_open_gift_box_.gameObject, "button_continue", "button_continue");
-            ui.obj_watch_game_ = Child<GameWatchView_GUI>(root, "Panel-Watch");
-            ui.obj_watch_game_.obj_ranker_img_ = Children<UITexture>(ui.obj_watch_game_.gameObject, "ranker_img_", 3);
-            ui.obj_watch_game_.obj_ranker_name_ = Children<UILabel>(ui.obj_watch_game_.gameObject, "ranker_name_", 3);
-            ui.obj_watch_game_.obj_active_users_ = Children<RankerInGameView_GUI>(ui.obj_watch_game_.gameObject, "active_user_", 3);
-            foreach (RankerInGameView_GUI user in ui.obj_watch_game_.obj_active_users_)
-                user.obj_mini_view_ = Enumerable.Range(0, 4).Select(i => Sprite(user.gameObject, "mini_view_" + i, "mini_card").gameObject.AddComponent<MiniView_GUI>()).ToArray();
-            ui.obj_watch_game_.obj_rest_users_ = Children<UITexture>(ui.obj_watch_game_.gameObject, "rest_user_", 5);
+            ui.obj_open_gift_box_.obj_button_okay_ = Sprite(ui.obj_open_gift_box_.gameObject, "button_okay", "button_ok", false).gameObject;
+            ui.obj_watch_game_ = watch;
             ui.obj_bandroom_result_ = Child<BandRoomResult_GUI>(root, "Panel-BandResult");
+            Sprite(root, "button_back", "button_back");
             ui.obj_panel_exit_game_alert_ = Child(root, "Panel-ExitGame");
             ui.obj_panel_exit_game_alert_.SetActive(false);
             Sprite(ui.obj_panel_exit_game_alert_, "3.button_ok", "button_ok");
@@ -277,9 +288,39 @@ public static class Tables
         foreach (string character in new[] { "alex", "sunny", "bass" })
             Prefab("characters/" + character + "_ingame", null, typeof(BoneAnimation));
         Prefab("ui_notice", go => go.GetComponent<Notice_GUI>().objs_notices_sub_ = Children<UITexture>(go, "sub_", 3), typeof(Notice_GUI));
-        Prefab("tutorial_queuesheet_lobby", null, typeof(Tutorial_QueueSheet));
-        Prefab("tutorial_queuesheet_room", null, typeof(Tutorial_QueueSheet));
-        Prefab("tutorial_character", go => Child<UILabel>(go, "message_label"), typeof(UIPanel));
+        Prefab("tutorial_queuesheet_lobby", go =>
+        {
+            foreach (string hidden in new[] { "bg", "game_start", "glove", "game_start_glow", "glow_move" })
+                Child(go, hidden).SetActive(false);
+            GameObject badge = Child(go, "newbie_badge");
+            badge.SetActive(false);
+            Child<UITexture>(badge, "badge_icon");
+            Sprite(badge, "okay", "button_ok").gameObject.AddComponent<UIButtonMessage>().functionName = "OnBadgeEnd";
+        }, typeof(Tutorial_QueueSheet));
+        Prefab("tutorial_queuesheet_room", go =>
+        {
+            // The walkthrough's overlays: the buttons it points at, with what each tap calls.
+            GameObject tutorial = Child(go, "tutorial");
+            foreach (string[] button in new[] { new[] { "buy_card", "OnClickBuyCard" }, new[] { "cell_b", "OnButtonCell" }, new[] { "cell_i", "OnButtonCell" },
+                new[] { "cell_g", "OnButtonCell" }, new[] { "bone_item", "OnButtonBoneItem" }, new[] { "if_bingo_ani", "OnButtonBingo" } })
+            {
+                GameObject overlay = Child(tutorial, button[0]);
+                overlay.AddComponent<UIButtonMessage>().functionName = button[1];
+                overlay.SetActive(false);
+            }
+            foreach (string column in new[] { "b", "i", "g" })
+                for (int i = 0; i <= 4; i++)
+                    Child(tutorial, "cell_" + column + "_" + i).SetActive(false);
+            Child(tutorial, "glove").SetActive(false);
+            Child(go, "tutorial_black").SetActive(false);
+            Child(go, "tutorial_alpha");
+        }, typeof(Tutorial_QueueSheet));
+        Prefab("tutorial_character", go =>
+        {
+            Child<UILabel>(go, "message_label");
+            Child(go, "message").SetActive(false);
+            Child(go, "touch_guide").SetActive(false);
+        }, typeof(UIPanel));
         Prefab("ui_object_badges1", go =>
         {
             ObjectBadges_GUI badges = go.GetComponent<ObjectBadges_GUI>();
@@ -320,6 +361,8 @@ public static class Tables
         Prefab("ui_game_gift_shop", null, typeof(GiftShop_GUI));
         Prefab("ui_social_invite_dialog", null, typeof(InviteDialog_GUI), typeof(UISprite));
         Prefab("start_item_effect", null, typeof(BoneAnimation));
+        // Not loaded by the scripts: the room's inspector points at it (RoomUIManager_GUI.pref_daub_effect_).
+        Prefab("daub_effect", null, typeof(DaubEffect_GUI));
         foreach (string effect in new[] { "", "highlight", "daub", "random_ball", "fix_ball", "bomb_a", "bomb_p", "bomb_x", "insert_bomb_a", "insert_bomb_p", "insert_bomb_x", "insert_coin", "insert_xp", "insert_instant", "daub_coin_double", "daub_xp_double" })
             Prefab("celleffects/" + effect, null, typeof(CellEffect), typeof(BoneAnimation), typeof(SkinnedMeshRenderer));
     }

@@ -238,4 +238,180 @@ public class RoomTests
             }
         }
     }
+
+    /// <summary>Claims a bingo on the first card once its line is daubed.</summary>
+    static void ClaimBingo(Game game)
+    {
+        game.WaitFor("obj_button_bingo_ani_", "0.card_viewer");
+        game.Type("tap Button_Bingo 0.card_viewer OnButtonBingo");
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void AnExtraBallRevealsThreeMoreNumbersBeforeTheSummary(bool take)
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            using (Game game = servers.Start())
+            {
+                // Two cards: the first one's bingo ends the round, the other one may take an extra ball.
+                PlayAutoDaub(servers, game, 2);
+                ClaimBingo(game);
+                game.WaitFor("button_use", "Panel-ExtraBall");
+                uint tickets = player.ticket;
+                if (take) game.Type("tap button_use Panel-ExtraBall OnButtonUseExtraBall");
+                game.WaitFor("4.button_continue", "Panel-Result");
+                string rail = game.Show("ball_rail");
+                uint[] called;
+                lock (servers.Game.accounts) called = servers.Play.rooms.Single().called.ToArray();
+                Assert.Equal(take ? 3 : 0, Enumerable.Range(1, 75).Count(no => rail.Contains("[bingo num b" + no + "]") && !called.Contains((uint)no)));
+                Assert.Equal(take ? tickets - 2 : tickets, player.ticket);
+            }
+        }
+    }
+
+    [Fact]
+    public void TheResultPaysTheRoundThenTheLevelUpOpensTheNextCity()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            player.level = 4;
+            player.xp = 99;
+            using (Game game = servers.Start())
+            {
+                PlayAutoDaub(servers, game);
+                lock (servers.Game.accounts)
+                    Seat(servers).cards[0].cells.Cast<Card.Cell>().Single(cell => cell.item == CellItemType.CELL_ITEM_GIFT_BOX).daub = true;
+                ClaimBingo(game);
+                string summary = game.WaitFor("4.button_continue [button_continue]", "Panel-Result");
+                Assert.Contains("img_rank [first_bingo]", summary);
+                Assert.Contains("coins_label \"3", summary);
+                game.Type("tap 4.button_continue");
+                game.WaitFor("button_okay", "Panel-GiftBox");
+                game.Type("tap button_okay GameRoomController OnCotinueOnGiftBox");
+                Assert.Contains("obj_level_ \"5\"", game.WaitFor("<levelup>", "Panel-LevelUp"));
+                game.Type("tap 2.okay");
+                game.WaitFor("max_bet \"9\"", "Panel-LevelUp");
+                game.Type("tap 2.okay");
+                game.WaitFor("city \"Japan\"", "Panel-LevelUp");
+                game.Type("tap 2.okay");
+                game.WaitFor("3.button_buy_1");
+                Assert.Equal(2, servers.Game.received.Count(type => type == ePacketType.BINGO_PACKET_GAME_PLAY));
+                Assert.Equal(5u, player.level);
+                Assert.Equal("1002", player.room_id);
+                game.Type("tap 3.button_buy_1 GameRoomController BackToLobby");
+                game.WaitFor("icon_1 [nara_select1]", "MiniWorldMap");
+            }
+        }
+    }
+
+    [Fact]
+    public void WithNoCardsThePlayerQueuesAgainThenWatchesTheLeadersCards()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player();
+            Account rival;
+            using (Game game = servers.Start())
+            using (Game other = Rival(servers, out rival))
+            {
+                EnterRoom(other);
+                BuyCards(other, 1);
+                other.Type("tap auto_daub Panel-Ready OnButtonStartItem");
+                EnterRoom(game);
+                StartRound(servers);
+                string watch = game.WaitFor("[daub_small]", "Panel-Watch");
+                Assert.Contains("active_user_0", watch);
+                Assert.Equal(3, servers.Game.received.Count(type => type == ePacketType.BINGO_PACKET_GAME_PLAY));
+            }
+        }
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void LeavingTheRoomDisconnectsAndReturnsToTheLobby(bool playing)
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player();
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                if (playing)
+                {
+                    BuyCards(game, 1);
+                    StartRound(servers);
+                    game.WaitFor("0.card_viewer");
+                    game.Type("tap button_back GameRoomController BackToLobby");
+                    game.WaitFor("3.button_ok", "Panel-ExitGame");
+                    game.Type("tap 3.button_ok GameRoomController OnButtonExitGameAlert");
+                }
+                else game.Type("tap button_back GameRoomController BackToLobby");
+                game.WaitFor("LobbyController");
+                for (int i = 0; i < 100 && Seats(servers) > 0; i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(0, Seats(servers));
+            }
+        }
+    }
+
+    static int Seats(Servers servers)
+    {
+        lock (servers.Game.accounts) return servers.Play.rooms.Single().seats.Count;
+    }
+
+    /// <summary>Touches through the tutorial's messages until the object shows under root.</summary>
+    static void TouchUntil(Game game, string root, string shown)
+    {
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!game.Show(root).Contains("\n  " + shown + "\n"))
+        {
+            if (game.Show("tutorial_character(Clone)").Contains("touch_guide")) game.Type("touch");
+            Assert.True(clock.Elapsed.TotalSeconds < 60, "never shown: " + shown + "\n" + game.Log);
+            System.Threading.Thread.Sleep(100);
+        }
+    }
+
+    [Fact]
+    public void ANewGuestPlaysTheTutorialOnceThroughLobbyRoomAndLobby()
+    {
+        using (Servers servers = new Servers())
+        {
+            using (Game game = servers.Start())
+            {
+                GameTests.LoginAsGuest(game);
+                GameTests.SkipToLobby(game, "1301");
+                TouchUntil(game, "tutorial_queuesheet_lobby(Clone)", "game_start");
+                game.Type("tap game_start");
+                foreach (string overlay in new[] { "buy_card", "cell_b", "cell_i", "cell_g", "bone_item", "if_bingo_ani" })
+                {
+                    TouchUntil(game, "tutorial", overlay);
+                    game.Type("tap " + overlay);
+                }
+                game.WaitFor("4.button_continue [button_continue]", "Panel-Result");
+                game.Type("tap 4.button_continue");
+                TouchUntil(game, "tutorial", "glove");
+                game.Type("tap 2.okay");
+                game.WaitFor("reward_max_bet", "Panel-LevelUp");
+                game.Type("tap 2.okay");
+                TouchUntil(game, "newbie_badge", "okay [button_ok]");
+                game.Type("tap okay");
+                TouchUntil(game, "Panel-TopInfo", "obj_exp_label_ \"0/200\"");
+                servers.WaitFor(ePacketType.BINGO_PACKET_TUTORIAL_END);
+                Assert.Contains("obj_player_lv_label_ \"2\"", game.Show("Panel-TopInfo"));
+                Assert.DoesNotContain("tutorial_queuesheet_lobby", game.Show());
+            }
+            Account guest = servers.Game.accounts.Values.Single();
+            Assert.True(guest.tutorial_end);
+            Assert.Equal(5500u, guest.coin);
+            using (Game game = servers.Start())
+            {
+                game.WaitFor("obj_exp_label_ \"0/200\"", "Panel-TopInfo");
+                Assert.DoesNotContain("tutorial_", game.Show());
+            }
+        }
+    }
 }

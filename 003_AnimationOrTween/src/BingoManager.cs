@@ -661,17 +661,18 @@ public class BingoManager : MonoBehaviour
 	
 	private void OnRecvGameEnterAck( ClientSocket client, byte[] buff )
 	{
-		packet_game_play_enter = NetworkManager.ToObject<packet.pGamePlayEnterAck>( buff ) as packet.pGamePlayEnterAck;
+		packet.pGamePlayEnterAck enter_ack = NetworkManager.ToObject<packet.pGamePlayEnterAck>( buff ) as packet.pGamePlayEnterAck;
 		// The start countdown is stored whether entry succeeds or fails, but only success leaves
-		// the packet pending for the room transition.
-		if( false == packet_game_play_enter.ret )
+		// the packet pending for the room transition. It is read from a local: Update clears the
+		// pending packet on the main thread.
+		if( false == enter_ack.ret )
 		{
-			left_time_to_game_start_ = packet_game_play_enter.seconds;
-			packet_game_play_enter = null;
+			left_time_to_game_start_ = enter_ack.seconds;
 			return;
 		}
 		
-		left_time_to_game_start_ = packet_game_play_enter.seconds;
+		left_time_to_game_start_ = enter_ack.seconds;
+		packet_game_play_enter = enter_ack;
 	}
 	
 	/// <summary>
@@ -704,17 +705,19 @@ public class BingoManager : MonoBehaviour
 	
 	private void OnRecvInventoryAck( ClientSocket client, byte[] buff )
 	{
-		packet_inventory_ack_ = NetworkManager.ToObject<packet.gInventoryAck>( buff ) as packet.gInventoryAck;
+		// Read from a local: Update clears the pending packet on the main thread.
+		packet.gInventoryAck inventory_ack = NetworkManager.ToObject<packet.gInventoryAck>( buff ) as packet.gInventoryAck;
+		packet_inventory_ack_ = inventory_ack;
 			
-		if( packet_inventory_ack_.ret )
+		if( inventory_ack.ret )
 		{
-			total_inventory_count_ = (int)packet_inventory_ack_.total_items;
+			total_inventory_count_ = (int)inventory_ack.total_items;
 			
 			// The inventory is rebuilt from each successful ack, and a duplicate item id keeps the
 			// last count. On failure the old contents are kept.
 			inventory_.Clear();
 			
-			foreach( packet.gInventoryAck.Item item in packet_inventory_ack_.items )
+			foreach( packet.gInventoryAck.Item item in inventory_ack.items )
 			{
 				BoneItemType type = item.id;
 				if( inventory_.ContainsKey( type ) )

@@ -13,10 +13,10 @@ public class RankerInGameView_GUI : MonoBehaviour {
 		StartCoroutine(WWWFunction.GetPictureFromUrl(obj_player_img_, _user_profile_src + "?type=s75"));
         for (int i = 0; i < 4; i++)
         {
-            if (i < _card.Count)
+            if (i >= _card.Count)
                 obj_mini_view_[i].Disable();
-            
-            obj_mini_view_[i].SetData(_card[i]);
+            else
+                obj_mini_view_[i].SetData(_card[i]);
         }
     }
 }

@@ -788,12 +788,13 @@ public class RoomController : MessageBehaviour
 
     private void OnRecvBuyBoneItemAck(ClientSocket client, byte[] buff)
     {
-        packet_buy_bone_item_ack_ = NetworkManager.ToObject<packet.pGamePlayBuyBoneItemAck>(buff) as packet.pGamePlayBuyBoneItemAck;
+        packet.pGamePlayBuyBoneItemAck ack = NetworkManager.ToObject<packet.pGamePlayBuyBoneItemAck>(buff) as packet.pGamePlayBuyBoneItemAck;
+        packet_buy_bone_item_ack_ = ack;
         // The failed ack is still kept in the slot, so ProcessPackets shows the out-of-money alert
-        // for it.
-        if (packet_buy_bone_item_ack_.ret == false)
+        // for it. It is read from a local: ProcessPackets clears the slot on the main thread.
+        if (ack.ret == false)
         {
-            ErrorHandler.LogError("pGamePlayBuyBoneItemAck", packet_buy_bone_item_ack_.err);
+            ErrorHandler.LogError("pGamePlayBuyBoneItemAck", ack.err);
             return;
         }
     }
@@ -949,13 +950,14 @@ public class RoomController : MessageBehaviour
     //-----------------------------------------------------
     private void OnRecvGamePlayExtraBallAck(ClientSocket client, byte[] buff)
     {
-        packet_extra_ball_ack = NetworkManager.ToObject<packet.pGamePlayExtraBallAck>(buff) as packet.pGamePlayExtraBallAck;
-        if (packet_extra_ball_ack.ret == false)
+        // Checked before it is stored: ProcessPackets takes the stored packet on the main thread.
+        packet.pGamePlayExtraBallAck ack = NetworkManager.ToObject<packet.pGamePlayExtraBallAck>(buff) as packet.pGamePlayExtraBallAck;
+        if (ack.ret == false)
         {
-            ErrorHandler.LogError("OnRecvGamePlayExtraBallAck", packet_extra_ball_ack.err);
-            packet_extra_ball_ack = null;
+            ErrorHandler.LogError("OnRecvGamePlayExtraBallAck", ack.err);
             return;
         }
+        packet_extra_ball_ack = ack;
     }
 
     //-----------------------------------------------------
@@ -974,14 +976,15 @@ public class RoomController : MessageBehaviour
 
     private void OnRecvGamePlayBoneUpAck(ClientSocket client, byte[] buff)
     {
-        packet_bone_up_ = NetworkManager.ToObject<packet.pGamePlayBoneUpAck>(buff) as packet.pGamePlayBoneUpAck;
-        if (packet_bone_up_.ret == false)
+        // Checked before it is stored: ProcessPackets takes the stored packet on the main thread.
+        packet.pGamePlayBoneUpAck ack = NetworkManager.ToObject<packet.pGamePlayBoneUpAck>(buff) as packet.pGamePlayBoneUpAck;
+        if (ack.ret == false)
         {
-            ErrorHandler.LogError("OnRecvGamePlayBoneUpAck", packet_bone_up_.err);
+            ErrorHandler.LogError("OnRecvGamePlayBoneUpAck", ack.err);
 
-            packet_bone_up_ = null;
             return;
         }
+        packet_bone_up_ = ack;
     }
 
     //------------------------------------------------------------    

@@ -785,6 +785,9 @@ public class Tutorial_QueueSheet : MonoBehaviour {
         if (!BingoManager.has_badge_.ContainsKey(1000))
         {
             BingoManager.has_badge_.Add(1000, true);
+            // The map reads an owned badge's gauge with it; a badge just earned is full.
+            BingoManager.cur_badge_[1000] = 1;
+            BingoManager.max_badge_[1000] = 1;
         }
 
 		LobbyController lobby_controller = GameObject.Find("LobbyController").GetComponent<LobbyController>();

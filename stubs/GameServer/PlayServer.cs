@@ -22,7 +22,7 @@ public class PlayServer : Server
         public XElement data;
         public readonly List<Seat> seats = new List<Seat>();
         public bool running;
-        public DateTime start;
+        public DateTime start, info_at;
         public readonly List<uint> draw = new List<uint>();
         public readonly List<uint> called = new List<uint>();
         public uint bingoes_left, bingos;
@@ -39,6 +39,8 @@ public class PlayServer : Server
         public bool watching;
         public bool started;
         public readonly List<CardState> cards = new List<CardState>();
+        /// <summary>The cards of the round just ended, while an extra ball may still be taken.</summary>
+        public readonly List<CardState> ended = new List<CardState>();
         public uint bet, paid;
         /// <summary>The bone gauge, 0 to 3: each daub fills it, a bone cell more.</summary>
         public uint gauge;
@@ -52,7 +54,9 @@ public class PlayServer : Server
         public uint rank;
         /// <summary>Bone items put on cells (bombs, instant bingo, double coins or XP): they work when the cell is daubed.</summary>
         public readonly Dictionary<uint, BoneItemType> put = new Dictionary<uint, BoneItemType>();
-        public bool instant, coin2, xp2;
+        public bool instant, coin2, xp2, extra;
+        /// <summary>How many numbers had been called when its bingo was claimed.</summary>
+        public int balls;
 
         /// <summary>The cell holding the number, or null.</summary>
         public Card.Cell Find(uint no)
@@ -87,7 +91,7 @@ public class PlayServer : Server
     readonly Random random = new Random();
     /// <summary>Seconds from a room's opening, or its last round's end, to the next start.</summary>
     public int countdown;
-    /// <summary>Milliseconds between two numbers, and between two info pushes of the count-down.</summary>
+    /// <summary>Milliseconds between two numbers.</summary>
     public int interval;
     ulong rooms_made;
 
@@ -118,6 +122,13 @@ public class PlayServer : Server
             }
             return room.no;
         }
+    }
+
+    /// <summary>Stops listening and closes the rooms.</summary>
+    public new void Stop()
+    {
+        base.Stop();
+        lock (game.accounts) rooms.Clear();
     }
 
     uint Price(Room room, string name) { return room.data == null ? 0 : (uint)room.data.Attribute(name); }
@@ -215,6 +226,7 @@ public class PlayServer : Server
                         claim.bingo = true;
                         judged.is_bingo = true;
                         judged.rank = claim.rank = ++seat.room.bingos;
+                        claim.balls = seat.room.called.Count;
                         seat.room.bingoes_left--;
                     }
                     else if (judged.ret) claim.bad = true;
@@ -247,7 +259,8 @@ public class PlayServer : Server
                         seat.gauge = 0;
                         // Random balls daub one to three cells at once; any other item is put on one cell.
                         bool balls = bone <= BoneItemType.RANDOM_THREE;
-                        foreach (Tuple<CardState, Card.Cell> hit in live.SelectMany(card => card.cells.Cast<Card.Cell>().Where(cell => !cell.daub && !card.put.ContainsKey(cell.no)).Select(cell => Tuple.Create(card, cell))).OrderBy(hit => random.Next()).Take(balls ? (int)bone : 1))
+                        // An item goes on a number still to come.
+                        foreach (Tuple<CardState, Card.Cell> hit in live.SelectMany(card => card.cells.Cast<Card.Cell>().Where(cell => !cell.daub && !card.put.ContainsKey(cell.no) && (balls || !seat.room.called.Contains(cell.no))).Select(cell => Tuple.Create(card, cell))).OrderBy(hit => random.Next()).Take(balls ? (int)bone : 1))
                         {
                             pGamePlayBoneUpAck.Daub on = new pGamePlayBoneUpAck.Daub { card_idx = (uint)seat.cards.IndexOf(hit.Item1) };
                             on.no.Add(hit.Item2.no);
@@ -272,6 +285,37 @@ public class PlayServer : Server
                     else sold.err = 2;
                     c.Send(Ack(type), sold);
                     break;
+                case ePacketType.BINGO_PACKET_GAME_PLAY_EXTRA_BALL:
+                    pGamePlayExtraBallAck extra = new pGamePlayExtraBallAck { ret = seat != null && seat.ended.Count > 0 && seat.room.draw.Count >= 3 && seat.account.ticket >= Price(seat.room, "extra_ball_price") };
+                    if (extra.ret)
+                    {
+                        // Three more numbers for this player's cards: a card still open that they complete is an extra bingo.
+                        seat.account.ticket -= Price(seat.room, "extra_ball_price");
+                        extra.number.AddRange(seat.room.draw.Take(3));
+                        seat.room.draw.RemoveRange(0, 3);
+                        for (int i = 0; i < seat.ended.Count; i++)
+                        {
+                            CardState card = seat.ended[i];
+                            pGamePlayEndPush.CardResult before = Result(card, (uint)i);
+                            if (!card.bingo && !card.bad)
+                            {
+                                foreach (uint no in extra.number.Where(no => card.Find(no) != null)) card.Find(no).daub = true;
+                                card.bingo = card.extra = card.Line();
+                            }
+                            if (card.extra) extra.bingo_card.Add((uint)i);
+                            pGamePlayEndPush.CardResult after = Result(card, (uint)i);
+                            extra.cards.Add(new pGamePlayExtraBallAck.CardResult { idx = after.idx, bingo = after.bingo, type = after.type, rank = after.rank, coin = after.coin, xp = after.xp, ticket = after.ticket });
+                            seat.account.coin += (uint)(after.coin - before.coin) * seat.bet;
+                            AddXp(seat.home, seat.account, (after.xp - before.xp) * seat.bet);
+                        }
+                        extra.four_bingo_reward = pGamePlayEndPush.RewardType.COPPER;
+                        if (seat.ended.Count(card => card.bingo) == 4) extra.four_bingo_amount = 100;
+                        if (seat.ended.Count(card => card.bingo && !card.extra) < 4) seat.account.coin += extra.four_bingo_amount * seat.bet;
+                        seat.ended.Clear();
+                    }
+                    else extra.err = 1;
+                    c.Send(Ack(type), extra);
+                    break;
                 case ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK:
                     c.Send(Ack(type), new gHeartBeatCheckAck());
                     break;
@@ -289,7 +333,9 @@ public class PlayServer : Server
             Seat seat;
             if (!seats.TryGetValue(c, out seat)) return;
             seats.Remove(c);
-            if (seat.room != null) seat.room.seats.Remove(seat);
+            if (seat.room == null) return;
+            seat.room.seats.Remove(seat);
+            Info(seat.room);
         }
     }
 
@@ -364,22 +410,41 @@ public class PlayServer : Server
         return card;
     }
 
-    /// <summary>The room's clock: the count-down, then one number an interval, then the end; it stops once the room is empty.</summary>
+    /// <summary>The room's clock: the count-down, then one number an interval, then the end; an empty room waits.</summary>
     async Task Run(Room room)
     {
+        DateTime called = DateTime.UtcNow;
         while (true)
         {
-            await Task.Delay(interval);
+            // Short steps: a changed interval counts from the last number at once.
+            await Task.Delay(Math.Min(interval, 100));
             lock (game.accounts)
             {
+                DateTime now = DateTime.UtcNow;
+                if (!rooms.Contains(room)) return;
                 if (room.seats.Count == 0)
                 {
-                    rooms.Remove(room);
-                    return;
+                    room.running = false;
+                    room.start = now.AddSeconds(countdown);
                 }
-                if (!room.running && DateTime.UtcNow < room.start) Info(room);
-                else if (!room.running) Start(room);
-                else if (room.draw.Count > 0) Call(room);
+                else if (!room.running && now < room.start)
+                {
+                    // The count-down's info goes out once a second.
+                    if (now < room.info_at) continue;
+                    room.info_at = now.AddSeconds(1);
+                    Info(room);
+                }
+                else if (!room.running)
+                {
+                    Start(room);
+                    called = now;
+                }
+                else if (now < called.AddMilliseconds(interval)) continue;
+                else if (room.draw.Count > 0)
+                {
+                    Call(room);
+                    called = now;
+                }
                 else End(room);
             }
         }
@@ -401,19 +466,96 @@ public class PlayServer : Server
         Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_START_PUSH, new pGamePlayStartPush());
     }
 
+    /// <summary>
+    /// The next number: those in the room since the start, or holding cards, get it; those who
+    /// came in later see the start, then the number with the leaders' cards.
+    /// </summary>
     void Call(Room room)
     {
         uint number = room.draw[0];
         room.draw.RemoveAt(0);
         room.called.Add(number);
-        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_NUMBER_PUSH, new pGamePlayNumberPush { number_order = (uint)room.called.Count, number = number });
+        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_START_PUSH, new pGamePlayStartPush(), seat => !seat.started);
+        foreach (Seat seat in room.seats) seat.started = true;
+        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_NUMBER_PUSH, new pGamePlayNumberPush { number_order = (uint)room.called.Count, number = number }, seat => !seat.watching);
+        if (!room.seats.Any(seat => seat.watching)) return;
+        pGamePlayProgressPush progress = new pGamePlayProgressPush { number_order = (uint)room.called.Count, number = number, users = (uint)room.seats.Count };
+        foreach (Seat seat in room.seats.Where(seat => seat.cards.Count > 0).OrderByDescending(seat => seat.cards.Sum(card => card.cells.Cast<Card.Cell>().Count(cell => cell.daub))).Take(3))
+        {
+            pGamePlayProgressPush.UserActive leader = new pGamePlayProgressPush.UserActive();
+            foreach (CardState card in seat.cards)
+            {
+                SimpleCard simple = new SimpleCard();
+                List<SimpleCard.SimpleCell>[] columns = { simple.no_b, simple.no_i, simple.no_n, simple.no_g, simple.no_o };
+                for (int i = 0; i < 25; i++) columns[i / 5].Add(new SimpleCard.SimpleCell { daub = card.cells[i / 5, i % 5].daub });
+                leader.cards.Add(simple);
+            }
+            progress.user_active.Add(leader);
+        }
+        foreach (Seat seat in room.seats.Where(seat => seat.cards.Any(card => card.bingo)))
+            progress.user_rank.Add(new pGamePlayProgressPush.UserRank { rank = seat.cards.Where(card => card.bingo).Min(card => card.rank), name = seat.account.name });
+        foreach (Seat seat in room.seats.Where(seat => seat.cards.Count == 0).Take(5))
+            progress.user_rest.Add(new pGamePlayProgressPush.UserRest());
+        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_PROGRESS_PUSH, progress, seat => seat.watching);
     }
 
+    /// <summary>
+    /// The round is over: each seat gets its cards' results and rewards, paid at its bet, with
+    /// gift boxes for the gift cells it daubed; an extra ball is offered while a card has no
+    /// bingo, numbers are left and the tickets are there.
+    /// </summary>
     void End(Room room)
     {
         room.running = false;
         room.start = DateTime.UtcNow.AddSeconds(countdown);
-        Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_END_PUSH, new pGamePlayEndPush { bingoes_left = room.bingoes_left });
-        foreach (Seat seat in room.seats) seat.cards.Clear();
+        foreach (Seat seat in room.seats.ToList())
+        {
+            pGamePlayEndPush end = new pGamePlayEndPush { bingoes_left = room.bingoes_left, betting = Math.Max(1, seat.bet) };
+            uint xp = 0;
+            for (int i = 0; i < seat.cards.Count; i++)
+            {
+                pGamePlayEndPush.CardResult result = Result(seat.cards[i], (uint)i);
+                end.cards.Add(result);
+                seat.account.coin += (uint)result.coin * seat.bet;
+                seat.account.ticket += result.ticket * seat.bet;
+                xp += result.xp * seat.bet;
+                foreach (Card.Cell gift in seat.cards[i].cells.Cast<Card.Cell>().Where(cell => cell.daub && cell.item == CellItemType.CELL_ITEM_GIFT_BOX))
+                {
+                    GiftBoxType kind = (GiftBoxType)random.Next(1, 4);
+                    end.gift_box.Add(new pGamePlayEndPush.GiftBox { type = kind, amount = kind == GiftBoxType.GIFT_BOX_COIN ? 50u : kind == GiftBoxType.GIFT_BOX_TICKET ? 1u : 0u });
+                    if (kind == GiftBoxType.GIFT_BOX_COIN) seat.account.coin += 50;
+                    if (kind == GiftBoxType.GIFT_BOX_TICKET) seat.account.ticket += 1;
+                }
+            }
+            if (seat.cards.Count(card => card.bingo) == 4) end.four_bingo_amount = 100;
+            if (seat.cards.Any(card => card.bingo && card.balls <= 30)) end.fast_bingo_amount = 50;
+            end.four_bingo_reward = end.fast_bingo_reward = pGamePlayEndPush.RewardType.COPPER;
+            seat.account.coin += (end.four_bingo_amount + end.fast_bingo_amount) * seat.bet;
+            end.extra = seat.cards.Any(card => !card.bingo && !card.bad) && room.draw.Count >= 3 && seat.account.ticket >= Price(room, "extra_ball_price");
+            seat.ended.Clear();
+            if (end.extra) seat.ended.AddRange(seat.cards);
+            seat.cards.Clear();
+            try { seat.c.Send(ePacketType.BINGO_PACKET_GAME_PLAY_END_PUSH, end); }
+            catch (IOException) { room.seats.Remove(seat); }
+            AddXp(seat.home, seat.account, xp);
+        }
+    }
+
+    /// <summary>
+    /// A card's result: a bingo pays 300, 200 or 100 coins by rank and a ticket to the first; each
+    /// daubed number gives an XP and coin cells their coins; doubling items double them.
+    /// </summary>
+    static pGamePlayEndPush.CardResult Result(CardState card, uint idx)
+    {
+        List<Card.Cell> daubed = card.cells.Cast<Card.Cell>().Where(cell => cell.daub && cell.type == CellType.CELL_NUMBER).ToList();
+        int coin = (card.bingo ? 100 * (card.extra ? 1 : 4 - (int)Math.Min(card.rank, 3)) : 0)
+            + daubed.Sum(cell => cell.item == CellItemType.CELL_ITEM_COIN_FIVE ? 5 : cell.item == CellItemType.CELL_ITEM_COIN_TEN ? 10 : 0);
+        uint xp = (uint)daubed.Count + (card.bingo ? 10u : 0u);
+        return new pGamePlayEndPush.CardResult
+        {
+            idx = idx, bingo = card.bingo, rank = card.rank,
+            type = card.extra ? BingoType.BINGO_EXTRA : card.bingo ? BingoType.BINGO_NORMAL : card.bad ? BingoType.BINGO_BAD : BingoType.BiNGO_NONE,
+            coin = card.coin2 ? 2 * coin : coin, xp = card.xp2 ? 2 * xp : xp, ticket = card.bingo && card.rank == 1 ? 1u : 0u,
+        };
     }
 }

@@ -139,7 +139,7 @@ public class Server
                 sessions[init.session] = c;
                 break;
             case ePacketType.BINGO_PACKET_REGISTER_GUEST:
-                a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };     
+                a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };      
                 accounts[a.uid] = a;
                 c.Send(Ack(type), new gRegisterGuestAck { ret = true, uid = a.uid, pw = a.pw });
                 break;
@@ -162,7 +162,7 @@ public class Server
                 gLoginInfoAck info = new gLoginInfoAck
                 {
                     ret = true, name = a.name, scenario_end = a.scenario_end, character_end = a.character_end, tutorial_end = a.tutorial_end,
-                    character = a.character, ticket_box_size = 20, level = a.level, room_id = a.room_id, max_betting = 5
+                    character = a.character, ticket_box_size = 20, level = a.level, room_id = a.room_id, max_betting = a.level + 4
                 };
                 c.Send(Ack(type), info);
                 break;
@@ -177,6 +177,24 @@ public class Server
                 a.character = Read<gCharacterSelect>(body).character;
                 a.character_end = true;
                 c.Send(Ack(type), new gCharacterSelectAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_TUTORIAL_START:
+                // The scripted round's result: a first bingo's coins, a ticket, the XP to the next
+                // level and that level's rewards; TUTORIAL_END pays them.
+                c.Send(Ack(type), new gTutorialStartAck
+                {
+                    ret = true, result_coin = 300, result_ticket = 1, result_xp = a.xp_max - a.xp, level_up_reward_coin = (a.level + 1) * 100, level_up_reward_ticket = 5
+                });
+                break;
+            case ePacketType.BINGO_PACKET_TUTORIAL_END:
+                if (!a.tutorial_end)
+                {
+                    // The tutorial's card took one ticket and its bingo gave one back.
+                    a.tutorial_end = true;
+                    a.coin += 300;
+                    AddXp(c, a, a.xp_max - a.xp);
+                }
+                c.Send(Ack(type), new gTutorialEndAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_GAME_PLAY:
                 gGamePlay game_play = Read<gGamePlay>(body);
@@ -214,5 +232,30 @@ public class Server
         bool first = !a.logged_in;
         a.logged_in = true;
         return new gLoginGuestAck { ret = true, is_first_time = first };
+    }
+
+    /// <summary>The level at which each city opens, 1001 to 1011.</summary>
+    static readonly uint[] city_levels = { 1, 5, 10, 15, 20, 30, 40, 55, 70, 80, 90 };
+
+    /// <summary>
+    /// Adds XP. Each level reached pays its rewards, raises the bet limit, opens the city of that
+    /// level and is pushed to the client (LEVEL_UP_PUSH).
+    /// </summary>
+    public static void AddXp(Connection home, Account a, uint xp)
+    {
+        a.xp += xp;
+        while (a.xp >= a.xp_max)
+        {
+            a.xp -= a.xp_max;
+            a.level++;
+            a.xp_max = a.level * 100;
+            gLevelUpPush up = new gLevelUpPush { level = a.level, xp = a.xp, xp_max = a.xp_max, reward_coin = a.level * 100, reward_ticket = 5, max_betting = a.level + 4 };
+            a.coin += up.reward_coin;
+            a.ticket += up.reward_ticket;
+            int city = Array.IndexOf(city_levels, a.level);
+            if (city > 0) a.room_id = up.room_id = (1001 + city).ToString();
+            try { home.Send(ePacketType.BINGO_PACKET_LEVEL_UP_PUSH, up); }
+            catch (IOException) { }
+        }
     }
 }
