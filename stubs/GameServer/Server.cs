@@ -139,7 +139,7 @@ public class Server
                 sessions[init.session] = c;
                 break;
             case ePacketType.BINGO_PACKET_REGISTER_GUEST:
-                a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };      
+                a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };
                 accounts[a.uid] = a;
                 c.Send(Ack(type), new gRegisterGuestAck { ret = true, uid = a.uid, pw = a.pw });
                 break;
