@@ -61,8 +61,11 @@ public static class Tables
     static GameSummary_GUI Summary(GameObject root, GameObject controller)
     {
         GameSummary_GUI summary = Child<GameSummary_GUI>(root, "Panel-Result");
-        foreach (string label in new[] { "coins_label_", "xp_label_", "tickets_label_", "obj_four_bingo_value_", "obj_fast_bingo_value_" })
-            typeof(GameSummary_GUI).GetField(label).SetValue(summary, Child<UILabel>(summary.gameObject, label.Trim('_')));
+        summary.coins_label_ = Child<UILabel>(summary.gameObject, "coins");
+        summary.xp_label_ = Child<UILabel>(summary.gameObject, "xp");
+        summary.tickets_label_ = Child<UILabel>(summary.gameObject, "tickets");
+        summary.obj_four_bingo_value_ = Child<UILabel>(summary.gameObject, "four_bingo_value");
+        summary.obj_fast_bingo_value_ = Child<UILabel>(summary.gameObject, "fast_bingo_value");
         foreach (UILabel label in new[] { summary.coins_label_, summary.xp_label_, summary.tickets_label_, summary.obj_four_bingo_value_, summary.obj_fast_bingo_value_ })
             label.gameObject.AddComponent<TweenNumberCounting>();
         summary.obj_cards_ = Enumerable.Range(0, 4).Select(i => Child(summary.gameObject, "card_" + i)).ToArray();

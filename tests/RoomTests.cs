@@ -288,7 +288,7 @@ public class RoomTests
                 ClaimBingo(game);
                 string summary = game.WaitFor("4.button_continue [button_continue]", "Panel-Result");
                 Assert.Contains("img_rank [first_bingo]", summary);
-                Assert.Contains("coins_label \"3", summary);
+                Assert.Contains("coins \"3", summary);
                 game.Type("tap 4.button_continue");
                 game.WaitFor("button_okay", "Panel-GiftBox");
                 game.Type("tap button_okay GameRoomController OnCotinueOnGiftBox");
