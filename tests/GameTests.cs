@@ -80,12 +80,16 @@ public sealed class Game : IDisposable
     }
 }
 
-/// <summary>The stand-in game server and web pages, on ports of their own.</summary>
+/// <summary>The stand-in game server, play server and web pages, on ports of their own.</summary>
 public sealed class Servers : IDisposable
 {
     public readonly Server Game = new Server(0);
+    /// <summary>Rooms whose count-down a test ends when it is ready, with numbers called quickly.</summary>
+    public readonly PlayServer Play;
     public readonly WebPages Web = new WebPages(0);
     public readonly string Prefs = Directory.CreateTempSubdirectory("bingo").FullName;
+
+    public Servers() { Play = new PlayServer(0, Game, 60, 100); }
 
     public Game Start(string proxy = null, int port = 0) { return new Game(this, Prefs, proxy, port); }
 
@@ -98,13 +102,14 @@ public sealed class Servers : IDisposable
         return a;
     }
 
-    /// <summary>Waits until the game server has received a request of this type.</summary>
+    /// <summary>Waits until the game or play server has received a request of this type.</summary>
     public void WaitFor(ePacketType type, int seconds = 30)
     {
         Stopwatch clock = Stopwatch.StartNew();
         while (true)
         {
             lock (Game.accounts) if (Game.received.Contains(type)) return;
+            lock (Play.accounts) if (Play.received.Contains(type)) return;
             Assert.True(clock.Elapsed.TotalSeconds < seconds, "never received: " + type);
             System.Threading.Thread.Sleep(100);
         }
@@ -113,6 +118,7 @@ public sealed class Servers : IDisposable
     public void Dispose()
     {
         Game.Stop();
+        Play.Stop();
         Web.Stop();
         Directory.Delete(Prefs, true);
     }

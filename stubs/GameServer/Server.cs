@@ -20,7 +20,6 @@ public class Account
     /// <summary>The keys of the bands a Band player is in, as the last Band login named them.</summary>
     public List<string> bands = new List<string>();
     public uint ticket_box_size = 20;
-    public ulong session;
 
     public Wallet Wallet()
     {
@@ -57,6 +56,12 @@ public class Server
     public readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
     /// <summary>Every request type received, in order.</summary>
     public readonly List<ePacketType> received = new List<ePacketType>();
+    /// <summary>Each INIT's session, with its connection: the play server finds its player by it.</summary>
+    public readonly Dictionary<ulong, Connection> sessions = new Dictionary<ulong, Connection>();
+    /// <summary>The play server whose rooms GAME_PLAY hands out.</summary>
+    public PlayServer play;
+    /// <summary>The name its log lines carry.</summary>
+    protected string name = "game";
     readonly Random random = new Random();
     int guests;
     /// <summary>Coupon codes and what each gives; a coupon is used once.</summary>
@@ -112,7 +117,7 @@ public class Server
     {
         public readonly NetworkStream stream;
         public Account account;
-        public ulong key, session;
+        public ulong key;
 
         public Connection(TcpClient peer) { stream = peer.GetStream(); }
 
@@ -153,7 +158,7 @@ public class Server
                 ePacketType type = (ePacketType)ByteManager.BytesToUInt16(header, ref offset);
                 uint length = ByteManager.BytesToUInt32(header, ref offset);
                 byte[] body = c.Read((int)length);
-                Console.WriteLine("[game] " + type);
+                Console.WriteLine("[" + name + "] " + type);
                 lock (accounts)
                 {
                     received.Add(type);
@@ -166,15 +171,22 @@ public class Server
         }
         finally
         {
-            lock (accounts) online--;
+            lock (accounts)
+            {
+                online--;
+                Closed(c);
+            }
         }
     }
 
-    static T Read<T>(byte[] body) { return (T)NetworkManager.ToObject<T>(body); }
+    /// <summary>The client has gone.</summary>
+    protected virtual void Closed(Connection c) { }
 
-    static ePacketType Ack(ePacketType request) { return (ePacketType)Enum.Parse(typeof(ePacketType), request + "_ACK"); }
+    protected static T Read<T>(byte[] body) { return (T)NetworkManager.ToObject<T>(body); }
 
-    void Answer(Connection c, ePacketType type, byte[] body)
+    protected static ePacketType Ack(ePacketType request) { return (ePacketType)Enum.Parse(typeof(ePacketType), request + "_ACK"); }
+
+    protected virtual void Answer(Connection c, ePacketType type, byte[] body)
     {
         Account a = c.account;
         switch (type)
@@ -183,7 +195,7 @@ public class Server
                 gInitAck init = new gInitAck { ret = true, secret = (uint)random.Next(), session = (ulong)random.Next(), zip_ver = 1 };
                 c.Send(Ack(type), init);
                 c.key = init.secret;
-                c.session = init.session;
+                sessions[init.session] = c;
                 break;
             case ePacketType.BINGO_PACKET_REGISTER_GUEST:
                 a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };
@@ -211,7 +223,7 @@ public class Server
                 gLoginInfoAck info = new gLoginInfoAck
                 {
                     ret = true, name = a.name, scenario_end = a.scenario_end, character_end = a.character_end, tutorial_end = a.tutorial_end,
-                    character = a.character, ticket_box_size = a.ticket_box_size, level = a.level, room_id = a.room_id, max_betting = 5
+                    character = a.character, ticket_box_size = a.ticket_box_size, level = a.level, room_id = a.room_id, max_betting = a.level + 4
                 };
                 foreach (uint[] b in a.Badges()) info.badges.Add(new gLoginInfoAck.Badge { id = b[0], gauge_cur = b[1], gauge_max = b[2] });
                 c.Send(Ack(type), info);
@@ -240,6 +252,29 @@ public class Server
                 a.character = Read<gCharacterSelect>(body).character;
                 a.character_end = true;
                 c.Send(Ack(type), new gCharacterSelectAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_TUTORIAL_START:
+                // The scripted round's result: a first bingo's coins, a ticket, the XP to the next
+                // level and that level's rewards; TUTORIAL_END pays them.
+                c.Send(Ack(type), new gTutorialStartAck
+                {
+                    ret = true, result_coin = 300, result_ticket = 1, result_xp = a.xp_max - a.xp, level_up_reward_coin = (a.level + 1) * 100, level_up_reward_ticket = 5
+                });
+                break;
+            case ePacketType.BINGO_PACKET_TUTORIAL_END:
+                if (!a.tutorial_end)
+                {
+                    // The tutorial's card took one ticket and its bingo gave one back.
+                    a.tutorial_end = true;
+                    a.coin += 300;
+                    AddXp(c, a, a.xp_max - a.xp);
+                }
+                c.Send(Ack(type), new gTutorialEndAck { ret = true });
+                break;
+            case ePacketType.BINGO_PACKET_GAME_PLAY:
+                gGamePlay game_play = Read<gGamePlay>(body);
+                ulong room_no = play.Open(game_play.type, game_play.id);
+                c.Send(Ack(type), new gGamePlayAck { ret = true, playserver_ip = "127.0.0.1", playserver_port = (uint)play.Port, room_no = room_no });
                 break;
             case ePacketType.BINGO_PACKET_HOME:
                 c.Send(Ack(type), new gHomeAck
@@ -391,9 +426,9 @@ public class Server
                 break;
             case ePacketType.BINGO_PACKET_REINIT:
                 gReinit reinit = Read<gReinit>(body);
-                foreach (Account known in accounts.Values)
-                    if (known.session == reinit.session && reinit.session != 0) c.account = known;
-                c.session = reinit.session;
+                Connection before;
+                if (sessions.TryGetValue(reinit.session, out before)) c.account = before.account;
+                sessions[reinit.session] = c;
                 c.Send(Ack(type), new gReinitAck { ret = c.account != null, err = c.account != null ? 0u : 1u, session = reinit.session });
                 break;
             case ePacketType.BINGO_PACKET_COUPON_ENTER:
@@ -459,9 +494,33 @@ public class Server
     {
         if (a == null) return new gLoginGuestAck { ret = false, err = 1 };
         c.account = a;
-        a.session = c.session;
         bool first = !a.logged_in;
         a.logged_in = true;
         return new gLoginGuestAck { ret = true, is_first_time = first };
+    }
+
+    /// <summary>The level at which each city opens, 1001 to 1011.</summary>
+    static readonly uint[] city_levels = { 1, 5, 10, 15, 20, 30, 40, 55, 70, 80, 90 };
+
+    /// <summary>
+    /// Adds XP. Each level reached pays its rewards, raises the bet limit, opens the city of that
+    /// level and is pushed to the client (LEVEL_UP_PUSH).
+    /// </summary>
+    public static void AddXp(Connection home, Account a, uint xp)
+    {
+        a.xp += xp;
+        while (a.xp >= a.xp_max)
+        {
+            a.xp -= a.xp_max;
+            a.level++;
+            a.xp_max = a.level * 100;
+            gLevelUpPush up = new gLevelUpPush { level = a.level, xp = a.xp, xp_max = a.xp_max, reward_coin = a.level * 100, reward_ticket = 5, max_betting = a.level + 4 };
+            a.coin += up.reward_coin;
+            a.ticket += up.reward_ticket;
+            int city = Array.IndexOf(city_levels, a.level);
+            if (city > 0) a.room_id = up.room_id = (1001 + city).ToString();
+            try { home.Send(ePacketType.BINGO_PACKET_LEVEL_UP_PUSH, up); }
+            catch (IOException) { }
+        }
     }
 }
