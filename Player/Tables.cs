@@ -246,6 +246,13 @@ public static class Tables
             Sprite(ready.gameObject, "auto_daub", "item autodaub");
             Sprite(ready.gameObject, "highlight", "itemb flash");
             Sprite(ready.gameObject, "button_cancel", "button_cancel");
+            // The older pre-game item picker: three equipped items (named by their ids when it
+            // refreshes), start items and bone packs named by their ids, side by side; its start button.
+            SelectItem_GUI picker = Child<SelectItem_GUI>(root, "Panel-SelectItem");
+            picker.obj_item_list_ = Children<UISprite>(picker.gameObject, "item_", 3).Select(s => s.gameObject).ToArray();
+            picker.obj_start_item_list_ = new[] { "3000 item autodaub", "3001 itemb flash", "3002 item nextball" }.Select(s => Sprite(picker.gameObject, s.Substring(0, 4), s.Substring(5)).gameObject).ToArray();
+            picker.obj_bone_pack_list_ = new[] { "1000 item_power_bone", "1001 item_ultra_bone", "1002 item_superultra_bone" }.Select(s => Sprite(picker.gameObject, s.Substring(0, 4), s.Substring(5)).gameObject).ToArray();
+            Sprite(picker.gameObject, "button_start", "button_start");
 
             GameObject gaming = Child(root, "Panel-Gaming");
             ui.Panel_Gaming = gaming;

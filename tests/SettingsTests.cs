@@ -20,16 +20,17 @@ public class SettingsTests
 
     static string[] Prefs(Servers servers) { return File.ReadAllLines(Path.Combine(servers.Prefs, "prefs.txt")); }
 
-    static int Received(Servers servers, ePacketType type)
+    static int Received(Servers servers, ePacketType type, bool play = false)
     {
-        lock (servers.Game.accounts) return servers.Game.received.Count(t => t == type);
+        Server server = play ? servers.Play : servers.Game;
+        lock (server.accounts) return server.received.Count(t => t == type);
     }
 
-    /// <summary>Waits until the game server has received this many requests of the type.</summary>
-    static void WaitForCount(Servers servers, ePacketType type, int count)
+    /// <summary>Waits until the game server (or the play server) has received this many requests of the type.</summary>
+    static void WaitForCount(Servers servers, ePacketType type, int count, bool play = false)
     {
         Stopwatch clock = Stopwatch.StartNew();
-        while (Received(servers, type) < count)
+        while (Received(servers, type, play) < count)
         {
             Assert.True(clock.Elapsed.TotalSeconds < 30, "never received " + count + " " + type);
             System.Threading.Thread.Sleep(100);
@@ -338,6 +339,68 @@ public class SettingsTests
                     System.Threading.Thread.Sleep(100);
                 }
                 Assert.Equal(12, Regex.Matches(slot, @"symbol \[slot_[a-z0-9]+\]").Count);
+            }
+        }
+    }
+
+    static void EnterRoom(Game game)
+    {
+        game.WaitFor("obj_button_game_start_");
+        game.Type("tap obj_button_game_start_ LobbyController OnEnterGameRoom");
+        game.WaitFor("3.button_buy_1");
+    }
+
+    [Fact]
+    public void HeartbeatsGoOutOnThePlayConnectionInARoom()
+    {
+        using (Servers servers = new Servers())
+        {
+            servers.Player();
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                // The next heartbeat goes out only once the last was answered; unanswered, the client would reconnect.
+                WaitForCount(servers, ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK, 2, true);
+                Assert.Equal(0, Received(servers, ePacketType.BINGO_PACKET_GAME_PLAY_REINIT, true));
+                Assert.Equal(1, Received(servers, ePacketType.BINGO_PACKET_GAME_PLAY_INIT, true));
+                game.WaitFor("player_count \"1\"");
+            }
+        }
+    }
+
+    [Fact]
+    public void ThePickersItemsAreChosenAndItsStartBuysTheRoomsCardsAtItsBet()
+    {
+        using (Servers servers = new Servers())
+        {
+            Account player = servers.Player();
+            using (Game game = servers.Start())
+            {
+                EnterRoom(game);
+                // Two cards at x 2, given back: the room keeps the count and the bet.
+                game.Type("tap obj_button_bet_high_ Panel-BuyCard OnChangeBetValue");
+                game.WaitFor("obj_bet_x_ \"x 2\"");
+                game.Type("tap 3.button_buy_2 GameRoomController OnClickBuyCard");
+                game.WaitFor("button_cancel");
+                game.Type("tap button_cancel GameRoomController RefundCard");
+                game.WaitFor("3.button_buy_1");
+                // A random ball and auto daub, then highlight instead of auto daub, priced from the room's data.
+                foreach (string item in new[] { "2000", "3000", "3001" }) game.Type("tap " + item + " Panel-SelectItem OnButtonSelectItem");
+                string picker = game.WaitFor("1.item [itemb flash]", "Panel-SelectItem");
+                Assert.Contains("2000 [item randomball1]\n    0.bg [item_selectbox2]", picker);
+                Assert.Contains("3000 [item autodaub]\n    0.bg [item_selectbox1]", picker);
+                Assert.Contains("3001 [itemb flash]\n    0.bg [item_selectbox2]", picker);
+                Assert.Contains("4.price_label \"300\"", picker);
+                game.WaitFor("money \"4,600\"", "Panel-BeforeGame");
+                game.Type("tap button_start Panel-SelectItem OnClickGameStart");
+                game.WaitFor("obj_card_img_ [buycard2]", "Panel-Ready");
+                lock (servers.Game.accounts)
+                {
+                    PlayServer.Seat seat = servers.Play.rooms.Single().seats.Single();
+                    Assert.Equal(2, seat.cards.Count);
+                    Assert.Equal(2u, seat.bet);
+                    Assert.Equal(6u, player.ticket);
+                }
             }
         }
     }
