@@ -79,6 +79,16 @@ public static class Tables
         return summary;
     }
 
+    /// <summary>A button whose tap sends the function to the target (itself when null), as NGUI's UIButtonMessage does.</summary>
+    static UISprite Button(GameObject parent, string name, string sprite, GameObject target, string function)
+    {
+        UISprite button = Sprite(parent, name, sprite);
+        UIButtonMessage message = button.gameObject.AddComponent<UIButtonMessage>();
+        message.target = target != null ? target : parent;
+        message.functionName = function;
+        return button;
+    }
+
     static void Scene(string name, Action build) { Engine.Scenes.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build)); }
 
     static void Prefab(string path, Action<GameObject> build = null, params Type[] components)
@@ -310,6 +320,26 @@ public static class Tables
             tournament.obj_round_result_ = Child<MyRoundResult_GUI>(root, "MyRoundResult");
             tournament.obj_week_result_ = Child<WeekResult_GUI>(root, "WeekResult");
             root.AddComponent<Tounament_Sizer>();
+            // Seven leaders and seven rounds (six free, the last the challenge); the week's top four.
+            tournament.obj_leader_board_.user_rank_ = Children<UserInfo_Leader_GUI>(tournament.obj_leader_board_.gameObject, "rank_", 7);
+            tournament.obj_round_result_.obj_score_rounds_ = Children<UILabel>(tournament.obj_round_result_.gameObject, "round_", 7);
+            tournament.obj_round_result_.obj_current_round_arrow_ = Child(tournament.obj_round_result_.gameObject, "arrow");
+            tournament.obj_round_result_.obj_current_round_arrow_.SetActive(false);
+            tournament.obj_round_result_.obj_current_round_new_ = Child(tournament.obj_round_result_.gameObject, "new");
+            tournament.obj_round_result_.obj_current_round_new_.SetActive(false);
+            tournament.obj_week_result_.obj_top_rank_ = Children<UserInfo_Leader_GUI>(tournament.obj_week_result_.gameObject, "top_", 4);
+            Button(tournament.obj_week_result_.gameObject, "button_continue", "button_continue", null, "OnButtonContinue");
+            tournament.obj_week_result_.gameObject.SetActive(false);
+            tournament.obj_left_free_round_count_ = Child<UILabel>(root, "free_rounds");
+            tournament.obj_button_game_state_ = Button(root, "button_start", "button_gamestart", tournament.gameObject, "OnButtonStartGame");
+            Button(root, "button_back", "button_back", tournament.gameObject, "OnButtonBackToLobby");
+            tournament.obj_notify_final_round_ = Child(root, "notify_final_round");
+            Button(tournament.obj_notify_final_round_, "3.button_countinue", "button_continue", tournament.gameObject, "OnButtonInNotifyFinalRound");
+            Button(tournament.obj_notify_final_round_, "3.button_cancel", "button_cancel", tournament.gameObject, "OnButtonInNotifyFinalRound");
+            tournament.obj_notify_final_round_.SetActive(false);
+            tournament.obj_notify_break_time_ = Child(root, "notify_break_time");
+            Button(tournament.obj_notify_break_time_, "button_ok", "button_ok", tournament.gameObject, "OnButtonOkayInNotifyBreakTime");
+            tournament.obj_notify_break_time_.SetActive(false);
         });
 
         Prefab("ui_status_error", null, typeof(StatusError_GUI));
@@ -463,7 +493,15 @@ public static class Tables
                 return member;
             }).ToArray();
         }, typeof(FBUserListSetting), typeof(SocialCenter_GUI));
-        Prefab("ui_enter_tournament_room", null, typeof(WidgetObject_GUI));
+        Prefab("ui_enter_tournament_room", go =>
+        {
+            // The entry button, and the lock label that shows below the tournament's level.
+            WidgetObject_GUI entry = go.GetComponent<WidgetObject_GUI>();
+            entry.obj_enter_button_ = Button(go, "obj_enter_button_", "button_enter_blackout", go, "OnEnterTournamentLobby");
+            entry.obj_enter_button_label_ = Child<UILabel>(go, "obj_enter_button_label_").gameObject;
+            entry.obj_enter_button_label_.SetActive(false);
+            Button(go, "button_close", "button_close", go, "OnClose");
+        }, typeof(WidgetObject_GUI));
         Prefab("ui_lock_open_new_map", null, typeof(BoneAnimation));
         foreach (string alert in new[] { "ui_alert_message_center", "ui_alert_outofMoney", "ui_complete_buyitem", "ui_complete_coupon", "ui_need_coin_or_ticket", "ui_complete_invite" })
             Prefab(alert, null, typeof(AlertInLobby_GUI));

@@ -475,8 +475,8 @@ public class RoomUIManager_GUI : MonoBehaviour {
     }
 
     /// <summary>
-    /// Band rooms stay connected and ask for room info. Tournaments reload the tournament scene.
-    /// Other rooms leave the room connection and ask the main connection for a new game.
+    /// Band rooms stay connected and ask for room info. Tournaments leave the room connection and
+    /// load the tournament scene. Other rooms leave it and ask the main connection for a new game.
     /// </summary>
     public void ReEntryRoom()
     {
@@ -489,6 +489,10 @@ public class RoomUIManager_GUI : MonoBehaviour {
         }
 		else if(BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT_EXTRA || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
 		{
+			// The room is left, as the back button leaves it, before the tournament scene loads.
+			BingoManager.game_room.RemoveAllRecvDelegate();
+			NetworkManager.Disconnect(BingoManager.game_room, false);
+			BingoManager.game_room = null;
 			Application.LoadLevel("tournament");
 		}
         else

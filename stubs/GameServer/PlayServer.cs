@@ -316,6 +316,16 @@ public class PlayServer : Server
                     else extra.err = 1;
                     c.Send(Ack(type), extra);
                     break;
+                case ePacketType.BINGO_PACKET_GAME_BAND_ROOM_INFO:
+                    // Waiting: the seconds to the band's next round; otherwise its round runs and the player watches.
+                    pGameBandRoomInfoAck band_room = new pGameBandRoomInfoAck { ret = seat != null && seat.room != null, err = seat != null && seat.room != null ? 0u : 1u };
+                    if (band_room.ret && !seat.room.running)
+                    {
+                        band_room.waiting = true;
+                        band_room.seconds = (uint)Math.Max(0, Math.Ceiling((seat.room.start - DateTime.UtcNow).TotalSeconds));
+                    }
+                    c.Send(Ack(type), band_room);
+                    break;
                 case ePacketType.BINGO_PACKET_PLAY_HEART_BEAT_CHECK:
                     c.Send(Ack(type), new gHeartBeatCheckAck());
                     break;
@@ -508,8 +518,18 @@ public class PlayServer : Server
     {
         room.running = false;
         room.start = DateTime.UtcNow.AddSeconds(countdown);
+        // A band round ends for everyone in the room, and its players see the band's ranking
+        // (bingos by rank, then the most cells daubed) instead of their own result.
+        bool band = room.type == GameType.GAME_BAND;
+        pGamePlayBandEndPush ranking = new pGamePlayBandEndPush();
+        foreach (Seat seat in room.seats.Where(seat => seat.cards.Count > 0).OrderBy(seat => seat.cards.Where(card => card.bingo).Select(card => card.rank).DefaultIfEmpty(uint.MaxValue).Min())
+            .ThenByDescending(seat => seat.cards.Sum(card => card.cells.Cast<Card.Cell>().Count(cell => cell.daub))).Take(5))
+            ranking.ranks.Add(new pGamePlayBandEndPush.Rank { rank = (uint)ranking.ranks.Count + 1, name = seat.account.name });
+        if (band) Push(room, ePacketType.BINGO_PACKET_GAME_PLAY_ROUND_OVER_PUSH, new pGamePlayRoundOverPush());
         foreach (Seat seat in room.seats.ToList())
         {
+            uint coins = seat.account.coin;
+            bool played = seat.cards.Count > 0;
             pGamePlayEndPush end = new pGamePlayEndPush { bingoes_left = room.bingoes_left, betting = Math.Max(1, seat.bet) };
             uint xp = 0;
             for (int i = 0; i < seat.cards.Count; i++)
@@ -531,11 +551,17 @@ public class PlayServer : Server
             if (seat.cards.Any(card => card.bingo && card.balls <= 30)) end.fast_bingo_amount = 50;
             end.four_bingo_reward = end.fast_bingo_reward = pGamePlayEndPush.RewardType.COPPER;
             seat.account.coin += (end.four_bingo_amount + end.fast_bingo_amount) * seat.bet;
-            end.extra = seat.cards.Any(card => !card.bingo && !card.bad) && room.draw.Count >= 3 && seat.account.ticket >= Price(room, "extra_ball_price");
+            end.extra = !band && seat.cards.Any(card => !card.bingo && !card.bad) && room.draw.Count >= 3 && seat.account.ticket >= Price(room, "extra_ball_price");
             seat.ended.Clear();
             if (end.extra) seat.ended.AddRange(seat.cards);
             seat.cards.Clear();
-            try { seat.c.Send(ePacketType.BINGO_PACKET_GAME_PLAY_END_PUSH, end); }
+            // A tournament round scores the coins it won.
+            if (played && (room.type == GameType.GAME_TOURNAMENT || room.type == GameType.GAME_TOURNAMENT_EXTRA)) seat.account.rounds_score.Add(seat.account.coin - coins);
+            try
+            {
+                if (!band) seat.c.Send(ePacketType.BINGO_PACKET_GAME_PLAY_END_PUSH, end);
+                else if (played) seat.c.Send(ePacketType.BINGO_PACKET_GAME_PLAY_BAND_END_PUSH, ranking);
+            }
             catch (IOException) { room.seats.Remove(seat); }
             AddXp(seat.home, seat.account, xp);
         }

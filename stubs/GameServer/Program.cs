@@ -1,6 +1,6 @@
 // Stand-in for the game's servers, as one program on 127.0.0.1: the game server, the play
-// server and the web pages. Ports, the status page and the rooms' count-down and number interval
-// come from settings (environment variables).
+// server and the web pages. Ports, the status page, the rooms' count-down and number interval
+// and the tournament's week come from settings (environment variables).
 using System;
 using System.Threading;
 
@@ -20,6 +20,8 @@ public static class Program
         web.Status = (Environment.GetEnvironmentVariable("BINGO_STATUS") ?? "0").Replace("\\n", "\n");
         game.AddCoupons(Environment.GetEnvironmentVariable("BINGO_COUPONS") ?? "COIN1000AAAABBBB=coin:1000,COIN0500CCCCDDDD=coin:500,TICK0005AAAABBBB=ticket:5,TICK0003CCCCDDDD=ticket:3,OLD0COIN0000AAAA=coin:100:expired");
         game.drops = Setting("BINGO_DROPS", 0);
+        game.week = TimeSpan.FromSeconds(Setting("BINGO_WEEK", 7 * 24 * 3600));
+        game.week_end = DateTime.UtcNow + game.week;
         Console.WriteLine("[servers] game 127.0.0.1:" + game.Port + ", play 127.0.0.1:" + play.Port + ", web 127.0.0.1:" + web.Port);
         Thread.Sleep(Timeout.Infinite);
     }

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -37,6 +38,9 @@ public class Account
     public readonly List<uint> new_badges = new List<uint>();
     // Bingos called and games played, as the profile shows them.
     public uint bingos, games;
+    // The tournament: this week's round scores (the coins each round won), and last week's result until it is shown.
+    public readonly List<uint> rounds_score = new List<uint>();
+    public gTournamentResultAck week_result;
 
     /// <summary>The badges of the open cities as {id, gauge, goal}; the first, the newbie badge, is the tutorial's.</summary>
     public IEnumerable<uint[]> Badges()
@@ -72,6 +76,9 @@ public class Server
     public int drops;
     /// <summary>Clients connected now.</summary>
     public int online;
+    /// <summary>The tournament's week, and when this one ends: its players are ranked and paid, and a new week starts.</summary>
+    public TimeSpan week = TimeSpan.FromDays(7);
+    public DateTime week_end = DateTime.UtcNow.AddDays(7);
 
     public class Coupon
     {
@@ -276,6 +283,25 @@ public class Server
                 ulong room_no = play.Open(game_play.type, game_play.id);
                 c.Send(Ack(type), new gGamePlayAck { ret = true, playserver_ip = "127.0.0.1", playserver_port = (uint)play.Port, room_no = room_no });
                 break;
+            case ePacketType.BINGO_PACKET_TOURNAMENT_INFO:
+                // Seven rounds a week, the last one the challenge; the leaders are the week's seven best totals.
+                if (DateTime.UtcNow >= week_end) EndWeek();
+                gTournamentInfoAck standing = new gTournamentInfoAck
+                {
+                    ret = true, remaining_seconds = SecondsTo(week_end), remaining_rounds = (uint)Math.Max(0, 7 - a.rounds_score.Count),
+                    total_score = (uint)a.rounds_score.Sum(n => n), weekly_result = a.week_result != null
+                };
+                standing.rounds_score.AddRange(a.rounds_score);
+                List<Account> leaders = Ranked();
+                for (int i = 0; i < leaders.Count && i < 7; i++)
+                    standing.ranks.Add(new gTournamentInfoAck.Rank { uid = leaders[i].uid, name = leaders[i].name, rank = (uint)i + 1, score = (uint)leaders[i].rounds_score.Sum(n => n), self = leaders[i] == a });
+                c.Send(Ack(type), standing);
+                break;
+            case ePacketType.BINGO_PACKET_TOURNAMENT_RESULT:
+                // Last week's result is shown once.
+                c.Send(Ack(type), a.week_result ?? new gTournamentResultAck { ret = false, err = 1 });
+                a.week_result = null;
+                break;
             case ePacketType.BINGO_PACKET_HOME:
                 c.Send(Ack(type), new gHomeAck
                 {
@@ -472,6 +498,34 @@ public class Server
                 Console.WriteLine("[game] no answer for " + type);
                 break;
         }
+    }
+
+    /// <summary>This week's tournament players, best total first.</summary>
+    List<Account> Ranked()
+    {
+        return accounts.Values.Where(p => p.rounds_score.Count > 0).OrderByDescending(p => p.rounds_score.Sum(n => n)).ToList();
+    }
+
+    /// <summary>
+    /// The week is over: each player gets the rank reached and its prize (10,000 coins and 10
+    /// tickets to the first, 5,000 and 5 to the second, 3,000 and 3 to the third, 500 coins to the
+    /// others) with the top four, and the scores start again.
+    /// </summary>
+    void EndWeek()
+    {
+        List<Account> ranked = Ranked();
+        uint[] coins = { 10000, 5000, 3000 }, tickets = { 10, 5, 3 };
+        for (int i = 0; i < ranked.Count; i++)
+        {
+            Account p = ranked[i];
+            p.week_result = new gTournamentResultAck { ret = true, rank = (uint)i + 1, rank_coin = i < 3 ? coins[i] : 500, rank_ticket = i < 3 ? tickets[i] : 0 };
+            for (int top = 0; top < ranked.Count && top < 4; top++)
+                p.week_result.ranks.Add(new gTournamentResultAck.Rank { uid = ranked[top].uid, name = ranked[top].name, rank = (uint)top + 1, score = (uint)ranked[top].rounds_score.Sum(n => n), self = top == i });
+            p.coin += p.week_result.rank_coin;
+            p.ticket += p.week_result.rank_ticket;
+        }
+        foreach (Account p in ranked) p.rounds_score.Clear();
+        week_end = DateTime.UtcNow + week;
     }
 
     /// <summary>The ticket box grows by ten for a hundred coins a ticket of the larger box.</summary>
