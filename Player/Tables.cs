@@ -305,6 +305,11 @@ public static class Tables
             ui.obj_open_gift_box_.obj_button_okay_ = Sprite(ui.obj_open_gift_box_.gameObject, "button_okay", "button_ok", false).gameObject;
             ui.obj_watch_game_ = watch;
             ui.obj_bandroom_result_ = Child<BandRoomResult_GUI>(root, "Panel-BandResult");
+            // The band's ranking is the band's result panel: five places, and continue.
+            ui.Panel_Result_In_Band_ = ui.obj_bandroom_result_.gameObject;
+            ui.obj_bandroom_result_.obj_ranker_texture_ = Children<UITexture>(ui.Panel_Result_In_Band_, "ranker_img_", 5);
+            ui.obj_bandroom_result_.obj_ranker_name_ = Children<UILabel>(ui.Panel_Result_In_Band_, "ranker_name_", 5);
+            Button(ui.Panel_Result_In_Band_, "button_continue", "button_continue", null, "OnButtonContinue");
             Sprite(root, "button_back", "button_back");
             ui.obj_panel_exit_game_alert_ = Child(root, "Panel-ExitGame");
             ui.obj_panel_exit_game_alert_.SetActive(false);

@@ -192,4 +192,43 @@ public class ModesTests
             }
         }
     }
+
+    [Fact]
+    public void AGameFromTheBandPlaysItsRoundThenShowsTheBandsRankingAndQueuesForTheNext()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = SocialTests.InSocialCentre(servers))
+        {
+            game.Type("tap start Panel-SocialCenter OnButtonStartGame");
+            Assert.Contains("room_background {bg_band}", game.WaitFor("3.button_buy_1"));
+            Assert.Equal(GameType.GAME_BAND, Seat(servers).room.type);
+            Assert.Equal("band-local-band", Seat(servers).room.id);
+            servers.WaitFor(ePacketType.BINGO_PACKET_GAME_BAND_ROOM_INFO);
+            PlayRound(servers, game);
+            game.WaitFor("ranker_name_0 \"minji\"", "Panel-BandResult");
+            game.Type("tap button_continue");
+            game.WaitFor("3.button_buy_1");
+            Assert.Equal(2, Received(servers, ePacketType.BINGO_PACKET_GAME_BAND_ROOM_INFO));
+            Assert.Equal(1, Received(servers, ePacketType.BINGO_PACKET_GAME_PLAY));
+            Assert.DoesNotContain("Panel-BandResult", game.Show());
+            // The room's cards, prices and extra ball read the band rooms' data.
+            Assert.DoesNotContain("[error]", game.Log.ToString());
+        }
+    }
+
+    [Fact]
+    public void AMemberWithoutCardsWatchesTheBandsRoundUntilItIsOver()
+    {
+        using (Servers servers = new Servers())
+        using (Game game = SocialTests.InSocialCentre(servers))
+        {
+            game.Type("tap start Panel-SocialCenter OnButtonStartGame");
+            game.WaitFor("3.button_buy_1");
+            lock (servers.Game.accounts) Seat(servers).room.start = DateTime.UtcNow;
+            game.WaitFor("obj_user_count_", "Panel-Watch");
+            game.WaitFor("3.button_buy_1");
+            Assert.Equal(2, Received(servers, ePacketType.BINGO_PACKET_GAME_BAND_ROOM_INFO));
+            Assert.DoesNotContain("Panel-BandResult", game.Show());
+        }
+    }
 }

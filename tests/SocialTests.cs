@@ -23,7 +23,7 @@ public class SocialTests
         return game;
     }
 
-    static Game InSocialCentre(Servers servers)
+    internal static Game InSocialCentre(Servers servers)
     {
         Game game = BandUserInLobby(servers);
         game.Type("tap obj_social_center_icon_ LobbyController OnButtonOpenSocialCenter");

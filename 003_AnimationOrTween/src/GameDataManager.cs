@@ -48,6 +48,9 @@ public class GameDataManager
     }
     public static GameData_Room GetRoomData(string id)
     {
+        // A band room's id is its band's key, and every band room reads the one band room row.
+        if (BingoManager.current_room_type_ == GameType.GAME_BAND && id == BingoManager.current_room_id_)
+            id = "BINGO_BAND_ROOM";
         return room_data_map_[id];
     }
     #endregion
