@@ -309,7 +309,8 @@ public static class Tables
             ui.obj_open_gift_box_.objs_list_gift_box_ = Children<Transform>(ui.obj_open_gift_box_.gameObject, "gift_box_", 8).ToList();
             ui.obj_open_gift_box_.list_gift_box_ = new System.Collections.Generic.List<packet.pGamePlayEndPush.GiftBox>();
             ui.obj_open_gift_box_.gameObject.SetActive(false);
-            ui.obj_open_gift_box_.obj_button_okay_ = Sprite(ui.obj_open_gift_box_.gameObject, "button_okay", "button_ok", false).gameObject;
+            ui.obj_open_gift_box_.obj_button_okay_ = Button(ui.obj_open_gift_box_.gameObject, "button_okay", "button_ok", controller, "OnCotinueOnGiftBox").gameObject;
+            ui.obj_open_gift_box_.obj_button_okay_.SetActive(false);
             ui.obj_watch_game_ = watch;
             ui.obj_bandroom_result_ = Child<BandRoomResult_GUI>(root, "Panel-BandResult");
             // The band's ranking is the band's result panel: five places, and continue.
@@ -519,8 +520,8 @@ public static class Tables
             Prefab(alert, null, typeof(AlertInLobby_GUI));
         Prefab("ui_alert_buy_item", go =>
         {
-            Sprite(go, "button_ok", "button_ok");
-            Sprite(go, "button_close", "button_close");
+            Button(go, "button_ok", "button_ok", go, "OnOkay");
+            Button(go, "button_close", "button_close", go, "OnClose");
         }, typeof(AlertBuyItem));
         Prefab("ui_alert_disconnect", go => Child(go, "button_ok"), typeof(AlertDisconnectOrLogout_GUI));
         Prefab("ui_alert_logout", go =>

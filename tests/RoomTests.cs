@@ -67,6 +67,23 @@ public class RoomTests
     }
 
     [Fact]
+    public void APulseOfTheBingosLeftCutByHidingThePanelLeavesNoCopyForTheNextToCopy()
+    {
+        UnityEngine.GameObject gaming = new UnityEngine.GameObject("Panel-Gaming");
+        BingoLeftCount_GUI left = new UnityEngine.GameObject("bingo_left_in_game").AddComponent<BingoLeftCount_GUI>();
+        left.gameObject.AddComponent<UILabel>();
+        left.transform.parent = gaming.transform;
+        left.SetCount(5);
+        UnityEngine.Engine.Frame();
+        gaming.SetActive(false);
+        gaming.SetActive(true);
+        left.SetCount(4);
+        for (int i = 0; i < 100; i++) UnityEngine.Engine.Frame();
+        Assert.Equal(0, left.transform.childCount);
+        UnityEngine.Object.DestroyImmediate(gaming);
+    }
+
+    [Fact]
     public void CardsAreBoughtAtTheBetAndShowTheServersNumbers()
     {
         using (Servers servers = new Servers())
@@ -231,7 +248,7 @@ public class RoomTests
                 game.WaitFor("sunny_ingame(Clone) <please born>");
                 game.Type("tap panel_buy_item GameRoomController OnButtonBuyBoneItem");
                 game.WaitFor("ui_alert_buy_item(Clone)");
-                game.Type("tap button_ok ui_alert_buy_item(Clone) OnOkay");
+                game.Type("tap button_ok");
                 game.WaitFor(shown);
                 Assert.Equal(coins >= 500 ? 1u : 0u, (uint)player.inventory.Values.Sum(n => (int)n));
                 Assert.Equal((uint)(coins >= 500 ? coins - 500 : coins), player.coin);
@@ -291,7 +308,7 @@ public class RoomTests
                 Assert.Contains("coins \"3", summary);
                 game.Type("tap 4.button_continue");
                 game.WaitFor("button_okay", "Panel-GiftBox");
-                game.Type("tap button_okay GameRoomController OnCotinueOnGiftBox");
+                game.Type("tap button_okay");
                 Assert.Contains("obj_level_ \"5\"", game.WaitFor("<levelup>", "Panel-LevelUp"));
                 game.Type("tap 2.okay");
                 game.WaitFor("max_bet \"9\"", "Panel-LevelUp");

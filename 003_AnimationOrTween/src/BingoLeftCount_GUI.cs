@@ -42,6 +42,12 @@ public class BingoLeftCount_GUI : MonoBehaviour
         StartCoroutine(AnimatingWarningCount(animation_scale));
     }
 
+    // Hiding the label stops its pulses; their copies go with them, so no later pulse copies them.
+    void OnDisable()
+    {
+        for (int i = 0; i < transform.childCount; i++) Destroy(transform.GetChild(i).gameObject);
+    }
+
     private IEnumerator AnimatingWarningCount(float _animatin_scale)
     {
         UILabel obj_label = GetComponent<UILabel>();

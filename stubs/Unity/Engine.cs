@@ -126,6 +126,7 @@ namespace UnityEngine
                         Awake(c);
         }
 
+        /// <summary>An object about to be hidden: its scripts' coroutines stop and those active until now hear OnDisable.</summary>
         internal static void Deactivated(GameObject go)
         {
             lock (Sync)
@@ -134,6 +135,8 @@ namespace UnityEngine
                 foreach (Coroutine co in coroutines.Where(co => inside.Contains(co.owner.m_gameObject)).ToList())
                     co.done = true;
                 coroutines.RemoveAll(co => co.done);
+                foreach (MonoBehaviour mb in inside.Where(o => o.activeInHierarchy).SelectMany(o => o.m_components.OfType<MonoBehaviour>()).ToList())
+                    if (mb.m_awoken && !mb.m_destroyed) Call(mb, "OnDisable");
             }
         }
 

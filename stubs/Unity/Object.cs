@@ -110,12 +110,19 @@ namespace UnityEngine
 
         public int layer { get; set; }
 
+        /// <summary>The first active object of that name; a name with '/' is a path down the hierarchy ("1.card_viewer/Numbers/Button_B_0").</summary>
         public static GameObject Find(string name)
         {
+            string[] path = name.Split('/');
             lock (Engine.Sync)
             {
                 foreach (GameObject go in Engine.LiveObjects())
-                    if (go.m_name == name && go.activeInHierarchy) return go;
+                {
+                    Transform at = go.m_name == path[0] && go.activeInHierarchy ? go.transform : null;
+                    for (int i = 1; at != null && i < path.Length; i++)
+                        at = at.m_children.FirstOrDefault(t => t.m_gameObject.m_name == path[i] && t.m_gameObject.activeInHierarchy);
+                    if (at != null) return at.m_gameObject;
+                }
             }
             return null;
         }
@@ -123,9 +130,9 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             if (m_active == value) return;
+            if (!value) Engine.Deactivated(this);
             m_active = value;
             if (value) Engine.Activated(this);
-            else Engine.Deactivated(this);
         }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
