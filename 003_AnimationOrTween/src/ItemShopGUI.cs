@@ -88,9 +88,10 @@ public class ItemShopGUI : MonoBehaviour
 	void Start()
 	{
 
-		// The coin count is copied once when the shop opens; later changes from outside this
-		// screen are not seen by the affordability check.
-		nTotalcoin = (int)BingoManager.Instance.player_coin_;
+		// The coin count is copied once when the shop opens from the lobby's wallet panel, which
+		// bone purchases lower; later changes from outside this screen are not seen by the
+		// affordability check.
+		nTotalcoin = GameObject.Find("LobbyController").GetComponent<LobbyController>().Panel_Wallet_GUI_.money_;
 		BingoManager.client.SetRecvDelegate(ePacketType.BINGO_PACKET_BUY_INGAME_ITEM_ACK, new NetworkDelegate.RecvDelegate(this.OnRecvBuyInGameItemAck));
 		BingoManager.client.SetRecvDelegate(ePacketType.BINGO_PACKET_BUY_BONE_ITEM_ACK, new NetworkDelegate.RecvDelegate(this.OnRecvBuyBoneItemAck));
 

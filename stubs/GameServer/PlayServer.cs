@@ -552,6 +552,17 @@ public class PlayServer : Server
             end.four_bingo_reward = end.fast_bingo_reward = pGamePlayEndPush.RewardType.COPPER;
             seat.account.coin += (end.four_bingo_amount + end.fast_bingo_amount) * seat.bet;
             end.extra = !band && seat.cards.Any(card => !card.bingo && !card.bad) && room.draw.Count >= 3 && seat.account.ticket >= Price(room, "extra_ball_price");
+            // The profile counts the bingos and the rounds played; a city's bingos fill its
+            // badges' gauges (the newbie badge is the tutorial's), and one that reaches its goal is new.
+            uint won = (uint)seat.cards.Count(card => card.bingo);
+            seat.account.bingos += won;
+            if (played) seat.account.games++;
+            if (room.type == GameType.GAME_MAIN && won > 0)
+                foreach (uint[] badge in seat.account.Badges().Where(b => b[0] > 1000 && (b[0] - 1000) / 4 == uint.Parse(room.id) - 1001 && b[1] < b[2]).ToList())
+                {
+                    seat.account.gauges[badge[0]] = Math.Min(badge[2], badge[1] + won);
+                    if (badge[1] + won >= badge[2]) seat.account.new_badges.Add(badge[0]);
+                }
             seat.ended.Clear();
             if (end.extra) seat.ended.AddRange(seat.cards);
             seat.cards.Clear();

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers, as one program on 127.0.0.1: the game server, the play
-// server and the web pages. Ports, the status page, the rooms' count-down and number interval
-// and the tournament's week come from settings (environment variables).
+// server and the web pages. Ports, the status page, the rooms' count-down and number interval,
+// the tournament's week and the new players' gifts come from settings (environment variables).
 using System;
 using System.Threading;
 
@@ -19,6 +19,7 @@ public static class Program
         WebPages web = new WebPages(Setting("BINGO_WEB_PORT", 17080));
         web.Status = (Environment.GetEnvironmentVariable("BINGO_STATUS") ?? "0").Replace("\\n", "\n");
         game.AddCoupons(Environment.GetEnvironmentVariable("BINGO_COUPONS") ?? "COIN1000AAAABBBB=coin:1000,COIN0500CCCCDDDD=coin:500,TICK0005AAAABBBB=ticket:5,TICK0003CCCCDDDD=ticket:3,OLD0COIN0000AAAA=coin:100:expired");
+        game.AddGifts(Environment.GetEnvironmentVariable("BINGO_GIFTS") ?? "coin:1000,coin:500,ticket:5");
         game.drops = Setting("BINGO_DROPS", 0);
         game.week = TimeSpan.FromSeconds(Setting("BINGO_WEEK", 7 * 24 * 3600));
         game.week_end = DateTime.UtcNow + game.week;

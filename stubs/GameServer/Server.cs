@@ -70,6 +70,8 @@ public class Server
     int guests;
     /// <summary>Coupon codes and what each gives; a coupon is used once.</summary>
     public readonly Dictionary<string, Coupon> coupons = new Dictionary<string, Coupon>();
+    /// <summary>The manager's gifts that each new player finds in the message box.</summary>
+    public readonly List<gMsgBoxAck.Msg> gifts = new List<gMsgBoxAck.Msg>();
     /// <summary>Taps on each developer's icon in the credits.</summary>
     public readonly Dictionary<MakerType, int> maker_clicks = new Dictionary<MakerType, int>();
     /// <summary>How many heartbeats are still to be answered by dropping the connection.</summary>
@@ -94,6 +96,16 @@ public class Server
         {
             string[] code = entry.Split('='), kind = code[1].Split(':');
             coupons[code[0]] = new Coupon { type = kind[0] == "coin" ? CouponType.COUPON_COIN : CouponType.COUPON_TICKET, number = uint.Parse(kind[1]), expired = kind.Length > 2 };
+        }
+    }
+
+    /// <summary>Gifts from a setting: "coin:1000,ticket:5", sent by the manager.</summary>
+    public void AddGifts(string setting)
+    {
+        foreach (string entry in setting.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            string[] kind = entry.Split(':');
+            gifts.Add(new gMsgBoxAck.Msg { id = (ulong)gifts.Count + 1, type = kind[0] == "coin" ? MsgType.MSG_COUPON_COIN : MsgType.MSG_SOCIAL_TICKET, value = kind[1], manager = true });
         }
     }
 
@@ -207,6 +219,7 @@ public class Server
             case ePacketType.BINGO_PACKET_REGISTER_GUEST:
                 a = new Account { uid = "guest-" + (++guests), pw = random.Next().ToString("x8"), name = "Guest " + guests };
                 accounts[a.uid] = a;
+                a.messages.AddRange(gifts);
                 c.Send(Ack(type), new gRegisterGuestAck { ret = true, uid = a.uid, pw = a.pw });
                 break;
             case ePacketType.BINGO_PACKET_LOGIN_GUEST:
@@ -216,7 +229,11 @@ public class Server
                 break;
             case ePacketType.BINGO_PACKET_REGISTER_BAND:
                 gRegisterBand band = Read<gRegisterBand>(body);
-                if (!accounts.ContainsKey(band.uid)) accounts[band.uid] = new Account { uid = band.uid, pw = band.pw, name = band.name };
+                if (!accounts.ContainsKey(band.uid))
+                {
+                    accounts[band.uid] = new Account { uid = band.uid, pw = band.pw, name = band.name };
+                    accounts[band.uid].messages.AddRange(gifts);
+                }
                 c.Send(Ack(type), new gRegisterBandAck { ret = true });
                 break;
             case ePacketType.BINGO_PACKET_LOGIN_BAND:
@@ -271,8 +288,9 @@ public class Server
             case ePacketType.BINGO_PACKET_TUTORIAL_END:
                 if (!a.tutorial_end)
                 {
-                    // The tutorial's card took one ticket and its bingo gave one back.
+                    // The tutorial's card took one ticket and its bingo gave one back; its newbie badge is new.
                     a.tutorial_end = true;
+                    a.new_badges.Add(1000);
                     a.coin += 300;
                     AddXp(c, a, a.xp_max - a.xp);
                 }
@@ -557,13 +575,14 @@ public class Server
     static readonly uint[] city_levels = { 1, 5, 10, 15, 20, 30, 40, 55, 70, 80, 90 };
 
     /// <summary>
-    /// Adds XP. Each level reached pays its rewards, raises the bet limit, opens the city of that
-    /// level and is pushed to the client (LEVEL_UP_PUSH).
+    /// Adds XP. A level reached pays its rewards, raises the bet limit, opens the city of that
+    /// level and is pushed to the client (LEVEL_UP_PUSH); the client shows one level-up at a time,
+    /// so one call lifts one level at most and the rest of the XP stays toward the next.
     /// </summary>
     public static void AddXp(Connection home, Account a, uint xp)
     {
         a.xp += xp;
-        while (a.xp >= a.xp_max)
+        if (a.xp >= a.xp_max)
         {
             a.xp -= a.xp_max;
             a.level++;
