@@ -172,16 +172,20 @@ public class ShopTests
             a.coin = 1200;
             using (Game game = servers.Start())
             {
-                game.WaitFor("obj_money_label_ \"1,200\"", "Panel-TopInfo");
-                for (int open = 0; open < 2; open++)
+                Action openItems = () =>
                 {
                     game.Type("tap obj_item_shop_ LobbyController OnOpenItemShop_Coins");
                     game.WaitFor("4.coin_tab [itemshop_tab_coins2]", Shop);
                     game.Type("tap 6.item_tab " + Shop + " OnClcikTab");
-                    game.Type(open == 0 ? "tap buy_power " + Shop + " OnBuyBoneItem" : "tap buy_ultra " + Shop + " OnBuyBoneItem");
-                    game.WaitFor(open == 0 ? "obj_money_label_ \"700\"" : "ui_alert_outofMoney(Clone)", open == 0 ? "Panel-TopInfo" : null);
-                    game.Type("tap x " + Shop + " OnClickClose");
-                }
+                };
+                game.WaitFor("obj_money_label_ \"1,200\"", "Panel-TopInfo");
+                openItems();
+                game.Type("tap buy_power " + Shop + " OnBuyBoneItem");
+                game.WaitFor("obj_money_label_ \"700\"", "Panel-TopInfo");
+                game.Type("tap x " + Shop + " OnClickClose");
+                openItems();
+                game.Type("tap buy_ultra " + Shop + " OnBuyBoneItem");
+                game.WaitFor("ui_alert_outofMoney(Clone)");
                 Settle(servers);
                 Assert.Equal(1, Count(servers, ePacketType.BINGO_PACKET_BUY_BONE_ITEM));
                 Assert.Equal(700u, a.coin);
