@@ -322,11 +322,12 @@ public class BingoManager : MonoBehaviour
 			if( !packet_game_play_ack_.ret )
 			{
 				// Error codes 30 and 31 send the tournament controller into its break state. Find
-				// returns null when that object is absent, and the next line would then throw.
+				// returns null when that object is absent, and then nothing is done.
 				if( packet_game_play_ack_.err == 30 || packet_game_play_ack_.err == 31 )
 				{
 					GameObject copy = GameObject.Find("TournamentController");
-					copy.GetComponent<TournamentController>().HaveBreakTime();
+					if( null != copy )
+						copy.GetComponent<TournamentController>().HaveBreakTime();
 				}
 				packet_game_play_ack_ = null;
 				return;
