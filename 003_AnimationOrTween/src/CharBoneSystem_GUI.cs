@@ -17,6 +17,9 @@ public class CharBoneSystem_GUI : MessageBehaviour
     public bool                 is_cool_down_ = false;
     public  GameObject          obj_cool_down_bar_bg_;
     public UISprite			    obj_cool_down_bar_;
+    private Coroutine           change_gauge_co_;
+    private Coroutine           cool_down_co_;
+    private Coroutine           cool_down_bar_co_;
 
     void Start()
     {
@@ -32,11 +35,10 @@ public class CharBoneSystem_GUI : MessageBehaviour
         bone_gauge_ = 0;
         queue_gauge_.Clear();
 
-        // Stopping by name only affects coroutines started by name, and the ones here are started
-        // with an IEnumerator.
-        StopCoroutine("ChangeGauge");
-        StopCoroutine("AnimatingCoolDown");
-        StopCoroutine("AnimatinCoolDownBar");
+        // The running coroutines are stopped through the handles kept when they were started.
+        if (change_gauge_co_ != null) StopCoroutine(change_gauge_co_);
+        if (cool_down_co_ != null) StopCoroutine(cool_down_co_);
+        if (cool_down_bar_co_ != null) StopCoroutine(cool_down_bar_co_);
         obj_cool_down_bar_bg_.SetActive(false);
         obj_cool_down_bar_.gameObject.SetActive(false);
     }
@@ -69,7 +71,7 @@ public class CharBoneSystem_GUI : MessageBehaviour
             if (bone_gauge_ == next_gauge)
                 return;
 
-            StartCoroutine(ChangeGauge(bone_gauge_, next_gauge));
+            change_gauge_co_ = StartCoroutine(ChangeGauge(bone_gauge_, next_gauge));
             is_animation_ = true;
         }
     }
@@ -126,8 +128,9 @@ public class CharBoneSystem_GUI : MessageBehaviour
         // Pending gauge changes are dropped; the gauge counts as empty right away.
         queue_gauge_.Clear();
 
-        StartCoroutine(AnimatingCoolDown(_cool_time));
-        StartCoroutine(AnimatinCoolDownBar(_cool_time));
+        is_cool_down_ = true;
+        cool_down_co_ = StartCoroutine(AnimatingCoolDown(_cool_time));
+        cool_down_bar_co_ = StartCoroutine(AnimatinCoolDownBar(_cool_time));
         bone_gauge_ = 0;
     }
 

@@ -295,6 +295,15 @@ namespace UnityEngine
             }
         }
 
+        internal static void StopCoroutine(Coroutine routine)
+        {
+            lock (Sync)
+            {
+                routine.done = true;
+                coroutines.Remove(routine);
+            }
+        }
+
         static void Step(Coroutine co)
         {
             try

@@ -224,6 +224,8 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(string methodName) { Engine.StopCoroutine(this, methodName); }
+
+        public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
     }
 
     public class Transform : Component
