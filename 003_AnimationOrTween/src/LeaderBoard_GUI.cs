@@ -15,6 +15,7 @@ public class LeaderBoard_GUI : MonoBehaviour
 	}
 	void Update() {
 		left_time_ -= Time.deltaTime;
+		if( left_time_ < 0 ) left_time_ = 0;
 		
 		// Example: 90061 seconds gives 1 day, 1 hour, 1 minute, 1 second; seconds are computed but
 		// not shown.
