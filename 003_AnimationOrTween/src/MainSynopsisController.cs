@@ -198,7 +198,7 @@ public class MainSynopsisController : MonoBehaviour
         _auto_button.SetActive(false);
         is_click_auto_ = true;
 
-        if (is_play_ == false)
+        if (is_play_ == false && index_ < 9)
             StartCoroutine(Animating());
     }
 }
