@@ -29,7 +29,7 @@ public class Member_SC_GUI : cUIScrollListBase {
 				DestroyImmediate(obj_profile_img_.mainTexture);
 				obj_profile_img_.mainTexture = null;
 			}
-			StartCoroutine(LoadPicture(_img_src));
+			StartCoroutine("LoadPicture", _img_src);
 		}
 	}
 	

@@ -223,6 +223,12 @@ namespace UnityEngine
             return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, null), methodName);
         }
 
+        public Coroutine StartCoroutine(string methodName, object value)
+        {
+            MethodInfo m = Engine.FindMethod(GetType(), methodName, 1);
+            return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, new[] { value }), methodName);
+        }
+
         public void StopCoroutine(string methodName) { Engine.StopCoroutine(this, methodName); }
 
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
