@@ -179,9 +179,9 @@ public sealed class NetworkManager
         {
 			if(e.SocketErrorCode == SocketError.WouldBlock || e.SocketErrorCode == SocketError.IOPending || e.SocketErrorCode == SocketError.NoBufferSpaceAvailable )
 			{
-				// Transient errors only wait; no new receive is posted, so reading stops until
-				// Receive is called again.
+				// Transient errors wait briefly, then post the receive again.
 				Thread.Sleep(30);
+				Receive(client);
 			}else
 			{
             	client.SetState(eSocketState.ERROR_RECEIVE, -1);
