@@ -38,6 +38,7 @@ public class Notice_GUI : MonoBehaviour {
 	}
 
 	public void Reset() {
+		map_notice_data_.Clear();
 		gameObject.SetActive(false);
 	}
 
