@@ -211,7 +211,7 @@ public class ProfileGUI : MonoBehaviour {
 		this.obj_bingo_count_.text = _packet.my_bingos.ToString();
 		this.obj_total_bingo_count_.text = _packet.total_bingo_played.ToString();
 
-		for( int i = 0 ; i < this.obj_badge_grid_.transform.childCount ; i++ ) {
+		for( int i = this.obj_badge_grid_.transform.childCount - 1 ; i >= 0 ; i-- ) {
 			Transform temp = this.obj_badge_grid_.transform.GetChild(i);
 			temp.parent = null;
 			Destroy( temp.gameObject );
