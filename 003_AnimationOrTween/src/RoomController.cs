@@ -291,10 +291,11 @@ public class RoomController : MessageBehaviour
                 return;
             }
 
-            // A cards list shorter than pucharsed_card_count_ throws here and leaves trailing
-            // entries null, which later loops over card_ would hit.
+            // The count is limited to the cards the ack carries, so no entry of card_ is left
+            // null for later loops over card_.
             try
             {
+                pucharsed_card_count_ = Math.Min(pucharsed_card_count_, packet_buy_card_ack_.cards.Count);
                 card_ = new BingoCard[pucharsed_card_count_];
                 for (int i = 0; i < pucharsed_card_count_; ++i)
                 {
