@@ -42,9 +42,9 @@ public class RoomSizer : MonoBehaviour
         if (fRatio <= 1.34f) // 4:3 tablet size
         {
             // 수평 포지션 정렬
-            trans_user_profile_.localScale = new Vector2(0.9f, 0.9f);
-            trans_coin_.localScale = new Vector2(0.9f, 0.9f);
-            trans_ticket_.localScale = new Vector2(0.9f, 0.9f);
+            trans_user_profile_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
+            trans_coin_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
+            trans_ticket_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
 
             // These three shifts are relative to the current position, so running this twice would
             // move them twice; the other branches set absolute positions instead.
@@ -52,29 +52,29 @@ public class RoomSizer : MonoBehaviour
             trans_coin_.localPosition = new Vector2(trans_coin_.localPosition.x + 20.0f, trans_coin_.localPosition.y);
             trans_ticket_.localPosition = new Vector2(trans_ticket_.localPosition.x - 110.0f, trans_ticket_.localPosition.y);
 
-            trans_before_left_.localScale = new Vector2(0.85f, 0.85f);
-            trans_before_right_.localScale = new Vector2(0.85f, 0.85f);
+            trans_before_left_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
+            trans_before_right_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
 
 
 
             trans_before_left_.localPosition = new Vector2(-380.0f, -177.0f);
             trans_before_right_.localPosition = new Vector2(380.0f, -177.0f);
-            trans_buy_card_.localScale = new Vector2(0.85f, 0.85f);
+            trans_buy_card_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
             trans_buy_card_.localPosition = new Vector2(0.0f, -56.0f);
             // The tween target must match the new scale, otherwise playing the tween would snap
             // the panel back to the scale it was authored with.
             trans_buy_card_.GetComponent<TweenScale>().to = new Vector3(0.85f, 0.85f, 1.0f);
-            trans_select_item_.localScale = new Vector2(0.85f, 0.85f);
+            trans_select_item_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
             trans_select_item_.localPosition = new Vector2(0.0f, -56.0f);
             trans_select_item_.GetComponent<TweenScale>().to = new Vector3(0.85f, 0.85f, 1.0f);
-            trans_ready_.localScale = new Vector2(0.85f, 0.85f);
+            trans_ready_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
             trans_ready_.localPosition = new Vector2(0.0f, -56.0f);
             trans_ready_.GetComponent<TweenScale>().to = new Vector3(0.85f, 0.85f, 1.0f);
-            trans_menu_in_game_.localScale = new Vector2(0.85f, 0.85f);
+            trans_menu_in_game_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
             trans_menu_in_game_.localPosition = new Vector2(-367.0f, 234.0f);
 
 
-            trans_numbers_.localScale = new Vector2(0.8f, 0.8f);
+            trans_numbers_.localScale = new Vector3(0.8f, 0.8f, 1.0f);
             trans_numbers_.localPosition = new Vector2(440.0f, 280.0f);
 
 
@@ -96,20 +96,20 @@ public class RoomSizer : MonoBehaviour
                     {
                         // Scales each ball inside the clipped rail, not the panel itself, so the
                         // clip region stays in unscaled units.
-                        child.GetChild(j).localScale = new Vector2(0.72f, 0.72f);
+                        child.GetChild(j).localScale = new Vector3(0.72f, 0.72f, 1.0f);
                     }
                 }
                 else
                 {
 
-                    child.transform.localScale = new Vector2(0.85f, 0.85f);
+                    child.transform.localScale = new Vector3(0.85f, 0.85f, 1.0f);
                 }
             }
 
             trans_ball_rail.localPosition = new Vector2(51f, 245f);
 
             trans_item_slot_3_.localPosition = new Vector2(-388.0f, -287.0f);
-            trans_card_pivot_.localScale = new Vector2(0.85f, 0.85f);
+            trans_card_pivot_.localScale = new Vector3(0.85f, 0.85f, 1.0f);
             trans_card_panel_.localPosition = new Vector2(-52.0f, -42.0f);
 
             trans_arrow_.localPosition = new Vector2(-52.0f, 8.0f);
@@ -128,29 +128,29 @@ public class RoomSizer : MonoBehaviour
 
 
 
-            trans_before_left_.localScale = new Vector2(0.95f, 0.95f);
-            trans_before_right_.localScale = new Vector2(0.95f, 0.95f);
+            trans_before_left_.localScale = new Vector3(0.95f, 0.95f, 1.0f);
+            trans_before_right_.localScale = new Vector3(0.95f, 0.95f, 1.0f);
 
             trans_before_left_.localPosition = new Vector2(-427.0f, -154.0f);
             trans_before_right_.localPosition = new Vector2(428.0f, -154.0f);
-            trans_buy_card_.localScale = new Vector2(0.95f, 0.95f);
+            trans_buy_card_.localScale = new Vector3(0.95f, 0.95f, 1.0f);
             trans_buy_card_.localPosition = new Vector2(0.0f, -18.0f);
             trans_buy_card_.GetComponent<TweenScale>().to = new Vector3(0.95f, 0.95f, 1.0f);
-            trans_select_item_.localScale = new Vector2(0.95f, 0.95f);
+            trans_select_item_.localScale = new Vector3(0.95f, 0.95f, 1.0f);
             trans_select_item_.localPosition = new Vector2(0.0f, -18.0f);
             trans_select_item_.GetComponent<TweenScale>().to = new Vector3(0.95f, 0.95f, 1.0f);
-            trans_ready_.localScale = new Vector2(0.95f, 0.95f);
+            trans_ready_.localScale = new Vector3(0.95f, 0.95f, 1.0f);
             trans_ready_.localPosition = new Vector2(0.0f, -18.0f);
             trans_ready_.GetComponent<TweenScale>().to = new Vector3(0.95f, 0.95f, 1.0f);
-            trans_menu_in_game_.localScale = new Vector2(0.9f, 0.9f);
+            trans_menu_in_game_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
             trans_menu_in_game_.localPosition = new Vector2(-417.0f, 234.0f);
 
-            trans_numbers_.localScale = new Vector2(0.9f, 0.9f);
+            trans_numbers_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
             trans_numbers_.localPosition = new Vector2(504.0f, 280.0f);
 
             trans_ball_rail.localPosition = new Vector2(60.0f, 247f);
             trans_item_slot_3_.localPosition = new Vector2(-413.0f, -287f);
-            trans_card_pivot_.localScale = new Vector2(0.9f, 0.9f);
+            trans_card_pivot_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
             trans_card_panel_.localPosition = new Vector2(-13.0f, -39.0f);
 
             trans_arrow_.localPosition = new Vector2(-11.0f, 3.0f);
@@ -170,10 +170,10 @@ public class RoomSizer : MonoBehaviour
 
             trans_before_left_.localPosition = new Vector2(-466f, -154f);
             trans_before_right_.localPosition = new Vector2(465f, -154f);
-            trans_menu_in_game_.localScale = new Vector2(0.9f, 0.9f);
+            trans_menu_in_game_.localScale = new Vector3(0.9f, 0.9f, 1.0f);
             trans_menu_in_game_.localPosition = new Vector2(-470.0f, 234.0f);
 
-            trans_numbers_.localScale = new Vector2(0.95f, 0.95f);
+            trans_numbers_.localScale = new Vector3(0.95f, 0.95f, 1.0f);
             trans_numbers_.localPosition = new Vector2(504.0f, 280.0f);
 
             // Resolves to x = 17.
