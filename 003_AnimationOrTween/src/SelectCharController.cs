@@ -47,8 +47,8 @@ public class SelectCharController : MonoBehaviour
 
 		obj_ment_.gameObject.SetActive ( true );
 
-		// The ack handler is registered only after both half-second waits, so the button can send
-		// a request before any handler is set.
+		// The ack handler is registered after both half-second waits, just before the button may
+		// send a request.
 		BingoManager.client.SetRecvDelegate ( ePacketType.BINGO_PACKET_CHARACTER_SELECT_ACK, new NetworkDelegate.RecvDelegate ( OnRecvCharacterSelectAck ) );
 
 		can_select_character_ = true;
@@ -143,7 +143,7 @@ public class SelectCharController : MonoBehaviour
 	{
 		// Only one select request is ever sent; once this flag is set, later clicks are ignored
 		// even if no ack comes back.
-		if ( is_selected_and_complete_send_to_server_ )
+		if ( is_selected_and_complete_send_to_server_ || !can_select_character_ || selected_char_id_ == 0 )
 			return ;
 
 		SoundManager.Instance.Play ( "ui_button_a", 0.3f );
@@ -159,6 +159,8 @@ public class SelectCharController : MonoBehaviour
 
 	private void OnSelectCharacter ( GameObject _obj_character )
 	{
+		if ( is_selected_and_complete_send_to_server_ )
+			return ;
 		DeSelectObject ( obj_alex_ );
 		DeSelectObject ( obj_bass_ );
 		DeSelectObject ( obj_sunny_ );
