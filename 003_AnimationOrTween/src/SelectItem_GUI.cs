@@ -136,9 +136,15 @@ public class SelectItem_GUI : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Resetting the screen drops the selections but does not refund the coins they charged.
+	/// Resetting the screen refunds the coins the selections charged, then drops the selections.
 	/// </summary>
 	public void OnRefundCard() {
+		for(int i = 0; i < this.is_selected.Length; ++i) {
+			if(this.is_selected[i])
+				this.ProcessSubItemPriceInWallet(this.obj_item_list_[i].name, false);
+		}
+		if(this.start_item_ != string.Empty)
+			this.ProcessSubItemPriceInWallet(this.start_item_, false);
 		Refresh();
 	}
 	
