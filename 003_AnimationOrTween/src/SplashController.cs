@@ -74,8 +74,11 @@ public class SplashController : MonoBehaviour {
 			yield return new WaitForSeconds ( delay_per_frame );
 		}
 
-		// This is read only once, after the fade; a status reply that arrives later never opens
-		// the title screen.
+		// This waits after the fade until the status check succeeds, then opens the title
+		// screen.
+		while ( !server_status_good_ )
+			yield return null;
+
 		if ( server_status_good_ )
 		{
 			AsyncOperation async = Application.LoadLevelAsync ( "title" );
@@ -105,9 +108,15 @@ public class SplashController : MonoBehaviour {
 		string[] lines = System.Text.Encoding.UTF8.GetString ( receiveBuffer ).Split (stringSeparators, System.StringSplitOptions.RemoveEmptyEntries);
 
 		// The first non-empty line is the result code: 0 allows play, 1 shows the server text from
-		// the remaining lines, 2 asks for an update, 3 shows maintenance. Text that is not a
-		// number throws here.
-		uint result_code = uint.Parse ( lines[ 0 ] );
+		// the remaining lines, 2 asks for an update, 3 shows maintenance. An empty reply or text
+		// that is not a number shows the reconnect dialog.
+		uint result_code;
+		if ( lines.Length == 0 || !uint.TryParse ( lines[ 0 ], out result_code ) )
+		{
+			BingoManager.Instance.ShowReconnectDialog ();
+			webRequest.Dispose ();
+			yield break;
+		}
 		if ( result_code == 0 )
 		{
 			server_status_good_ = true;
