@@ -18,6 +18,7 @@ public class WeekResult_GUI : MonoBehaviour
 		obj_label_coins_.text 	  = packet_tournament_result_.rank_coin.ToString();
 		obj_label_tickets_.text   = packet_tournament_result_.rank_ticket.ToString();
 		bool is_includ_user = false;
+		Coroutine slot3_img_load = null;
 
 		// Shows at most the first four server ranks; a shorter list leaves the remaining slots
 		// unchanged.
@@ -33,8 +34,11 @@ public class WeekResult_GUI : MonoBehaviour
 			// The picture is skipped when the URL is empty; "?type=s75" is appended to request
 			// that image size.
 			if(!packet_tournament_result_.ranks[ i ].profile_image_url.Equals(string.Empty)) {
-				StartCoroutine( WWWFunction.GetPictureFromUrl( obj_top_rank_[ i ].user_img_ ,
+				Coroutine img_load = StartCoroutine( WWWFunction.GetPictureFromUrl( obj_top_rank_[ i ].user_img_ ,
 				                             packet_tournament_result_.ranks[ i ].profile_image_url + "?type=s75") );
+				if( i == 3 ) {
+					slot3_img_load = img_load;
+				}
 			}
 
 			if(packet_tournament_result_.ranks[ i ].self == true) {
@@ -46,6 +50,9 @@ public class WeekResult_GUI : MonoBehaviour
 		// When the player is not among the four, the fourth slot is overwritten with the player's
 		// own rank and coins.
 		if( is_includ_user == false ) { // 만약에 서버에서 온 리스트 4개에 본인이 포함되지 않았다면
+			if( slot3_img_load != null ) {
+				StopCoroutine( slot3_img_load );
+			}
 			if( BingoManager.user_type_ == BingoManager.eLoginType.BAND_USER ) {
 
 				obj_top_rank_[ 3 ].user_name_.text  = BandSDKManager.Instance.player_info_.user_name_ ;
