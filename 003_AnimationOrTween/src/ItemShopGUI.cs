@@ -52,7 +52,7 @@ public class ItemShopGUI : MonoBehaviour
 		float pivot = (float)Screen.width / (float)Screen.height;
 		if (pivot <= 1.34f)
 		{
-			this.transform.localScale = new Vector2(0.87f, 0.87f);
+			this.transform.localScale = new Vector3(0.87f, 0.87f, 1.0f);
 			this.GetComponent<TweenScale>().@to = new Vector3(0.87f, 0.87f, 1.0f);
 		}
 		switch (_tab_type)

@@ -41,11 +41,11 @@ public class LobbySizer : MonoBehaviour
 
 		if( ratio <= full_hd_ratio )
 		{
-			obj_top_info_.localScale = new Vector2( 0.9f, 0.9f );
+			obj_top_info_.localScale = new Vector3( 0.9f, 0.9f, 1f );
 			obj_top_info_profile_.localPosition = new Vector2( -355f, obj_top_info_profile_.localPosition.y );
 			obj_top_info_ticket_.localPosition = new Vector2( 373f, obj_top_info_ticket_.localPosition.y );			
 
-			obj_menu_.localScale = new Vector2( 0.9f, 0.9f );
+			obj_menu_.localScale = new Vector3( 0.9f, 0.9f, 1f );
 			
 			// The left menu takes its height from the right top menu, so the two stay level.
 			obj_left_top_menu_.localPosition = new Vector2( -440f, ((Component)obj_right_top_menu_).transform.localPosition.y + 90f );
@@ -87,23 +87,23 @@ public class LobbySizer : MonoBehaviour
 			float ob_ratio = 1 - ( 1.7f - ratio);
 			float i_ratio = 1 + ( 1.7f - ratio);
 			
-			obj_top_info_.localScale = new Vector2( ob_ratio, ob_ratio );
+			obj_top_info_.localScale = new Vector3( ob_ratio, ob_ratio, 1f );
 			obj_menu_.localPosition = new Vector2( ((Component)obj_menu_).transform.localPosition.x * ob_ratio, ((Component)obj_menu_).transform.localPosition.y );
 			
 			// The info items scale up by i_ratio, which roughly cancels the parent shrink: 0.9 ×
 			// 1.1 = 0.99.
-			obj_top_info_profile_.localScale = new Vector2( i_ratio, i_ratio );
-			obj_top_info_coin_.localScale = new Vector2( i_ratio, i_ratio );
-			obj_top_info_ticket_.localScale = new Vector2( i_ratio, i_ratio );
+			obj_top_info_profile_.localScale = new Vector3( i_ratio, i_ratio, 1f );
+			obj_top_info_coin_.localScale = new Vector3( i_ratio, i_ratio, 1f );
+			obj_top_info_ticket_.localScale = new Vector3( i_ratio, i_ratio, 1f );
 
-			obj_menu_.localScale = new Vector2( ob_ratio, 1f );
+			obj_menu_.localScale = new Vector3( ob_ratio, 1f, 1f );
 
 			for (int i = 0; i < obj_menu_.childCount; i++)
 			{
 				Transform child = obj_menu_.GetChild(i);
 				// Each menu child is widened by i_ratio against the parent's horizontal shrink.
 				// The button scale effect is turned off so it does not reset that scale on press.
-				child.localScale = new Vector2( i_ratio , 1f );
+				child.localScale = new Vector3( i_ratio , 1f, 1f );
 				UIButtonScale button_size = ((Component)child).GetComponent<UIButtonScale>();
 				if( button_size != null )
 					button_size.enabled = false;

@@ -49,7 +49,7 @@ public class SocialCenter_GUI : MonoBehaviour {
         float fScreenRatio = (float)Screen.width / (float)Screen.height;
         if (fScreenRatio < 1.7f) {	// 800x480
             float _scale = 1f - (1.7f - fScreenRatio);
-            transform.FindChild("sizer").localScale = new Vector2(_scale, _scale);
+            transform.FindChild("sizer").localScale = new Vector3(_scale, _scale, 1.0f);
 
             UIPanel panel = obj_band_scroll_view_.GetComponent<UIPanel>();
             // The clip region and grid cells are scaled by the same factor so the band list keeps
