@@ -161,6 +161,7 @@ public class GameTests
     [InlineData("2", "[device] ShowNeedUpdateDialog()")]
     [InlineData("3", "\"We'll be back.\"")]
     [InlineData(null, "[device] ShowReconnectDialog()")]
+    [InlineData("", "[device] ShowReconnectDialog()")]
     public void SplashFollowsTheStatusPage(string status, string shown)
     {
         using (Servers servers = new Servers())
@@ -273,7 +274,12 @@ public class GameTests
             using (Game game = servers.Start())
             {
                 LoginAsGuest(game);
-                SkipToLobby(game, "1301");
+                game.WaitFor("MainSynopsisController");
+                game.Type("tap button_skip MainSynopsisController OnButtonSkip");
+                // Select before any card is tapped sends nothing, so the card tapped next is the one chosen.
+                game.WaitFor("Choose your character");
+                game.Type("tap button_select SelectCharController OnButtonSelect");
+                PickCharacter(game, "1301");
                 game.WaitFor("sunny_ingame(Clone) <Idle>");
             }
             using (Game game = servers.Start())
