@@ -325,9 +325,9 @@ public class BingoManager : MonoBehaviour
 				// returns null when that object is absent, and then nothing is done.
 				if( packet_game_play_ack_.err == 30 || packet_game_play_ack_.err == 31 )
 				{
-					GameObject copy = GameObject.Find("TournamentController");
-					if( null != copy )
-						copy.GetComponent<TournamentController>().HaveBreakTime();
+					GameObject tournament_controller = GameObject.Find("TournamentController");
+					if( null != tournament_controller )
+						tournament_controller.GetComponent<TournamentController>().HaveBreakTime();
 				}
 				packet_game_play_ack_ = null;
 				return;
@@ -356,24 +356,24 @@ public class BingoManager : MonoBehaviour
 			current_room_left_bingo_	= packet_info_push_.bingoes_left;
 			current_room_total_card_	= packet_info_push_.total_card;
 
-			GameObject oPopup_object = GameObject.Find("GameRoomController");
+			GameObject obj_room_controller = GameObject.Find("GameRoomController");
 			// With no room controller in the scene, the counts are still stored above, and only
 			// the UI refresh is skipped.
-			if( null == oPopup_object )
+			if( null == obj_room_controller )
 			{
 				packet_info_push_ = null;
 				return;
 			}
 			
-			oPopup_object.GetComponent<RoomUIManager_GUI>().RefreshGameInfo();
+			obj_room_controller.GetComponent<RoomUIManager_GUI>().RefreshGameInfo();
 			packet_info_push_ = null;
 		}
 		else if( null != packet_level_up_push_ )
 		{
-			GameObject oPopup_object = GameObject.Find("GameRoomController");
-			if( null != oPopup_object )
+			GameObject obj_room_controller = GameObject.Find("GameRoomController");
+			if( null != obj_room_controller )
 			{
-				oPopup_object.GetComponent<RoomUIManager_GUI>().ShowLevelUpBox( packet_level_up_push_ );
+				obj_room_controller.GetComponent<RoomUIManager_GUI>().ShowLevelUpBox( packet_level_up_push_ );
 			}
 			packet_level_up_push_ = null;
 		}

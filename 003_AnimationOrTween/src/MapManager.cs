@@ -328,7 +328,7 @@ public class MapManager : MonoBehaviour {
 	/// The _next_animation argument is never read; the target comes from animation_index after the
 	/// step.
 	/// </summary>
-	private IEnumerator MoveNextMap(BackgroundMapData _next_animation, float _vector) {
+	private IEnumerator MoveNextMap(BackgroundMapData _next_animation, float _direction) {
 		// Start is disabled for the whole move and re-enabled only if the destination room is
 		// open.
 		obj_button_game_start_.GetComponent<UIButtonMessage>().enabled = false;
@@ -340,7 +340,7 @@ public class MapManager : MonoBehaviour {
 		bool		can_entry_current_room = uint.Parse(GetCurrentMapId()) <= uint.Parse(BingoManager.last_can_enter_room_id_);
 		
 		// 다음 맵에 대한 변경
-		animation_index += (int)_vector;
+		animation_index += (int)_direction;
 		// Clamped at both ends, so a step past the last or first room re-enters the same room.
 		if(animation_index >= animation_names_.Count) {
 			animation_index = animation_names_.Count -1;
@@ -379,10 +379,10 @@ public class MapManager : MonoBehaviour {
 		// Turns 2.5 degrees per 0.01 s step until the pivot passes 50 (right) or drops below 310
 		// (left), i.e. about 50 degrees either way.
 		while(true) {
-			obj_pivot_.Rotate(new Vector3(0f, 0f, _vector * move_speed_));
+			obj_pivot_.Rotate(new Vector3(0f, 0f, _direction * move_speed_));
 			yield return new WaitForSeconds(0.01f);
-			if(is_moving_left == true && obj_pivot_.localEulerAngles.z > 50f && _vector > 0f) break;
-			if(is_moving_right == true && obj_pivot_.localEulerAngles.z < 310f && _vector < 0f) break;
+			if(is_moving_left == true && obj_pivot_.localEulerAngles.z > 50f && _direction > 0f) break;
+			if(is_moving_right == true && obj_pivot_.localEulerAngles.z < 310f && _direction < 0f) break;
 		}
 		
 		// 해당 맵의 정보 변경
@@ -419,10 +419,10 @@ public class MapManager : MonoBehaviour {
 		// 차일드 그림판 보정
 		obj_pivot_.localEulerAngles = new Vector3(0f, 0f, 360f - obj_pivot_.localEulerAngles.z);
 		while(true) {
-			obj_pivot_.Rotate(new Vector3(0f, 0f, _vector * move_speed_));
+			obj_pivot_.Rotate(new Vector3(0f, 0f, _direction * move_speed_));
 			yield return new WaitForSeconds(0.01f);
 			// Stops within 3 degrees of zero, then snaps to exactly 0.
-			if((obj_pivot_.localEulerAngles.z < 360f && obj_pivot_.localEulerAngles.z > 357f && _vector > 0f) || (obj_pivot_.localEulerAngles.z < 3f && obj_pivot_.localEulerAngles.z > 0f && _vector < 0f)) break;
+			if((obj_pivot_.localEulerAngles.z < 360f && obj_pivot_.localEulerAngles.z > 357f && _direction > 0f) || (obj_pivot_.localEulerAngles.z < 3f && obj_pivot_.localEulerAngles.z > 0f && _direction < 0f)) break;
 		}
 		obj_pivot_.localEulerAngles = new Vector3(0f, 0f, 0f);
 

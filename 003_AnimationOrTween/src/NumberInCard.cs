@@ -138,8 +138,8 @@ public class NumberInCard : MonoBehaviour
 	{
 		// A child named "highlight" marks an existing highlight, so a second call makes no new
 		// effect.
-		Transform is_highlight = transform.FindChild("highlight");
-		if (is_highlight != null)
+		Transform highlight = transform.FindChild("highlight");
+		if (highlight != null)
 		{
 			return;
 		}
@@ -152,18 +152,18 @@ public class NumberInCard : MonoBehaviour
 	//--------------------------------------------------------------------
 	public void RemoveHighlight()
 	{
-		Transform is_highlight = transform.FindChild("highlight");
-		if (is_highlight == null)
+		Transform highlight = transform.FindChild("highlight");
+		if (highlight == null)
 		{
 			return;
 		}
 
 		// Returns the effect to the pool: it is renamed back to "cell_effect", reparented and
 		// deactivated, so later lookups no longer find it.
-		is_highlight.name = "cell_effect";
-		is_highlight.parent = CellEffectPoolManager.Instance.transform;
-		is_highlight.GetComponent<CellEffect>().is_play = false;
-		is_highlight.gameObject.SetActive(false);
+		highlight.name = "cell_effect";
+		highlight.parent = CellEffectPoolManager.Instance.transform;
+		highlight.GetComponent<CellEffect>().is_play = false;
+		highlight.gameObject.SetActive(false);
 	}
 
 	public void PutRandomBall()

@@ -224,7 +224,7 @@ public class RoomUIManager_GUI : MonoBehaviour {
         Panel_Result_In_Band_.SetActive(false);
 
         // currency increase message.
-        uint card_count_type = Panel_Buy_Card.GetComponent<BuyCard_GUI>().bet_value_;
+        uint bet_value = Panel_Buy_Card.GetComponent<BuyCard_GUI>().bet_value_;
 
         // Increase game limited score.
         if(BingoManager.current_room_type_ == packet.GameType.GAME_MAIN || BingoManager.current_room_type_ == packet.GameType.GAME_SEASON || BingoManager.current_room_type_ == packet.GameType.GAME_TOURNAMENT)
@@ -235,16 +235,16 @@ public class RoomUIManager_GUI : MonoBehaviour {
             switch (room_info_.pucharsed_card_count_)
             {
                 case 1:
-                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_1_ * card_count_type;
+                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_1_ * bet_value;
                     break;
                 case 2:
-                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_2_ * card_count_type;
+                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_2_ * bet_value;
                     break;
                 case 3:
-                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_3_ * card_count_type;
+                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_3_ * bet_value;
                     break;
                 case 4:
-                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_4_ * card_count_type;
+                    increase_ticket = GameDataManager.GetRoomData(BingoManager.current_room_id_).card_price_4_ * bet_value;
                     break;
             }
 
