@@ -112,7 +112,7 @@ public class ClientSocket
 	public void SetRecvDelegate(ePacketType packetType, NetworkDelegate.RecvDelegate handler)
 	{
 		// One handler per packet type; setting again replaces the earlier one.
-		methodTable[(int)packetType] = (object)handler;						
+		methodTable[(int)packetType] = handler;						
 	}
 	
 	public void RemoveRecvDelegate(ePacketType packetType)
@@ -150,7 +150,7 @@ public class ClientSocket
 		{
 			case eSocketState.RECEIVE :
 			{
-				recvHandler = (NetworkDelegate.RecvDelegate)methodTable[(int)packetType];				
+				recvHandler = (NetworkDelegate.RecvDelegate)methodTable[packetType];				
 				recvPacketType = packetType;
 				if(recvHandler != null)
 					recvHandler(this, buff);
@@ -180,7 +180,7 @@ public class ClientSocket
 			break;
 			case eSocketState.RECEIVE :
 			{				
-				recvHandler = (NetworkDelegate.RecvDelegate)methodTable[(int)packetType];								
+				recvHandler = (NetworkDelegate.RecvDelegate)methodTable[packetType];								
 				recvPacketType = packetType;
 				if(recvHandler != null)
 					recvHandler(this, null);

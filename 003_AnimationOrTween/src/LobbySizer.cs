@@ -48,10 +48,10 @@ public class LobbySizer : MonoBehaviour
 			obj_menu_.localScale = new Vector3( 0.9f, 0.9f, 1f );
 			
 			// The left menu takes its height from the right top menu, so the two stay level.
-			obj_left_top_menu_.localPosition = new Vector2( -440f, ((Component)obj_right_top_menu_).transform.localPosition.y + 90f );
-			obj_right_top_menu_.localPosition = new Vector2( 422f, ((Component)obj_right_top_menu_).transform.localPosition.y + 90f );
-			obj_right_middle_menu_.localPosition = new Vector2( 422f, ((Component)obj_right_middle_menu_).transform.localPosition.y + 90f );
-			obj_right_bottom_menu_.localPosition = new Vector2( 440f, ((Component)obj_right_bottom_menu_).transform.localPosition.y + 90f );
+			obj_left_top_menu_.localPosition = new Vector2( -440f, obj_right_top_menu_.localPosition.y + 90f );
+			obj_right_top_menu_.localPosition = new Vector2( 422f, obj_right_top_menu_.localPosition.y + 90f );
+			obj_right_middle_menu_.localPosition = new Vector2( 422f, obj_right_middle_menu_.localPosition.y + 90f );
+			obj_right_bottom_menu_.localPosition = new Vector2( 440f, obj_right_bottom_menu_.localPosition.y + 90f );
 
 			obj_message_center_.localPosition = new Vector2( obj_message_center_.localPosition.x + 100f, obj_message_center_.localPosition.y );
 			obj_social_center_.localPosition = new Vector2( obj_social_center_.localPosition.x + 100f, obj_social_center_.localPosition.y );
@@ -69,10 +69,10 @@ public class LobbySizer : MonoBehaviour
 			obj_top_info_coin_.localPosition = new Vector2( 20f, obj_top_info_coin_.localPosition.y );
 			obj_top_info_ticket_.localPosition = new Vector2( 373f, obj_top_info_ticket_.localPosition.y );
 			
-			obj_left_top_menu_.localPosition = new Vector2( -453f, ((Component)obj_right_top_menu_).transform.localPosition.y );
-			obj_right_top_menu_.localPosition = new Vector2( 433f, ((Component)obj_right_top_menu_).transform.localPosition.y );
-			obj_right_middle_menu_.localPosition = new Vector2( 433f, ((Component)obj_right_middle_menu_).transform.localPosition.y );
-			obj_right_bottom_menu_.localPosition = new Vector2( 523f, ((Component)obj_right_bottom_menu_).transform.localPosition.y );
+			obj_left_top_menu_.localPosition = new Vector2( -453f, obj_right_top_menu_.localPosition.y );
+			obj_right_top_menu_.localPosition = new Vector2( 433f, obj_right_top_menu_.localPosition.y );
+			obj_right_middle_menu_.localPosition = new Vector2( 433f, obj_right_middle_menu_.localPosition.y );
+			obj_right_bottom_menu_.localPosition = new Vector2( 523f, obj_right_bottom_menu_.localPosition.y );
 			
 			obj_message_center_.localPosition = new Vector2( obj_message_center_.localPosition.x  + 70f, obj_message_center_.localPosition.y );
 			obj_social_center_.localPosition = new Vector2( obj_social_center_.localPosition.x  + 70f, obj_social_center_.localPosition.y );
@@ -88,7 +88,7 @@ public class LobbySizer : MonoBehaviour
 			float i_ratio = 1 + ( 1.7f - ratio);
 			
 			obj_top_info_.localScale = new Vector3( ob_ratio, ob_ratio, 1f );
-			obj_menu_.localPosition = new Vector2( ((Component)obj_menu_).transform.localPosition.x * ob_ratio, ((Component)obj_menu_).transform.localPosition.y );
+			obj_menu_.localPosition = new Vector2( obj_menu_.localPosition.x * ob_ratio, obj_menu_.localPosition.y );
 			
 			// The info items scale up by i_ratio, which roughly cancels the parent shrink: 0.9 ×
 			// 1.1 = 0.99.
@@ -104,7 +104,7 @@ public class LobbySizer : MonoBehaviour
 				// Each menu child is widened by i_ratio against the parent's horizontal shrink.
 				// The button scale effect is turned off so it does not reset that scale on press.
 				child.localScale = new Vector3( i_ratio , 1f, 1f );
-				UIButtonScale button_size = ((Component)child).GetComponent<UIButtonScale>();
+				UIButtonScale button_size = child.GetComponent<UIButtonScale>();
 				if( button_size != null )
 					button_size.enabled = false;
 			}

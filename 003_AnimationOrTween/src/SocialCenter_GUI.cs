@@ -73,7 +73,7 @@ public class SocialCenter_GUI : MonoBehaviour {
 		obj_band_center_child_.onFinished = OnCenter;
 
 		foreach (BandSDKManager.BandInfo _Band in BandSDKManager.Instance.bands_) {
-			GameObject obj_Band = NGUITools.AddChild(obj_band_scroll_view_.gameObject, pref_band_) as GameObject;
+			GameObject obj_Band = NGUITools.AddChild(obj_band_scroll_view_.gameObject, pref_band_);
 			obj_Band.name = _Band.band_key_;
 
 			Band_SC_GUI gui_Band = obj_Band.GetComponent<Band_SC_GUI>();

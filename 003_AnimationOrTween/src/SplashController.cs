@@ -136,7 +136,7 @@ public class SplashController : MonoBehaviour {
 			}
 
 			GameObject obj_status_error = ui_root_.CreatePrefab ( "ui_status_error" );
-			StatusError_GUI obj_script = obj_status_error.GetComponent <StatusError_GUI> () as StatusError_GUI;
+			StatusError_GUI obj_script = obj_status_error.GetComponent <StatusError_GUI> ();
 
 			obj_script.SetErrorMsg ( server_message );
 		}
@@ -148,7 +148,7 @@ public class SplashController : MonoBehaviour {
 		else if ( result_code == 3 )
 		{
 			GameObject obj_status_error = ui_root_.CreatePrefab ( "ui_status_error" );
-			StatusError_GUI obj_script = obj_status_error.GetComponent <StatusError_GUI> () as StatusError_GUI;
+			StatusError_GUI obj_script = obj_status_error.GetComponent <StatusError_GUI> ();
 
 			obj_script.SetErrorMsg ( "We'll be back." );
 		}
