@@ -142,7 +142,7 @@ public class BallRail_GUI : MonoBehaviour
 	void Initialize()
 	{
 		// Indexed directly by ball number 0–75, hence 76 entries.
-		is_added = new bool[76];
+		is_added = new bool[RoomController.BALL_NUMBER_MAX];
 	
 		is_initialize = true;
 	}
@@ -156,7 +156,7 @@ public class BallRail_GUI : MonoBehaviour
 		is_move_ball_head_ = false;
 
 		// 데굴데굴 굴러온 숫자 중에 빙고에 입력했던 숫자들 삭제하거나, 정리하기
-		for(int i = 0; i <= 75; ++i)
+		for(int i = 0; i < RoomController.BALL_NUMBER_MAX; ++i)
 		{
 			is_added[i] = false;
 		}

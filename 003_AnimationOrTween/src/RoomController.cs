@@ -218,7 +218,7 @@ public class RoomController : MessageBehaviour
         bingo_push_count_ = 0;
         // Indexes 0 to 75 cover all BALL_NUMBER_MAX slots; a ball numbered 76 would fall outside
         // this array.
-        for (int i = 0; i <= 75; ++i)
+        for (int i = 0; i < BALL_NUMBER_MAX; ++i)
         {
             pick_up_ball_[i] = false;
         }

@@ -29,7 +29,7 @@ public class TournamentController : MonoBehaviour {
 
         // Below level 5 the start button is disabled and greyed, and nothing later in this class
         // turns it back on.
-        if (BingoManager.player_level_ < 5) { 
+        if (BingoManager.player_level_ < LimitLevel.TOURNAMENT_LV) { 
             obj_button_game_state_.GetComponent<UIButtonMessage>().enabled = false;        
             obj_button_game_state_.spriteName = "button_gamestart_gray_level";
         }
