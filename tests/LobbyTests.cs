@@ -2,7 +2,7 @@ using System;
 using packet;
 using Xunit;
 
-/// <summary>The lobby's jobs, run by a seeded guest past the tutorial.</summary>
+/// <summary>The lobby, run by a seeded guest past the tutorial.</summary>
 public class LobbyTests
 {
     /// <summary>Shows the screen until the text has gone from it (a destroyed object goes at the frame's end).</summary>

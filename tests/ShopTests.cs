@@ -7,7 +7,7 @@ using packet;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The item shop opened from the lobby: store packs (B1), an offer by its number (B2), bone packs (B3).</summary>
+/// <summary>The item shop opened from the lobby: store packs, an offer by its number, bone packs.</summary>
 public class ShopTests
 {
     const string Shop = "ui_game_item_shop(Clone)";

@@ -2,7 +2,7 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
-/// <summary>The social jobs: the Band social centre, invitations, gifts, the friend panel and the Band post.</summary>
+/// <summary>The Band social centre, invitations, gifts, the friend panel and the Band post.</summary>
 public class SocialTests
 {
     /// <summary>
