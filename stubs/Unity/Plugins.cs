@@ -13,8 +13,8 @@ public sealed class FB : ScriptableObject
 
 namespace Facebook
 {
-    /// <summary>The scripts only import this namespace.</summary>
-    public static class FacebookNamespace { }
+    /// <summary>The scripts only import this namespace; this is one of the SDK's types in it.</summary>
+    public enum HttpMethod { GET, POST, DELETE }
 }
 
 namespace JsonFx.Json
