@@ -13,9 +13,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
     /// in place, so fields missing from the stream keep their current values. A scalar field that
     /// appears twice ends with the later value.
     /// </summary>
-    private static packet.gLoginInfoAck Read(packet.gLoginInfoAck a, ProtoBuf.ProtoReader b) {
+    private static packet.gLoginInfoAck Read(packet.gLoginInfoAck obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
       
         bool flag;
         if (num != 1) {
@@ -38,7 +38,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                                                     // Numbers outside 1 to 15 are stored instead of
                                                                     // being dropped, so writing the object again
                                                                     // reproduces them.
-                                                                    if (a == null) {
+                                                                    if (obj == null) {
                                                                         packet.gLoginInfoAck gLoginInfoAck = new packet.gLoginInfoAck();
                                                                         // The new instance is registered with the reader
                                                                         // before any field value is read, so nested reads
@@ -46,66 +46,66 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                                                         // repeats this create-and-register step, so the
                                                                         // object is built when the first field arrives,
                                                                         // whatever its number.
-                                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck, b);
-                                                                        a = gLoginInfoAck;
+                                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck, reader);
+                                                                        obj = gLoginInfoAck;
                                                                     }
-                                                                    b.AppendExtensionData(a);
+                                                                    reader.AppendExtensionData(obj);
                                                                 } else {
-                                                                    if (a == null) {
+                                                                    if (obj == null) {
                                                                         packet.gLoginInfoAck gLoginInfoAck2 = new packet.gLoginInfoAck();
-                                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck2, b);
-                                                                        a = gLoginInfoAck2;
+                                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck2, reader);
+                                                                        obj = gLoginInfoAck2;
                                                                     }
-                                                                    num2 = b.ReadUInt32();
-                                                                    a.max_betting = num2;
+                                                                    num2 = reader.ReadUInt32();
+                                                                    obj.max_betting = num2;
                                                                 }
                                                             } else {
-                                                                if (a == null) {
+                                                                if (obj == null) {
                                                                     packet.gLoginInfoAck gLoginInfoAck3 = new packet.gLoginInfoAck();
-                                                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck3, b);
-                                                                    a = gLoginInfoAck3;
+                                                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck3, reader);
+                                                                    obj = gLoginInfoAck3;
                                                                 }
-                                                                num2 = b.ReadUInt32();
-                                                                a.purchase_count = num2;
+                                                                num2 = reader.ReadUInt32();
+                                                                obj.purchase_count = num2;
                                                             }
                                                         } else {
-                                                            if (a == null) {
+                                                            if (obj == null) {
                                                                 packet.gLoginInfoAck gLoginInfoAck4 = new packet.gLoginInfoAck();
-                                                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck4, b);
-                                                                a = gLoginInfoAck4;
+                                                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck4, reader);
+                                                                obj = gLoginInfoAck4;
                                                             }
-                                                            num2 = b.ReadUInt32();
-                                                            a.port = num2;
+                                                            num2 = reader.ReadUInt32();
+                                                            obj.port = num2;
                                                         }
                                                     } else {
-                                                        if (a == null) {
+                                                        if (obj == null) {
                                                             packet.gLoginInfoAck gLoginInfoAck5 = new packet.gLoginInfoAck();
-                                                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck5, b);
-                                                            a = gLoginInfoAck5;
+                                                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck5, reader);
+                                                            obj = gLoginInfoAck5;
                                                         }
-                                                        text = b.ReadString();
+                                                        text = reader.ReadString();
                                                         if (text != null) {
-                                                            a.ip = text;
+                                                            obj.ip = text;
                                                         }
                                                     }
                                                 } else {
-                                                    if (a == null) {
+                                                    if (obj == null) {
                                                         packet.gLoginInfoAck gLoginInfoAck6 = new packet.gLoginInfoAck();
-                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck6, b);
-                                                        a = gLoginInfoAck6;
+                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck6, reader);
+                                                        obj = gLoginInfoAck6;
                                                     }
-                                                    text = b.ReadString();
+                                                    text = reader.ReadString();
                                                     if (text != null) {
-                                                        a.room_id = text;
+                                                        obj.room_id = text;
                                                     }
                                                 }
                                             } else {
-                                                if (a == null) {
+                                                if (obj == null) {
                                                     packet.gLoginInfoAck gLoginInfoAck7 = new packet.gLoginInfoAck();
-                                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck7, b);
-                                                    a = gLoginInfoAck7;
+                                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck7, reader);
+                                                    obj = gLoginInfoAck7;
                                                 }
-                                                List<packet.gLoginInfoAck.Badge> list = a.badges;
+                                                List<packet.gLoginInfoAck.Badge> list = obj.badges;
                                                 if (list == null) {
                                                     list = new List<packet.gLoginInfoAck.Badge>();
                                                 }
@@ -113,214 +113,214 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                                 // back. TryReadFieldHeader consumes the next header
                                                 // only when it carries this same number; any other
                                                 // header is left for the outer loop.
-                                                int fieldNumber = b.FieldNumber;
+                                                int fieldNumber = reader.FieldNumber;
                                                 do {
                                                     List<packet.gLoginInfoAck.Badge> items = list;
                                                     // Each badge is a length-prefixed sub-message. The
                                                     // token limits the inner read to that length, so the
                                                     // nested Read stops at the badge's end, and
                                                     // EndSubItem must be given the same token.
-                                                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
+                                                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                                                     // Passing null makes every entry a new Badge instead
                                                     // of filling an earlier one.
-                                                    packet.gLoginInfoAck.Badge badge = PBSerializer.Read((packet.gLoginInfoAck.Badge)null, b);
-                                                    ProtoBuf.ProtoReader.EndSubItem(token, b);
+                                                    packet.gLoginInfoAck.Badge badge = PBSerializer.Read((packet.gLoginInfoAck.Badge)null, reader);
+                                                    ProtoBuf.ProtoReader.EndSubItem(token, reader);
                                                     items.Add(badge);
-                                                } while (b.TryReadFieldHeader(fieldNumber));
+                                                } while (reader.TryReadFieldHeader(fieldNumber));
                                             }
                                         } else {
-                                            if (a == null) {
+                                            if (obj == null) {
                                                 packet.gLoginInfoAck gLoginInfoAck8 = new packet.gLoginInfoAck();
-                                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck8, b);
-                                                a = gLoginInfoAck8;
+                                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck8, reader);
+                                                obj = gLoginInfoAck8;
                                             }
-                                            num2 = b.ReadUInt32();
-                                            a.level = num2;
+                                            num2 = reader.ReadUInt32();
+                                            obj.level = num2;
                                         }
                                     } else {
-                                        if (a == null) {
+                                        if (obj == null) {
                                             packet.gLoginInfoAck gLoginInfoAck9 = new packet.gLoginInfoAck();
-                                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck9, b);
-                                            a = gLoginInfoAck9;
+                                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck9, reader);
+                                            obj = gLoginInfoAck9;
                                         }
-                                        num2 = b.ReadUInt32();
-                                        a.ticket_box_size = num2;
+                                        num2 = reader.ReadUInt32();
+                                        obj.ticket_box_size = num2;
                                     }
                                 } else {
-                                    if (a == null) {
+                                    if (obj == null) {
                                         packet.gLoginInfoAck gLoginInfoAck10 = new packet.gLoginInfoAck();
-                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck10, b);
-                                        a = gLoginInfoAck10;
+                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck10, reader);
+                                        obj = gLoginInfoAck10;
                                     }
-                                    text = b.ReadString();
+                                    text = reader.ReadString();
                                     if (text != null) {
-                                        a.character = text;
+                                        obj.character = text;
                                     }
                                 }
                             } else {
-                                if (a == null) {
+                                if (obj == null) {
                                     packet.gLoginInfoAck gLoginInfoAck11 = new packet.gLoginInfoAck();
-                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck11, b);
-                                    a = gLoginInfoAck11;
+                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck11, reader);
+                                    obj = gLoginInfoAck11;
                                 }
-                                flag = b.ReadBoolean();
-                                a.tutorial_end = flag;
+                                flag = reader.ReadBoolean();
+                                obj.tutorial_end = flag;
                             }
                         } else {
-                            if (a == null) {
+                            if (obj == null) {
                                 packet.gLoginInfoAck gLoginInfoAck12 = new packet.gLoginInfoAck();
-                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck12, b);
-                                a = gLoginInfoAck12;
+                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck12, reader);
+                                obj = gLoginInfoAck12;
                             }
-                            flag = b.ReadBoolean();
-                            a.character_end = flag;
+                            flag = reader.ReadBoolean();
+                            obj.character_end = flag;
                         }
                     } else {
-                        if (a == null) {
+                        if (obj == null) {
                             packet.gLoginInfoAck gLoginInfoAck13 = new packet.gLoginInfoAck();
-                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck13, b);
-                            a = gLoginInfoAck13;
+                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck13, reader);
+                            obj = gLoginInfoAck13;
                         }
-                        flag = b.ReadBoolean();
-                        a.scenario_end = flag;
+                        flag = reader.ReadBoolean();
+                        obj.scenario_end = flag;
                     }
                 } else {
-                    if (a == null) {
+                    if (obj == null) {
                         packet.gLoginInfoAck gLoginInfoAck14 = new packet.gLoginInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck14, b);
-                        a = gLoginInfoAck14;
+                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck14, reader);
+                        obj = gLoginInfoAck14;
                     }
-                    text = b.ReadString();
+                    text = reader.ReadString();
                     if (text != null) {
-                        a.name = text;
+                        obj.name = text;
                     }
                 }
             } else {
-                if (a == null) {
+                if (obj == null) {
                     packet.gLoginInfoAck gLoginInfoAck15 = new packet.gLoginInfoAck();
-                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck15, b);
-                    a = gLoginInfoAck15;
+                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck15, reader);
+                    obj = gLoginInfoAck15;
                 }
-                num2 = b.ReadUInt32();
-                a.err = num2;
+                num2 = reader.ReadUInt32();
+                obj.err = num2;
             }
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gLoginInfoAck gLoginInfoAck16 = new packet.gLoginInfoAck();
-                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck16, b);
-                a = gLoginInfoAck16;
+                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck16, reader);
+                obj = gLoginInfoAck16;
             }
-            flag = b.ReadBoolean();
-            a.ret = flag;
+            flag = reader.ReadBoolean();
+            obj.ret = flag;
         }
     }
     // A message with no fields still yields a new instance, so every Read in this class returns a
     // non-null object.
-    if (a == null) {
+    if (obj == null) {
         packet.gLoginInfoAck gLoginInfoAck17 = new packet.gLoginInfoAck();
-        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck17, b);
-        a = gLoginInfoAck17;
+        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck17, reader);
+        obj = gLoginInfoAck17;
     }
-    return a;
+    return obj;
     }
 
 
 
-    private static void Write(packet.gInitData a, ProtoBuf.ProtoWriter b) {
+    private static void Write(packet.gInitData obj, ProtoBuf.ProtoWriter writer) {
     // Only the exact type is accepted. An instance of a subclass throws, because this writer only
     // knows this type's fields.
-    bool flag = a.GetType() != typeof(packet.gInitData);
+    bool flag = obj.GetType() != typeof(packet.gInitData);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gInitData), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gInitData), obj.GetType());
     }
     // gInitData has no known fields, so its whole encoded content is whatever unknown fields were
     // kept when it was read.
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// Every field number is treated as unknown and stored, so all incoming content passes through
     /// to Write unchanged.
     /// </summary>
-    private static packet.gInitData Read(packet.gInitData a, ProtoBuf.ProtoReader b) {
+    private static packet.gInitData Read(packet.gInitData obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
-        if (a == null) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
+        if (obj == null) {
             packet.gInitData gInitData = new packet.gInitData();
-            ProtoBuf.ProtoReader.NoteObject(gInitData, b);
-            a = gInitData;
+            ProtoBuf.ProtoReader.NoteObject(gInitData, reader);
+            obj = gInitData;
         }
-        b.AppendExtensionData(a);
+        reader.AppendExtensionData(obj);
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gInitData gInitData2 = new packet.gInitData();
-        ProtoBuf.ProtoReader.NoteObject(gInitData2, b);
-        a = gInitData2;
+        ProtoBuf.ProtoReader.NoteObject(gInitData2, reader);
+        obj = gInitData2;
     }
-    return a;
+    return obj;
     }
 
-    private static void Write(packet.gInitDataAck a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gInitDataAck);
+    private static void Write(packet.gInitDataAck obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gInitDataAck);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gInitDataAck), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gInitDataAck), obj.GetType());
     }
     // ret is written even when false, so field 1 is always present. A false value produces the two
     // bytes 0x08 0x00: the header for field 1 as a varint, then 0.
-    bool ret = a.ret;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-    ProtoBuf.ProtoWriter.WriteBoolean(ret, b);
-    uint err = a.err;
+    bool ret = obj.ret;
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+    ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
+    uint err = obj.err;
     // A zero error code is left out, and a reader then keeps its own value for err. For example,
     // err 300 is written as 0x10 0xAC 0x02: the header for field 2, then the varint for 300.
     if (err != 0u) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(err, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
     }
-    List<packet.gInitDataAck.ShopItem> shop_items = a.shop_items;
+    List<packet.gInitDataAck.ShopItem> shop_items = obj.shop_items;
     if (shop_items != null) {
         List<packet.gInitDataAck.ShopItem> list = shop_items;
         // Each entry gets its own field-3 header and is written in list order. A null or empty
         // list writes nothing, and a reader sees no shop_items at all.
         for (int i = 0; i < list.Count; i++) {
-            packet.gInitDataAck.ShopItem a2 = list[i];
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, b);
+            packet.gInitDataAck.ShopItem item = list[i];
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
             // The token stands in for the length prefix, which is filled in once the item has been
             // written. The item's Write must therefore run between StartSubItem and EndSubItem.
-            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(a2, b);
-            PBSerializer.Write(a2, b);
-            ProtoBuf.ProtoWriter.EndSubItem(token, b);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);
+            PBSerializer.Write(item, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
     }
     // Field 4 has no member in this message. When field 4 arrives it is read as extension data and
     // comes out again through AppendExtensionData.
-    int zip_ver = a.zip_ver;
+    int zip_ver = obj.zip_ver;
     if (zip_ver != 0) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(zip_ver, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(zip_ver, writer);
     }
-    int zip_ver_xml = a.zip_ver_xml;
+    int zip_ver_xml = obj.zip_ver_xml;
     if (zip_ver_xml != 0) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(zip_ver_xml, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(zip_ver_xml, writer);
     }
-    int zip_ver_notice = a.zip_ver_notice;
+    int zip_ver_notice = obj.zip_ver_notice;
     if (zip_ver_notice != 0) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(zip_ver_notice, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(zip_ver_notice, writer);
     }
     // Unknown fields kept during the read are appended after all known fields. Their original
     // position among the known fields is not reproduced.
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// Field numbers map as 1 ret, 2 err, 3 shop_items, 5 zip_ver, 6 zip_ver_xml, 7 zip_ver_notice.
     /// Field 4 and any other number are stored as extension data.
     /// </summary>
-    private static packet.gInitDataAck Read(packet.gInitDataAck a, ProtoBuf.ProtoReader b) {
+    private static packet.gInitDataAck Read(packet.gInitDataAck obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         bool flag;
         if (num != 1) {
             uint num2;
@@ -330,87 +330,87 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                     if (num != 5) {
                         if (num != 6) {
                             if (num != 7) {
-                                if (a == null) {
+                                if (obj == null) {
                                     packet.gInitDataAck gInitDataAck = new packet.gInitDataAck();
-                                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck, b);
-                                    a = gInitDataAck;
+                                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck, reader);
+                                    obj = gInitDataAck;
                                 }
-                                b.AppendExtensionData(a);
+                                reader.AppendExtensionData(obj);
                             } else {
-                                if (a == null) {
+                                if (obj == null) {
                                     packet.gInitDataAck gInitDataAck2 = new packet.gInitDataAck();
-                                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck2, b);
-                                    a = gInitDataAck2;
+                                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck2, reader);
+                                    obj = gInitDataAck2;
                                 }
-                                num3 = b.ReadInt32();
-                                a.zip_ver_notice = num3;
+                                num3 = reader.ReadInt32();
+                                obj.zip_ver_notice = num3;
                             }
                         } else {
-                            if (a == null) {
+                            if (obj == null) {
                                 packet.gInitDataAck gInitDataAck3 = new packet.gInitDataAck();
-                                ProtoBuf.ProtoReader.NoteObject(gInitDataAck3, b);
-                                a = gInitDataAck3;
+                                ProtoBuf.ProtoReader.NoteObject(gInitDataAck3, reader);
+                                obj = gInitDataAck3;
                             }
-                            num3 = b.ReadInt32();
-                            a.zip_ver_xml = num3;
+                            num3 = reader.ReadInt32();
+                            obj.zip_ver_xml = num3;
                         }
                     } else {
-                        if (a == null) {
+                        if (obj == null) {
                             packet.gInitDataAck gInitDataAck4 = new packet.gInitDataAck();
-                            ProtoBuf.ProtoReader.NoteObject(gInitDataAck4, b);
-                            a = gInitDataAck4;
+                            ProtoBuf.ProtoReader.NoteObject(gInitDataAck4, reader);
+                            obj = gInitDataAck4;
                         }
-                        num3 = b.ReadInt32();
-                        a.zip_ver = num3;
+                        num3 = reader.ReadInt32();
+                        obj.zip_ver = num3;
                     }
                 } else {
-                    if (a == null) {
+                    if (obj == null) {
                         packet.gInitDataAck gInitDataAck5 = new packet.gInitDataAck();
-                        ProtoBuf.ProtoReader.NoteObject(gInitDataAck5, b);
-                        a = gInitDataAck5;
+                        ProtoBuf.ProtoReader.NoteObject(gInitDataAck5, reader);
+                        obj = gInitDataAck5;
                     }
-                    List<packet.gInitDataAck.ShopItem> list = a.shop_items;
+                    List<packet.gInitDataAck.ShopItem> list = obj.shop_items;
                     if (list == null) {
                         list = new List<packet.gInitDataAck.ShopItem>();
                     }
                     // The number is saved before the loop because TryReadFieldHeader compares each
                     // following header against it.
-                    int fieldNumber = b.FieldNumber;
+                    int fieldNumber = reader.FieldNumber;
                     do {
                         List<packet.gInitDataAck.ShopItem> items = list;
-                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Each entry is read into a new ShopItem, since null is passed instead of
                         // an existing instance.
-                        packet.gInitDataAck.ShopItem shopItem = PBSerializer.Read((packet.gInitDataAck.ShopItem)null, b);
-                        ProtoBuf.ProtoReader.EndSubItem(token, b);
+                        packet.gInitDataAck.ShopItem shopItem = PBSerializer.Read((packet.gInitDataAck.ShopItem)null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         items.Add(shopItem);
-                    } while (b.TryReadFieldHeader(fieldNumber));
+                    } while (reader.TryReadFieldHeader(fieldNumber));
                 }
             } else {
-                if (a == null) {
+                if (obj == null) {
                     packet.gInitDataAck gInitDataAck6 = new packet.gInitDataAck();
-                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck6, b);
-                    a = gInitDataAck6;
+                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck6, reader);
+                    obj = gInitDataAck6;
                 }
-                num2 = b.ReadUInt32();
-                a.err = num2;
+                num2 = reader.ReadUInt32();
+                obj.err = num2;
             }
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gInitDataAck gInitDataAck7 = new packet.gInitDataAck();
-                ProtoBuf.ProtoReader.NoteObject(gInitDataAck7, b);
-                a = gInitDataAck7;
+                ProtoBuf.ProtoReader.NoteObject(gInitDataAck7, reader);
+                obj = gInitDataAck7;
             }
-            flag = b.ReadBoolean();
-            a.ret = flag;
+            flag = reader.ReadBoolean();
+            obj.ret = flag;
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gInitDataAck gInitDataAck8 = new packet.gInitDataAck();
-        ProtoBuf.ProtoReader.NoteObject(gInitDataAck8, b);
-        a = gInitDataAck8;
+        ProtoBuf.ProtoReader.NoteObject(gInitDataAck8, reader);
+        obj = gInitDataAck8;
     }
-    return a;
+    return obj;
     }
 
 
@@ -419,87 +419,87 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
     /// string, zero, Normal payment or Gold type), so the reader keeps its own value for that
     /// field.
     /// </summary>
-    private static void Write(packet.gInitDataAck.ShopItem a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gInitDataAck.ShopItem);
+    private static void Write(packet.gInitDataAck.ShopItem obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gInitDataAck.ShopItem);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gInitDataAck.ShopItem), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gInitDataAck.ShopItem), obj.GetType());
     }
-    string id = a.id;
+    string id = obj.id;
     if (id != null && id != "") {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(id, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(id, writer);
     }
     // PaymentType_Normal is never written. The wire numbers are Normal 0, OneStar 1 and DelStar 2.
-    packet.PaymentType payment = a.payment;
+    packet.PaymentType payment = obj.payment;
     if (payment != packet.PaymentType.PAYMENT_NONE) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         packet.PaymentType value = payment;
         if (value != packet.PaymentType.PAYMENT_NONE) {
             if (value != packet.PaymentType.PAYMENT_GAME_MONEY) {
                 if (value != packet.PaymentType.PAYMENT_REAL_MONEY) {
                     // Any enum value other than the three listed throws here instead of writing a
                     // number that the matching Read would reject.
-                    ProtoBuf.ProtoWriter.ThrowEnumException(b, payment);
+                    ProtoBuf.ProtoWriter.ThrowEnumException(writer, payment);
                 } else {
-                    ProtoBuf.ProtoWriter.WriteInt32(2, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 }
             } else {
-                ProtoBuf.ProtoWriter.WriteInt32(1, b);
+                ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             }
         } else {
-            ProtoBuf.ProtoWriter.WriteInt32(0, b);
+            ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         }
     }
     // ShopItemType wire numbers start at 1: Gold is 1, Item is 2, Cash is 3. Gold is never
     // written, so a reader that sees no field 3 keeps whatever type its instance already had.
-    packet.ShopItemType type = a.type;
+    packet.ShopItemType type = obj.type;
     if (type != packet.ShopItemType.SHOP_ITEM_COIN) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         packet.ShopItemType value2 = type;
         if (value2 != packet.ShopItemType.SHOP_ITEM_COIN) {
             if (value2 != packet.ShopItemType.SHOP_ITEM_TICKET) {
                 if (value2 != packet.ShopItemType.SHOP_ITEM_STARTER_PACK) {
-                    ProtoBuf.ProtoWriter.ThrowEnumException(b, type);
+                    ProtoBuf.ProtoWriter.ThrowEnumException(writer, type);
                 } else {
-                    ProtoBuf.ProtoWriter.WriteInt32(3, b);
+                    ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 }
             } else {
-                ProtoBuf.ProtoWriter.WriteInt32(2, b);
+                ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             }
         } else {
-            ProtoBuf.ProtoWriter.WriteInt32(1, b);
+            ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         }
     }
-    uint value3 = a.value;
+    uint value3 = obj.value;
     if (value3 != 0u) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(value3, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteUInt32(value3, writer);
     }
-    string name = a.name;
+    string name = obj.name;
     if (name != null && name != "") {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(name, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(name, writer);
     }
     // The price goes out as a 4-byte float with wire type Fixed32, behind header byte 0x35 for
     // field 6. Both 0f and -0f compare equal to zero and are left out, while NaN is not equal to
     // zero and is written.
-    float price = a.price;
+    float price = obj.price;
     if (price != 0f) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, b);
-        ProtoBuf.ProtoWriter.WriteSingle(price, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Fixed32, writer);
+        ProtoBuf.ProtoWriter.WriteSingle(price, writer);
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// The two enum locals live outside the loop. If field 2 or 3 appears more than once, the later
     /// value is the one assigned.
     /// </summary>
-    private static packet.gInitDataAck.ShopItem Read(packet.gInitDataAck.ShopItem a, ProtoBuf.ProtoReader b) {
+    private static packet.gInitDataAck.ShopItem Read(packet.gInitDataAck.ShopItem obj, ProtoBuf.ProtoReader reader) {
     packet.PaymentType value2 = default(packet.PaymentType);
     packet.ShopItemType value = default(packet.ShopItemType);
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         string text;
         int num4;
         if (num != 1) {
@@ -508,52 +508,52 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                     if (num != 4) {
                         if (num != 5) {
                             if (num != 6) {
-                                if (a == null) {
+                                if (obj == null) {
                                     packet.gInitDataAck.ShopItem shopItem = new packet.gInitDataAck.ShopItem();
-                                    ProtoBuf.ProtoReader.NoteObject(shopItem, b);
-                                    a = shopItem;
+                                    ProtoBuf.ProtoReader.NoteObject(shopItem, reader);
+                                    obj = shopItem;
                                 }
-                                b.AppendExtensionData(a);
+                                reader.AppendExtensionData(obj);
                             } else {
-                                if (a == null) {
+                                if (obj == null) {
                                     packet.gInitDataAck.ShopItem shopItem2 = new packet.gInitDataAck.ShopItem();
-                                    ProtoBuf.ProtoReader.NoteObject(shopItem2, b);
-                                    a = shopItem2;
+                                    ProtoBuf.ProtoReader.NoteObject(shopItem2, reader);
+                                    obj = shopItem2;
                                 }
                                 // ReadSingle takes the 4 fixed bytes written under wire type
                                 // Fixed32.
-                                float num2 = b.ReadSingle();
-                                a.price = num2;
+                                float num2 = reader.ReadSingle();
+                                obj.price = num2;
                             }
                         } else {
-                            if (a == null) {
+                            if (obj == null) {
                                 packet.gInitDataAck.ShopItem shopItem3 = new packet.gInitDataAck.ShopItem();
-                                ProtoBuf.ProtoReader.NoteObject(shopItem3, b);
-                                a = shopItem3;
+                                ProtoBuf.ProtoReader.NoteObject(shopItem3, reader);
+                                obj = shopItem3;
                             }
-                            text = b.ReadString();
+                            text = reader.ReadString();
                             // The property is set only for a non-null result; otherwise the value
                             // already held is kept.
                             if (text != null) {
-                                a.name = text;
+                                obj.name = text;
                             }
                         }
                     } else {
-                        if (a == null) {
+                        if (obj == null) {
                             packet.gInitDataAck.ShopItem shopItem4 = new packet.gInitDataAck.ShopItem();
-                            ProtoBuf.ProtoReader.NoteObject(shopItem4, b);
-                            a = shopItem4;
+                            ProtoBuf.ProtoReader.NoteObject(shopItem4, reader);
+                            obj = shopItem4;
                         }
-                        uint num3 = b.ReadUInt32();
-                        a.value = num3;
+                        uint num3 = reader.ReadUInt32();
+                        obj.value = num3;
                     }
                 } else {
-                    if (a == null) {
+                    if (obj == null) {
                         packet.gInitDataAck.ShopItem shopItem5 = new packet.gInitDataAck.ShopItem();
-                        ProtoBuf.ProtoReader.NoteObject(shopItem5, b);
-                        a = shopItem5;
+                        ProtoBuf.ProtoReader.NoteObject(shopItem5, reader);
+                        obj = shopItem5;
                     }
-                    num4 = b.ReadInt32();
+                    num4 = reader.ReadInt32();
                     // Only 1, 2 and 3 are accepted. Any other number throws through
                     // ThrowEnumException, so an item type this code does not know fails the whole
                     // read instead of being kept as extension data.
@@ -564,17 +564,17 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                     } else if (num4 == 3) {
                         value = packet.ShopItemType.SHOP_ITEM_STARTER_PACK;
                     } else {
-                        b.ThrowEnumException(typeof(packet.ShopItemType), num4);
+                        reader.ThrowEnumException(typeof(packet.ShopItemType), num4);
                     }
-                    a.type = value;
+                    obj.type = value;
                 }
             } else {
-                if (a == null) {
+                if (obj == null) {
                     packet.gInitDataAck.ShopItem shopItem6 = new packet.gInitDataAck.ShopItem();
-                    ProtoBuf.ProtoReader.NoteObject(shopItem6, b);
-                    a = shopItem6;
+                    ProtoBuf.ProtoReader.NoteObject(shopItem6, reader);
+                    obj = shopItem6;
                 }
-                num4 = b.ReadInt32();
+                num4 = reader.ReadInt32();
                 // Only 0, 1 and 2 are accepted. Any other payment number throws and ends the read.
                 if (num4 == 0) {
                     value2 = packet.PaymentType.PAYMENT_NONE;
@@ -583,347 +583,347 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 } else if (num4 == 2) {
                     value2 = packet.PaymentType.PAYMENT_REAL_MONEY;
                 } else {
-                    b.ThrowEnumException(typeof(packet.PaymentType), num4);
+                    reader.ThrowEnumException(typeof(packet.PaymentType), num4);
                 }
-                a.payment = value2;
+                obj.payment = value2;
             }
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gInitDataAck.ShopItem shopItem7 = new packet.gInitDataAck.ShopItem();
-                ProtoBuf.ProtoReader.NoteObject(shopItem7, b);
-                a = shopItem7;
+                ProtoBuf.ProtoReader.NoteObject(shopItem7, reader);
+                obj = shopItem7;
             }
-            text = b.ReadString();
+            text = reader.ReadString();
             if (text != null) {
-                a.id = text;
+                obj.id = text;
             }
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gInitDataAck.ShopItem shopItem8 = new packet.gInitDataAck.ShopItem();
-        ProtoBuf.ProtoReader.NoteObject(shopItem8, b);
-        a = shopItem8;
+        ProtoBuf.ProtoReader.NoteObject(shopItem8, reader);
+        obj = shopItem8;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// A null or empty character is left out, so the reader keeps its own value for character.
     /// </summary>
-    private static void Write(packet.gCharacterSelect a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gCharacterSelect);
+    private static void Write(packet.gCharacterSelect obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gCharacterSelect);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterSelect), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterSelect), obj.GetType());
     }
-    string character = a.character;
+    string character = obj.character;
     if (character != null && character != "") {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(character, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(character, writer);
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// Only field 1 is known. Every other field number is kept as extension data and is written
     /// again after character.
     /// </summary>
-    private static packet.gCharacterSelect Read(packet.gCharacterSelect a, ProtoBuf.ProtoReader b) {
+    private static packet.gCharacterSelect Read(packet.gCharacterSelect obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         if (num != 1) {
-            if (a == null) {
+            if (obj == null) {
                 packet.gCharacterSelect gCharacterSelect = new packet.gCharacterSelect();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterSelect, b);
-                a = gCharacterSelect;
+                ProtoBuf.ProtoReader.NoteObject(gCharacterSelect, reader);
+                obj = gCharacterSelect;
             }
-            b.AppendExtensionData(a);
+            reader.AppendExtensionData(obj);
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gCharacterSelect gCharacterSelect2 = new packet.gCharacterSelect();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterSelect2, b);
-                a = gCharacterSelect2;
+                ProtoBuf.ProtoReader.NoteObject(gCharacterSelect2, reader);
+                obj = gCharacterSelect2;
             }
-            string text = b.ReadString();
+            string text = reader.ReadString();
             if (text != null) {
-                a.character = text;
+                obj.character = text;
             }
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gCharacterSelect gCharacterSelect3 = new packet.gCharacterSelect();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterSelect3, b);
-        a = gCharacterSelect3;
+        ProtoBuf.ProtoReader.NoteObject(gCharacterSelect3, reader);
+        obj = gCharacterSelect3;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// Same layout as the other acks here: ret is always written as field 1, and err is written as
     /// field 2 only when it is non-zero.
     /// </summary>
-    private static void Write(packet.gCharacterSelectAck a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gCharacterSelectAck);
+    private static void Write(packet.gCharacterSelectAck obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gCharacterSelectAck);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterSelectAck), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterSelectAck), obj.GetType());
     }
-    bool ret = a.ret;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-    ProtoBuf.ProtoWriter.WriteBoolean(ret, b);
-    uint err = a.err;
+    bool ret = obj.ret;
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+    ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
+    uint err = obj.err;
     if (err != 0u) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(err, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// Field 1 is ret and field 2 is err. Other numbers are kept as extension data, and a missing
     /// field leaves the instance's current value.
     /// </summary>
-    private static packet.gCharacterSelectAck Read(packet.gCharacterSelectAck a, ProtoBuf.ProtoReader b) {
+    private static packet.gCharacterSelectAck Read(packet.gCharacterSelectAck obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         if (num != 1) {
             if (num != 2) {
-                if (a == null) {
+                if (obj == null) {
                     packet.gCharacterSelectAck gCharacterSelectAck = new packet.gCharacterSelectAck();
-                    ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck, b);
-                    a = gCharacterSelectAck;
+                    ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck, reader);
+                    obj = gCharacterSelectAck;
                 }
-                b.AppendExtensionData(a);
+                reader.AppendExtensionData(obj);
             } else {
-                if (a == null) {
+                if (obj == null) {
                     packet.gCharacterSelectAck gCharacterSelectAck2 = new packet.gCharacterSelectAck();
-                    ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck2, b);
-                    a = gCharacterSelectAck2;
+                    ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck2, reader);
+                    obj = gCharacterSelectAck2;
                 }
-                uint num2 = b.ReadUInt32();
-                a.err = num2;
+                uint num2 = reader.ReadUInt32();
+                obj.err = num2;
             }
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gCharacterSelectAck gCharacterSelectAck3 = new packet.gCharacterSelectAck();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck3, b);
-                a = gCharacterSelectAck3;
+                ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck3, reader);
+                obj = gCharacterSelectAck3;
             }
-            bool flag = b.ReadBoolean();
-            a.ret = flag;
+            bool flag = reader.ReadBoolean();
+            obj.ret = flag;
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gCharacterSelectAck gCharacterSelectAck4 = new packet.gCharacterSelectAck();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck4, b);
-        a = gCharacterSelectAck4;
+        ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck4, reader);
+        obj = gCharacterSelectAck4;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// Same rule as the character select writer: a null or empty character produces no field 1.
     /// </summary>
-    private static void Write(packet.gCharacterChange a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gCharacterChange);
+    private static void Write(packet.gCharacterChange obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gCharacterChange);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterChange), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterChange), obj.GetType());
     }
-    string character = a.character;
+    string character = obj.character;
     if (character != null && character != "") {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(character, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(character, writer);
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
-    private static packet.gCharacterChange Read(packet.gCharacterChange a, ProtoBuf.ProtoReader b) {
+    private static packet.gCharacterChange Read(packet.gCharacterChange obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         if (num != 1) {
-            if (a == null) {
+            if (obj == null) {
                 packet.gCharacterChange gCharacterChange = new packet.gCharacterChange();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterChange, b);
-                a = gCharacterChange;
+                ProtoBuf.ProtoReader.NoteObject(gCharacterChange, reader);
+                obj = gCharacterChange;
             }
-            b.AppendExtensionData(a);
+            reader.AppendExtensionData(obj);
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gCharacterChange gCharacterChange2 = new packet.gCharacterChange();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterChange2, b);
-                a = gCharacterChange2;
+                ProtoBuf.ProtoReader.NoteObject(gCharacterChange2, reader);
+                obj = gCharacterChange2;
             }
-            string text = b.ReadString();
+            string text = reader.ReadString();
             if (text != null) {
-                a.character = text;
+                obj.character = text;
             }
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gCharacterChange gCharacterChange3 = new packet.gCharacterChange();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterChange3, b);
-        a = gCharacterChange3;
+        ProtoBuf.ProtoReader.NoteObject(gCharacterChange3, reader);
+        obj = gCharacterChange3;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// ret is always written, even when false; err is written only when non-zero.
     /// </summary>
-    private static void Write(packet.gCharacterChangeAck a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gCharacterChangeAck);
+    private static void Write(packet.gCharacterChangeAck obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gCharacterChangeAck);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterChangeAck), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gCharacterChangeAck), obj.GetType());
     }
-    bool ret = a.ret;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-    ProtoBuf.ProtoWriter.WriteBoolean(ret, b);
-    uint err = a.err;
+    bool ret = obj.ret;
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+    ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
+    uint err = obj.err;
     if (err != 0u) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(err, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
-    private static packet.gCharacterChangeAck Read(packet.gCharacterChangeAck a, ProtoBuf.ProtoReader b) {
+    private static packet.gCharacterChangeAck Read(packet.gCharacterChangeAck obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         if (num != 1) {
             if (num != 2) {
-                if (a == null) {
+                if (obj == null) {
                     packet.gCharacterChangeAck gCharacterChangeAck = new packet.gCharacterChangeAck();
-                    ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck, b);
-                    a = gCharacterChangeAck;
+                    ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck, reader);
+                    obj = gCharacterChangeAck;
                 }
-                b.AppendExtensionData(a);
+                reader.AppendExtensionData(obj);
             } else {
-                if (a == null) {
+                if (obj == null) {
                     packet.gCharacterChangeAck gCharacterChangeAck2 = new packet.gCharacterChangeAck();
-                    ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck2, b);
-                    a = gCharacterChangeAck2;
+                    ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck2, reader);
+                    obj = gCharacterChangeAck2;
                 }
-                uint num2 = b.ReadUInt32();
-                a.err = num2;
+                uint num2 = reader.ReadUInt32();
+                obj.err = num2;
             }
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gCharacterChangeAck gCharacterChangeAck3 = new packet.gCharacterChangeAck();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck3, b);
-                a = gCharacterChangeAck3;
+                ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck3, reader);
+                obj = gCharacterChangeAck3;
             }
-            bool flag = b.ReadBoolean();
-            a.ret = flag;
+            bool flag = reader.ReadBoolean();
+            obj.ret = flag;
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gCharacterChangeAck gCharacterChangeAck4 = new packet.gCharacterChangeAck();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck4, b);
-        a = gCharacterChangeAck4;
+        ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck4, reader);
+        obj = gCharacterChangeAck4;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// This message has no known fields, so only kept unknown fields are written.
     /// </summary>
-    private static void Write(packet.gScenarioEnd a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gScenarioEnd);
+    private static void Write(packet.gScenarioEnd obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gScenarioEnd);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gScenarioEnd), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gScenarioEnd), obj.GetType());
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// Every field is stored as extension data, so an empty message and an unknown-only message
     /// both return a new instance.
     /// </summary>
-    private static packet.gScenarioEnd Read(packet.gScenarioEnd a, ProtoBuf.ProtoReader b) {
+    private static packet.gScenarioEnd Read(packet.gScenarioEnd obj, ProtoBuf.ProtoReader reader) {
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
-        if (a == null) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
+        if (obj == null) {
             packet.gScenarioEnd gScenarioEnd = new packet.gScenarioEnd();
-            ProtoBuf.ProtoReader.NoteObject(gScenarioEnd, b);
-            a = gScenarioEnd;
+            ProtoBuf.ProtoReader.NoteObject(gScenarioEnd, reader);
+            obj = gScenarioEnd;
         }
-        b.AppendExtensionData(a);
+        reader.AppendExtensionData(obj);
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gScenarioEnd gScenarioEnd2 = new packet.gScenarioEnd();
-        ProtoBuf.ProtoReader.NoteObject(gScenarioEnd2, b);
-        a = gScenarioEnd2;
+        ProtoBuf.ProtoReader.NoteObject(gScenarioEnd2, reader);
+        obj = gScenarioEnd2;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// ret is always written as field 1; err is written as field 2 only when non-zero.
     /// </summary>
-    private static void Write(packet.gScenarioEndAck a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gScenarioEndAck);
+    private static void Write(packet.gScenarioEndAck obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gScenarioEndAck);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gScenarioEndAck), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gScenarioEndAck), obj.GetType());
     }
-    bool ret = a.ret;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-    ProtoBuf.ProtoWriter.WriteBoolean(ret, b);
-    uint err = a.err;
+    bool ret = obj.ret;
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+    ProtoBuf.ProtoWriter.WriteBoolean(ret, writer);
+    uint err = obj.err;
     if (err != 0u) {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteUInt32(err, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteUInt32(err, writer);
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 
     /// <summary>
     /// Field 1 is ret and field 2 is err. Any other number is kept and written back after them.
     /// </summary>
-    private static packet.gScenarioEndAck Read(packet.gScenarioEndAck a, ProtoBuf.ProtoReader b) {
+    private static packet.gScenarioEndAck Read(packet.gScenarioEndAck obj, ProtoBuf.ProtoReader reader) {
 
     int num;
-    while ((num = b.ReadFieldHeader()) > 0) {
+    while ((num = reader.ReadFieldHeader()) > 0) {
         if (num != 1) {
             if (num != 2) {
-                if (a == null) {
+                if (obj == null) {
                     packet.gScenarioEndAck gScenarioEndAck = new packet.gScenarioEndAck();
-                    ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck, b);
-                    a = gScenarioEndAck;
+                    ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck, reader);
+                    obj = gScenarioEndAck;
                 }
-                b.AppendExtensionData(a);
+                reader.AppendExtensionData(obj);
             } else {
-                if (a == null) {
+                if (obj == null) {
                     packet.gScenarioEndAck gScenarioEndAck2 = new packet.gScenarioEndAck();
-                    ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck2, b);
-                    a = gScenarioEndAck2;
+                    ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck2, reader);
+                    obj = gScenarioEndAck2;
                 }
-                uint num2 = b.ReadUInt32();
-                a.err = num2;
+                uint num2 = reader.ReadUInt32();
+                obj.err = num2;
             }
         } else {
-            if (a == null) {
+            if (obj == null) {
                 packet.gScenarioEndAck gScenarioEndAck3 = new packet.gScenarioEndAck();
-                ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck3, b);
-                a = gScenarioEndAck3;
+                ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck3, reader);
+                obj = gScenarioEndAck3;
             }
-            bool flag = b.ReadBoolean();
-            a.ret = flag;
+            bool flag = reader.ReadBoolean();
+            obj.ret = flag;
         }
     }
-    if (a == null) {
+    if (obj == null) {
         packet.gScenarioEndAck gScenarioEndAck4 = new packet.gScenarioEndAck();
-        ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck4, b);
-        a = gScenarioEndAck4;
+        ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck4, reader);
+        obj = gScenarioEndAck4;
     }
-    return a;
+    return obj;
     }
 
     /// <summary>
     /// No known fields; only stored extension data is written.
     /// </summary>
-    private static void Write(packet.gTutorialStart a, ProtoBuf.ProtoWriter b) {
-    bool flag = a.GetType() != typeof(packet.gTutorialStart);
+    private static void Write(packet.gTutorialStart obj, ProtoBuf.ProtoWriter writer) {
+    bool flag = obj.GetType() != typeof(packet.gTutorialStart);
     if (flag) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gTutorialStart), a.GetType());
+        TypeModel.ThrowUnexpectedSubtype(typeof(packet.gTutorialStart), obj.GetType());
     }
-    ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
+    ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
 }
