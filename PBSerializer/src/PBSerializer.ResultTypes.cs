@@ -24,22 +24,22 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		// A type of 1 counts as the default and is never written. The reader assigns type only
 		// when field 3 is present, so 1 comes back only if a new CardResult already starts with
 		// type 1. Changing which value is skipped here changes what old and new peers read.
-		if(type != (packet.BingoType)1) {
+		if(type != packet.BingoType.BiNGO_NONE) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			switch(type) {
-				case (packet.BingoType)1: {
+				case packet.BingoType.BiNGO_NONE: {
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-				case (packet.BingoType)2: {
+				case packet.BingoType.BINGO_NORMAL: {
 					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-				case (packet.BingoType)3: {
+				case packet.BingoType.BINGO_BAD: {
 					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				}
-				case (packet.BingoType)4: {
+				case packet.BingoType.BINGO_EXTRA: {
 					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				}
@@ -121,19 +121,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 					int raw = reader.ReadInt32();
 					switch(raw) {
 						case 1: {
-							bingoType = (packet.BingoType)1;
+							bingoType = packet.BingoType.BiNGO_NONE;
 							break;
 						}
 						case 2: {
-							bingoType = (packet.BingoType)2;
+							bingoType = packet.BingoType.BINGO_NORMAL;
 							break;
 						}
 						case 3: {
-							bingoType = (packet.BingoType)3;
+							bingoType = packet.BingoType.BINGO_BAD;
 							break;
 						}
 						case 4: {
-							bingoType = (packet.BingoType)4;
+							bingoType = packet.BingoType.BINGO_EXTRA;
 							break;
 						}
 						default: {
@@ -222,7 +222,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(packet.pGamePlayEndPush.RewardType value, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
-			case (packet.pGamePlayEndPush.RewardType)1: {
+			case packet.pGamePlayEndPush.RewardType.COPPER: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			}
@@ -243,7 +243,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		int raw = reader.ReadInt32();
 		switch(raw) {
 			case 1: {
-				result = (packet.pGamePlayEndPush.RewardType)1;
+				result = packet.pGamePlayEndPush.RewardType.COPPER;
 				break;
 			}
 			case 2: {
@@ -359,22 +359,22 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		packet.BingoType type = obj.type;
 		// As in the end-push result, 1 is skipped and only 2..4 reach the wire. BingoType 3
 		// encodes as 18 03.
-		if(type != (packet.BingoType)1) {
+		if(type != packet.BingoType.BiNGO_NONE) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			switch(type) {
-				case (packet.BingoType)1: {
+				case packet.BingoType.BiNGO_NONE: {
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-				case (packet.BingoType)2: {
+				case packet.BingoType.BINGO_NORMAL: {
 					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-				case (packet.BingoType)3: {
+				case packet.BingoType.BINGO_BAD: {
 					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				}
-				case (packet.BingoType)4: {
+				case packet.BingoType.BINGO_EXTRA: {
 					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				}
@@ -443,19 +443,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 					int raw = reader.ReadInt32();
 					switch(raw) {
 						case 1: {
-							bingoType = (packet.BingoType)1;
+							bingoType = packet.BingoType.BiNGO_NONE;
 							break;
 						}
 						case 2: {
-							bingoType = (packet.BingoType)2;
+							bingoType = packet.BingoType.BINGO_NORMAL;
 							break;
 						}
 						case 3: {
-							bingoType = (packet.BingoType)3;
+							bingoType = packet.BingoType.BINGO_BAD;
 							break;
 						}
 						case 4: {
-							bingoType = (packet.BingoType)4;
+							bingoType = packet.BingoType.BINGO_EXTRA;
 							break;
 						}
 						default: {
@@ -783,11 +783,11 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(packet.InviteReward value, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
-			case (packet.InviteReward)0: {
+			case packet.InviteReward.INVITE_REWARD_NONE: {
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
 			}
-			case (packet.InviteReward)1: {
+			case packet.InviteReward.INVITE_REWARD_RECV: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			}
@@ -802,11 +802,11 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		int raw = reader.ReadInt32();
 		switch(raw) {
 			case 0: {
-				result = (packet.InviteReward)0;
+				result = packet.InviteReward.INVITE_REWARD_NONE;
 				break;
 			}
 			case 1: {
-				result = (packet.InviteReward)1;
+				result = packet.InviteReward.INVITE_REWARD_RECV;
 				break;
 			}
 			default: {
@@ -822,15 +822,15 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(packet.GiftBoxType value, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
-			case (packet.GiftBoxType)1: {
+			case packet.GiftBoxType.GIFT_BOX_TICKET: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			}
-			case (packet.GiftBoxType)2: {
+			case packet.GiftBoxType.GIFT_BOX_COIN: {
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			}
-			case (packet.GiftBoxType)3: {
+			case packet.GiftBoxType.GIFT_BOX_BLANK: {
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			}
@@ -845,15 +845,15 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		int raw = reader.ReadInt32();
 		switch(raw) {
 			case 1: {
-				result = (packet.GiftBoxType)1;
+				result = packet.GiftBoxType.GIFT_BOX_TICKET;
 				break;
 			}
 			case 2: {
-				result = (packet.GiftBoxType)2;
+				result = packet.GiftBoxType.GIFT_BOX_COIN;
 				break;
 			}
 			case 3: {
-				result = (packet.GiftBoxType)3;
+				result = packet.GiftBoxType.GIFT_BOX_BLANK;
 				break;
 			}
 			default: {
@@ -870,19 +870,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(packet.BingoType value, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
-			case (packet.BingoType)1: {
+			case packet.BingoType.BiNGO_NONE: {
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			}
-			case (packet.BingoType)2: {
+			case packet.BingoType.BINGO_NORMAL: {
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			}
-			case (packet.BingoType)3: {
+			case packet.BingoType.BINGO_BAD: {
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			}
-			case (packet.BingoType)4: {
+			case packet.BingoType.BINGO_EXTRA: {
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
 			}
@@ -897,19 +897,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		int raw = reader.ReadInt32();
 		switch(raw) {
 			case 1: {
-				result = (packet.BingoType)1;
+				result = packet.BingoType.BiNGO_NONE;
 				break;
 			}
 			case 2: {
-				result = (packet.BingoType)2;
+				result = packet.BingoType.BINGO_NORMAL;
 				break;
 			}
 			case 3: {
-				result = (packet.BingoType)3;
+				result = packet.BingoType.BINGO_BAD;
 				break;
 			}
 			case 4: {
-				result = (packet.BingoType)4;
+				result = packet.BingoType.BINGO_EXTRA;
 				break;
 			}
 			default: {
