@@ -34,9 +34,7 @@ public sealed partial class PBSerializer : TypeModel {
 		// An empty payload (zero field headers) still returns a fresh instance. Read never returns
 		// null, whatever the input.
 		if (value == null) {
-			packet.pGamePlayRoundOverPush inst = new packet.pGamePlayRoundOverPush();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayRoundOverPush(), source);
 		}
 		return value;
 	}
@@ -54,9 +52,7 @@ public sealed partial class PBSerializer : TypeModel {
 			source.AppendExtensionData((ProtoBuf.IExtensible)value);
 		}
 		if (value == null) {
-			packet.pGameBandRoomInfo inst = new packet.pGameBandRoomInfo();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGameBandRoomInfo(), source);
 		}
 		return value;
 	}
@@ -151,9 +147,7 @@ public sealed partial class PBSerializer : TypeModel {
 			}
 		}
 		if (value == null) {
-			packet.pGameBandRoomInfoAck inst = new packet.pGameBandRoomInfoAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGameBandRoomInfoAck(), source);
 		}
 		return value;
 	}
@@ -210,9 +204,7 @@ public sealed partial class PBSerializer : TypeModel {
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayBuyBoneItem inst = new packet.pGamePlayBuyBoneItem();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBuyBoneItem(), source);
 		}
 		return value;
 	}
@@ -334,9 +326,7 @@ public sealed partial class PBSerializer : TypeModel {
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayBuyBoneItemAck inst = new packet.pGamePlayBuyBoneItemAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBuyBoneItemAck(), source);
 		}
 		return value;
 	}
@@ -354,9 +344,7 @@ public sealed partial class PBSerializer : TypeModel {
 			source.AppendExtensionData((ProtoBuf.IExtensible)value);
 		}
 		if (value == null) {
-			packet.gBadge inst = new packet.gBadge();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gBadge(), source);
 		}
 		return value;
 	}
@@ -448,9 +436,7 @@ public sealed partial class PBSerializer : TypeModel {
 			}
 		}
 		if (value == null) {
-			packet.gBadgeAck inst = new packet.gBadgeAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gBadgeAck(), source);
 		}
 		return value;
 	}
@@ -468,9 +454,7 @@ public sealed partial class PBSerializer : TypeModel {
 			source.AppendExtensionData((ProtoBuf.IExtensible)value);
 		}
 		if (value == null) {
-			packet.gChickenTouch inst = new packet.gChickenTouch();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gChickenTouch(), source);
 		}
 		return value;
 	}
@@ -523,9 +507,7 @@ public sealed partial class PBSerializer : TypeModel {
 			}
 		}
 		if (value == null) {
-			packet.gChickenTouchAck inst = new packet.gChickenTouchAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gChickenTouchAck(), source);
 		}
 		return value;
 	}
@@ -579,9 +561,7 @@ public sealed partial class PBSerializer : TypeModel {
 			}
 		}
 		if (value == null) {
-			packet.gFacebookFriends inst = new packet.gFacebookFriends();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gFacebookFriends(), source);
 		}
 		return value;
 	}

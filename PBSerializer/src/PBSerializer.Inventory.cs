@@ -259,9 +259,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
         // A message with no fields never enters the loop body, so the object is created here. The
         // method therefore never returns null.
         if(obj == null) {
-            packet.gProfileAck created = new packet.gProfileAck();
-            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-            obj = created;
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gProfileAck(), reader);
         }
         return obj;
     }
@@ -326,9 +324,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
         }
         if(obj == null) {
-            packet.gProfileAck.Item created = new packet.gProfileAck.Item();
-            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-            obj = created;
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gProfileAck.Item(), reader);
         }
         return obj;
     }
@@ -350,9 +346,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
             reader.AppendExtensionData(obj);
         }
         if(obj == null) {
-            packet.gInventory created = new packet.gInventory();
-            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-            obj = created;
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInventory(), reader);
         }
         return obj;
     }
@@ -452,9 +446,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
         }
         if(obj == null) {
-            packet.gInventoryAck created = new packet.gInventoryAck();
-            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-            obj = created;
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInventoryAck(), reader);
         }
         return obj;
     }
@@ -602,9 +594,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
         }
         if(obj == null) {
-            packet.gBuyInGameItem created = new packet.gBuyInGameItem();
-            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-            obj = created;
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyInGameItem(), reader);
         }
         return obj;
     }
@@ -667,9 +657,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
         }
         if(obj == null) {
-            packet.gBuyInGameItemAck created = new packet.gBuyInGameItemAck();
-            global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-            obj = created;
+            global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyInGameItemAck(), reader);
         }
         return obj;
     }

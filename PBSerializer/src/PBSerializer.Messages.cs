@@ -40,9 +40,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gRename inst = new packet.gRename();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gRename(), source);
 		}
 		return value;
 	}
@@ -91,9 +89,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gRenameAck inst = new packet.gRenameAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gRenameAck(), source);
 		}
 		return value;
 	}
@@ -116,9 +112,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gSpinReward inst = new packet.gSpinReward();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gSpinReward(), source);
 		}
 		return value;
 	}
@@ -188,9 +182,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gSpinRewardAck inst = new packet.gSpinRewardAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gSpinRewardAck(), source);
 		}
 		return value;
 	}
@@ -213,9 +205,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gConvertCheck inst = new packet.gConvertCheck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertCheck(), source);
 		}
 		return value;
 	}
@@ -238,9 +228,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gConvertCheckAck inst = new packet.gConvertCheckAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertCheckAck(), source);
 		}
 		return value;
 	}
@@ -318,9 +306,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgBoneAcceptAck inst = new packet.gMsgBoneAcceptAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgBoneAcceptAck(), source);
 		}
 		return value;
 	}
@@ -343,9 +329,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgBoneAccept inst = new packet.gMsgBoneAccept();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgBoneAccept(), source);
 		}
 		return value;
 	}
@@ -368,9 +352,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gConvertFacebookAck inst = new packet.gConvertFacebookAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertFacebookAck(), source);
 		}
 		return value;
 	}
@@ -415,9 +397,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgAccept inst = new packet.gMsgAccept();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgAccept(), source);
 		}
 		return value;
 	}
@@ -492,9 +472,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgAcceptAck inst = new packet.gMsgAcceptAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgAcceptAck(), source);
 		}
 		return value;
 	}
@@ -517,9 +495,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgIgnore inst = new packet.gMsgIgnore();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgIgnore(), source);
 		}
 		return value;
 	}
@@ -556,9 +532,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgIgnoreAck inst = new packet.gMsgIgnoreAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgIgnoreAck(), source);
 		}
 		return value;
 	}
@@ -581,9 +555,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgSubmit inst = new packet.gMsgSubmit();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgSubmit(), source);
 		}
 		return value;
 	}
@@ -606,9 +578,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgSubmitAck inst = new packet.gMsgSubmitAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgSubmitAck(), source);
 		}
 		return value;
 	}
@@ -657,9 +627,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gSendTicket inst = new packet.gSendTicket();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendTicket(), source);
 		}
 		return value;
 	}
@@ -708,9 +676,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gSendTicketAck inst = new packet.gSendTicketAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendTicketAck(), source);
 		}
 		return value;
 	}
@@ -759,9 +725,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gSendInvite inst = new packet.gSendInvite();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendInvite(), source);
 		}
 		return value;
 	}
@@ -810,9 +774,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gSendInviteAck inst = new packet.gSendInviteAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendInviteAck(), source);
 		}
 		return value;
 	}
@@ -856,9 +818,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMakerClick inst = new packet.gMakerClick();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMakerClick(), source);
 		}
 		return value;
 	}
@@ -881,9 +841,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMakerClickAck inst = new packet.gMakerClickAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMakerClickAck(), source);
 		}
 		return value;
 	}
@@ -921,9 +879,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gCouponEnter inst = new packet.gCouponEnter();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gCouponEnter(), source);
 		}
 		return value;
 	}
@@ -1007,9 +963,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gCouponEnterAck inst = new packet.gCouponEnterAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gCouponEnterAck(), source);
 		}
 		return value;
 	}
@@ -1032,9 +986,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gConvertBand inst = new packet.gConvertBand();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertBand(), source);
 		}
 		return value;
 	}
@@ -1057,9 +1009,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gConvertBandAck inst = new packet.gConvertBandAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertBandAck(), source);
 		}
 		return value;
 	}
@@ -1082,9 +1032,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gClientLog inst = new packet.gClientLog();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gClientLog(), source);
 		}
 		return value;
 	}
@@ -1107,9 +1055,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gClientLogAck inst = new packet.gClientLogAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gClientLogAck(), source);
 		}
 		return value;
 	}
@@ -1132,9 +1078,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gHeartBeatCheck inst = new packet.gHeartBeatCheck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gHeartBeatCheck(), source);
 		}
 		return value;
 	}
@@ -1157,9 +1101,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gHeartBeatCheckAck inst = new packet.gHeartBeatCheckAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gHeartBeatCheckAck(), source);
 		}
 		return value;
 	}
@@ -1182,9 +1124,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gBingoPointExchange inst = new packet.gBingoPointExchange();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gBingoPointExchange(), source);
 		}
 		return value;
 	}
@@ -1207,9 +1147,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gBingoPointExchangeAck inst = new packet.gBingoPointExchangeAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gBingoPointExchangeAck(), source);
 		}
 		return value;
 	}
@@ -1247,9 +1185,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gProfile inst = new packet.gProfile();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gProfile(), source);
 		}
 		return value;
 	}
@@ -1331,9 +1267,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayBingoPush inst = new packet.pGamePlayBingoPush();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBingoPush(), source);
 		}
 		return value;
 	}
@@ -1520,9 +1454,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayEndPush(), source);
 		}
 		return value;
 	}
@@ -1571,9 +1503,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayBandEndPush inst = new packet.pGamePlayBandEndPush();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBandEndPush(), source);
 		}
 		return value;
 	}
@@ -1596,9 +1526,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayExtraBall inst = new packet.pGamePlayExtraBall();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayExtraBall(), source);
 		}
 		return value;
 	}
@@ -1752,9 +1680,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayExtraBallAck(), source);
 		}
 		return value;
 	}
@@ -1842,9 +1768,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgBoxAck.Msg(), source);
 		}
 		return value;
 	}
@@ -1908,9 +1832,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		}
 		if (value == null) {
-			packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-			ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-			value = inst;
+			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBingoAck(), source);
 		}
 		return value;
 	}

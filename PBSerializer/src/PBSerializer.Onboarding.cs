@@ -52,36 +52,28 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                                                     reader.AppendExtensionData(obj);
                                                                 } else {
                                                                     if (obj == null) {
-                                                                        packet.gLoginInfoAck gLoginInfoAck2 = new packet.gLoginInfoAck();
-                                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck2, reader);
-                                                                        obj = gLoginInfoAck2;
+                                                                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                                                     }
                                                                     num2 = reader.ReadUInt32();
                                                                     obj.max_betting = num2;
                                                                 }
                                                             } else {
                                                                 if (obj == null) {
-                                                                    packet.gLoginInfoAck gLoginInfoAck3 = new packet.gLoginInfoAck();
-                                                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck3, reader);
-                                                                    obj = gLoginInfoAck3;
+                                                                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                                                 }
                                                                 num2 = reader.ReadUInt32();
                                                                 obj.purchase_count = num2;
                                                             }
                                                         } else {
                                                             if (obj == null) {
-                                                                packet.gLoginInfoAck gLoginInfoAck4 = new packet.gLoginInfoAck();
-                                                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck4, reader);
-                                                                obj = gLoginInfoAck4;
+                                                                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                                             }
                                                             num2 = reader.ReadUInt32();
                                                             obj.port = num2;
                                                         }
                                                     } else {
                                                         if (obj == null) {
-                                                            packet.gLoginInfoAck gLoginInfoAck5 = new packet.gLoginInfoAck();
-                                                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck5, reader);
-                                                            obj = gLoginInfoAck5;
+                                                            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                                         }
                                                         text = reader.ReadString();
                                                         if (text != null) {
@@ -90,9 +82,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                                     }
                                                 } else {
                                                     if (obj == null) {
-                                                        packet.gLoginInfoAck gLoginInfoAck6 = new packet.gLoginInfoAck();
-                                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck6, reader);
-                                                        obj = gLoginInfoAck6;
+                                                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                                     }
                                                     text = reader.ReadString();
                                                     if (text != null) {
@@ -101,9 +91,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                                 }
                                             } else {
                                                 if (obj == null) {
-                                                    packet.gLoginInfoAck gLoginInfoAck7 = new packet.gLoginInfoAck();
-                                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck7, reader);
-                                                    obj = gLoginInfoAck7;
+                                                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                                 }
                                                 List<packet.gLoginInfoAck.Badge> list = obj.badges;
                                                 if (list == null) {
@@ -130,27 +118,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                             }
                                         } else {
                                             if (obj == null) {
-                                                packet.gLoginInfoAck gLoginInfoAck8 = new packet.gLoginInfoAck();
-                                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck8, reader);
-                                                obj = gLoginInfoAck8;
+                                                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                             }
                                             num2 = reader.ReadUInt32();
                                             obj.level = num2;
                                         }
                                     } else {
                                         if (obj == null) {
-                                            packet.gLoginInfoAck gLoginInfoAck9 = new packet.gLoginInfoAck();
-                                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck9, reader);
-                                            obj = gLoginInfoAck9;
+                                            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                         }
                                         num2 = reader.ReadUInt32();
                                         obj.ticket_box_size = num2;
                                     }
                                 } else {
                                     if (obj == null) {
-                                        packet.gLoginInfoAck gLoginInfoAck10 = new packet.gLoginInfoAck();
-                                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck10, reader);
-                                        obj = gLoginInfoAck10;
+                                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                     }
                                     text = reader.ReadString();
                                     if (text != null) {
@@ -159,36 +141,28 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                 }
                             } else {
                                 if (obj == null) {
-                                    packet.gLoginInfoAck gLoginInfoAck11 = new packet.gLoginInfoAck();
-                                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck11, reader);
-                                    obj = gLoginInfoAck11;
+                                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                                 }
                                 flag = reader.ReadBoolean();
                                 obj.tutorial_end = flag;
                             }
                         } else {
                             if (obj == null) {
-                                packet.gLoginInfoAck gLoginInfoAck12 = new packet.gLoginInfoAck();
-                                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck12, reader);
-                                obj = gLoginInfoAck12;
+                                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                             }
                             flag = reader.ReadBoolean();
                             obj.character_end = flag;
                         }
                     } else {
                         if (obj == null) {
-                            packet.gLoginInfoAck gLoginInfoAck13 = new packet.gLoginInfoAck();
-                            ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck13, reader);
-                            obj = gLoginInfoAck13;
+                            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                         }
                         flag = reader.ReadBoolean();
                         obj.scenario_end = flag;
                     }
                 } else {
                     if (obj == null) {
-                        packet.gLoginInfoAck gLoginInfoAck14 = new packet.gLoginInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck14, reader);
-                        obj = gLoginInfoAck14;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                     }
                     text = reader.ReadString();
                     if (text != null) {
@@ -197,18 +171,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 }
             } else {
                 if (obj == null) {
-                    packet.gLoginInfoAck gLoginInfoAck15 = new packet.gLoginInfoAck();
-                    ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck15, reader);
-                    obj = gLoginInfoAck15;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
                 }
                 num2 = reader.ReadUInt32();
                 obj.err = num2;
             }
         } else {
             if (obj == null) {
-                packet.gLoginInfoAck gLoginInfoAck16 = new packet.gLoginInfoAck();
-                ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck16, reader);
-                obj = gLoginInfoAck16;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
             }
             flag = reader.ReadBoolean();
             obj.ret = flag;
@@ -217,9 +187,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
     // A message with no fields still yields a new instance, so every Read in this class returns a
     // non-null object.
     if (obj == null) {
-        packet.gLoginInfoAck gLoginInfoAck17 = new packet.gLoginInfoAck();
-        ProtoBuf.ProtoReader.NoteObject(gLoginInfoAck17, reader);
-        obj = gLoginInfoAck17;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLoginInfoAck(), reader);
     }
     return obj;
     }
@@ -253,9 +221,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
         reader.AppendExtensionData(obj);
     }
     if (obj == null) {
-        packet.gInitData gInitData2 = new packet.gInitData();
-        ProtoBuf.ProtoReader.NoteObject(gInitData2, reader);
-        obj = gInitData2;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitData(), reader);
     }
     return obj;
     }
@@ -338,36 +304,28 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                                 reader.AppendExtensionData(obj);
                             } else {
                                 if (obj == null) {
-                                    packet.gInitDataAck gInitDataAck2 = new packet.gInitDataAck();
-                                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck2, reader);
-                                    obj = gInitDataAck2;
+                                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
                                 }
                                 num3 = reader.ReadInt32();
                                 obj.zip_ver_notice = num3;
                             }
                         } else {
                             if (obj == null) {
-                                packet.gInitDataAck gInitDataAck3 = new packet.gInitDataAck();
-                                ProtoBuf.ProtoReader.NoteObject(gInitDataAck3, reader);
-                                obj = gInitDataAck3;
+                                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
                             }
                             num3 = reader.ReadInt32();
                             obj.zip_ver_xml = num3;
                         }
                     } else {
                         if (obj == null) {
-                            packet.gInitDataAck gInitDataAck4 = new packet.gInitDataAck();
-                            ProtoBuf.ProtoReader.NoteObject(gInitDataAck4, reader);
-                            obj = gInitDataAck4;
+                            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
                         }
                         num3 = reader.ReadInt32();
                         obj.zip_ver = num3;
                     }
                 } else {
                     if (obj == null) {
-                        packet.gInitDataAck gInitDataAck5 = new packet.gInitDataAck();
-                        ProtoBuf.ProtoReader.NoteObject(gInitDataAck5, reader);
-                        obj = gInitDataAck5;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
                     }
                     List<packet.gInitDataAck.ShopItem> list = obj.shop_items;
                     if (list == null) {
@@ -388,27 +346,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 }
             } else {
                 if (obj == null) {
-                    packet.gInitDataAck gInitDataAck6 = new packet.gInitDataAck();
-                    ProtoBuf.ProtoReader.NoteObject(gInitDataAck6, reader);
-                    obj = gInitDataAck6;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
                 }
                 num2 = reader.ReadUInt32();
                 obj.err = num2;
             }
         } else {
             if (obj == null) {
-                packet.gInitDataAck gInitDataAck7 = new packet.gInitDataAck();
-                ProtoBuf.ProtoReader.NoteObject(gInitDataAck7, reader);
-                obj = gInitDataAck7;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
             }
             flag = reader.ReadBoolean();
             obj.ret = flag;
         }
     }
     if (obj == null) {
-        packet.gInitDataAck gInitDataAck8 = new packet.gInitDataAck();
-        ProtoBuf.ProtoReader.NoteObject(gInitDataAck8, reader);
-        obj = gInitDataAck8;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck(), reader);
     }
     return obj;
     }
@@ -509,16 +461,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                         if (num != 5) {
                             if (num != 6) {
                                 if (obj == null) {
-                                    packet.gInitDataAck.ShopItem shopItem = new packet.gInitDataAck.ShopItem();
-                                    ProtoBuf.ProtoReader.NoteObject(shopItem, reader);
-                                    obj = shopItem;
+                                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
                                 }
                                 reader.AppendExtensionData(obj);
                             } else {
                                 if (obj == null) {
-                                    packet.gInitDataAck.ShopItem shopItem2 = new packet.gInitDataAck.ShopItem();
-                                    ProtoBuf.ProtoReader.NoteObject(shopItem2, reader);
-                                    obj = shopItem2;
+                                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
                                 }
                                 // ReadSingle takes the 4 fixed bytes written under wire type
                                 // Fixed32.
@@ -527,9 +475,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                             }
                         } else {
                             if (obj == null) {
-                                packet.gInitDataAck.ShopItem shopItem3 = new packet.gInitDataAck.ShopItem();
-                                ProtoBuf.ProtoReader.NoteObject(shopItem3, reader);
-                                obj = shopItem3;
+                                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
                             }
                             text = reader.ReadString();
                             // The property is set only for a non-null result; otherwise the value
@@ -540,18 +486,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                         }
                     } else {
                         if (obj == null) {
-                            packet.gInitDataAck.ShopItem shopItem4 = new packet.gInitDataAck.ShopItem();
-                            ProtoBuf.ProtoReader.NoteObject(shopItem4, reader);
-                            obj = shopItem4;
+                            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
                         }
                         uint num3 = reader.ReadUInt32();
                         obj.value = num3;
                     }
                 } else {
                     if (obj == null) {
-                        packet.gInitDataAck.ShopItem shopItem5 = new packet.gInitDataAck.ShopItem();
-                        ProtoBuf.ProtoReader.NoteObject(shopItem5, reader);
-                        obj = shopItem5;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
                     }
                     num4 = reader.ReadInt32();
                     // Only 1, 2 and 3 are accepted. Any other number throws through
@@ -570,9 +512,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 }
             } else {
                 if (obj == null) {
-                    packet.gInitDataAck.ShopItem shopItem6 = new packet.gInitDataAck.ShopItem();
-                    ProtoBuf.ProtoReader.NoteObject(shopItem6, reader);
-                    obj = shopItem6;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
                 }
                 num4 = reader.ReadInt32();
                 // Only 0, 1 and 2 are accepted. Any other payment number throws and ends the read.
@@ -589,9 +529,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
             }
         } else {
             if (obj == null) {
-                packet.gInitDataAck.ShopItem shopItem7 = new packet.gInitDataAck.ShopItem();
-                ProtoBuf.ProtoReader.NoteObject(shopItem7, reader);
-                obj = shopItem7;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
             }
             text = reader.ReadString();
             if (text != null) {
@@ -600,9 +538,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
         }
     }
     if (obj == null) {
-        packet.gInitDataAck.ShopItem shopItem8 = new packet.gInitDataAck.ShopItem();
-        ProtoBuf.ProtoReader.NoteObject(shopItem8, reader);
-        obj = shopItem8;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInitDataAck.ShopItem(), reader);
     }
     return obj;
     }
@@ -639,9 +575,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
             reader.AppendExtensionData(obj);
         } else {
             if (obj == null) {
-                packet.gCharacterSelect gCharacterSelect2 = new packet.gCharacterSelect();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterSelect2, reader);
-                obj = gCharacterSelect2;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterSelect(), reader);
             }
             string text = reader.ReadString();
             if (text != null) {
@@ -650,9 +584,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
         }
     }
     if (obj == null) {
-        packet.gCharacterSelect gCharacterSelect3 = new packet.gCharacterSelect();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterSelect3, reader);
-        obj = gCharacterSelect3;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterSelect(), reader);
     }
     return obj;
     }
@@ -694,27 +626,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             } else {
                 if (obj == null) {
-                    packet.gCharacterSelectAck gCharacterSelectAck2 = new packet.gCharacterSelectAck();
-                    ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck2, reader);
-                    obj = gCharacterSelectAck2;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterSelectAck(), reader);
                 }
                 uint num2 = reader.ReadUInt32();
                 obj.err = num2;
             }
         } else {
             if (obj == null) {
-                packet.gCharacterSelectAck gCharacterSelectAck3 = new packet.gCharacterSelectAck();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck3, reader);
-                obj = gCharacterSelectAck3;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterSelectAck(), reader);
             }
             bool flag = reader.ReadBoolean();
             obj.ret = flag;
         }
     }
     if (obj == null) {
-        packet.gCharacterSelectAck gCharacterSelectAck4 = new packet.gCharacterSelectAck();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterSelectAck4, reader);
-        obj = gCharacterSelectAck4;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterSelectAck(), reader);
     }
     return obj;
     }
@@ -747,9 +673,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
             reader.AppendExtensionData(obj);
         } else {
             if (obj == null) {
-                packet.gCharacterChange gCharacterChange2 = new packet.gCharacterChange();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterChange2, reader);
-                obj = gCharacterChange2;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterChange(), reader);
             }
             string text = reader.ReadString();
             if (text != null) {
@@ -758,9 +682,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
         }
     }
     if (obj == null) {
-        packet.gCharacterChange gCharacterChange3 = new packet.gCharacterChange();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterChange3, reader);
-        obj = gCharacterChange3;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterChange(), reader);
     }
     return obj;
     }
@@ -797,27 +719,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             } else {
                 if (obj == null) {
-                    packet.gCharacterChangeAck gCharacterChangeAck2 = new packet.gCharacterChangeAck();
-                    ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck2, reader);
-                    obj = gCharacterChangeAck2;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterChangeAck(), reader);
                 }
                 uint num2 = reader.ReadUInt32();
                 obj.err = num2;
             }
         } else {
             if (obj == null) {
-                packet.gCharacterChangeAck gCharacterChangeAck3 = new packet.gCharacterChangeAck();
-                ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck3, reader);
-                obj = gCharacterChangeAck3;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterChangeAck(), reader);
             }
             bool flag = reader.ReadBoolean();
             obj.ret = flag;
         }
     }
     if (obj == null) {
-        packet.gCharacterChangeAck gCharacterChangeAck4 = new packet.gCharacterChangeAck();
-        ProtoBuf.ProtoReader.NoteObject(gCharacterChangeAck4, reader);
-        obj = gCharacterChangeAck4;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gCharacterChangeAck(), reader);
     }
     return obj;
     }
@@ -848,9 +764,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
         reader.AppendExtensionData(obj);
     }
     if (obj == null) {
-        packet.gScenarioEnd gScenarioEnd2 = new packet.gScenarioEnd();
-        ProtoBuf.ProtoReader.NoteObject(gScenarioEnd2, reader);
-        obj = gScenarioEnd2;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gScenarioEnd(), reader);
     }
     return obj;
     }
@@ -891,27 +805,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
                 reader.AppendExtensionData(obj);
             } else {
                 if (obj == null) {
-                    packet.gScenarioEndAck gScenarioEndAck2 = new packet.gScenarioEndAck();
-                    ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck2, reader);
-                    obj = gScenarioEndAck2;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gScenarioEndAck(), reader);
                 }
                 uint num2 = reader.ReadUInt32();
                 obj.err = num2;
             }
         } else {
             if (obj == null) {
-                packet.gScenarioEndAck gScenarioEndAck3 = new packet.gScenarioEndAck();
-                ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck3, reader);
-                obj = gScenarioEndAck3;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gScenarioEndAck(), reader);
             }
             bool flag = reader.ReadBoolean();
             obj.ret = flag;
         }
     }
     if (obj == null) {
-        packet.gScenarioEndAck gScenarioEndAck4 = new packet.gScenarioEndAck();
-        ProtoBuf.ProtoReader.NoteObject(gScenarioEndAck4, reader);
-        obj = gScenarioEndAck4;
+        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gScenarioEndAck(), reader);
     }
     return obj;
     }

@@ -149,9 +149,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// returns null.
 		if (obj == null)
 		{
-			global::packet.gInventoryAck.Item instance = new global::packet.gInventoryAck.Item();
-			ProtoBuf.ProtoReader.NoteObject(instance, reader);
-			obj = instance;
+			ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.gInventoryAck.Item(), reader);
 		}
 		return obj;
 	}
@@ -429,9 +427,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		if (obj == null)
 		{
-			global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
-			ProtoBuf.ProtoReader.NoteObject(instance, reader);
-			obj = instance;
+			ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayProgressPush.UserRank(), reader);
 		}
 		return obj;
 	}
@@ -515,9 +511,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		if (obj == null)
 		{
-			global::packet.pGamePlayProgressPush.UserActive instance = new global::packet.pGamePlayProgressPush.UserActive();
-			ProtoBuf.ProtoReader.NoteObject(instance, reader);
-			obj = instance;
+			ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayProgressPush.UserActive(), reader);
 		}
 		return obj;
 	}
@@ -562,9 +556,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		if (obj == null)
 		{
-			global::packet.pGamePlayProgressPush.UserRest instance = new global::packet.pGamePlayProgressPush.UserRest();
-			ProtoBuf.ProtoReader.NoteObject(instance, reader);
-			obj = instance;
+			ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayProgressPush.UserRest(), reader);
 		}
 		return obj;
 	}
@@ -651,9 +643,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		if (obj == null)
 		{
-			global::packet.pGamePlayBoneUpAck.Daub instance = new global::packet.pGamePlayBoneUpAck.Daub();
-			ProtoBuf.ProtoReader.NoteObject(instance, reader);
-			obj = instance;
+			ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayBoneUpAck.Daub(), reader);
 		}
 		return obj;
 	}
@@ -809,9 +799,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			}
 		if (obj == null)
 		{
-			global::packet.pGamePlayEndPush.GiftBox instance = new global::packet.pGamePlayEndPush.GiftBox();
-			ProtoBuf.ProtoReader.NoteObject(instance, reader);
-			obj = instance;
+			ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayEndPush.GiftBox(), reader);
 		}
 		return obj;
 	}

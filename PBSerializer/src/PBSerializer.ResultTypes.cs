@@ -209,9 +209,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 		// An empty message, with no fields before the end marker, still yields a fresh instance,
 		// so callers never get null back.
 		if(obj == null) {
-			packet.pGamePlayEndPush.CardResult created = new packet.pGamePlayEndPush.CardResult();
-			ProtoBuf.ProtoReader.NoteObject(created, reader);
-			obj = created;
+			ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayEndPush.CardResult(), reader);
 		}
 		return obj;
 	}
@@ -334,9 +332,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if(obj == null) {
-			packet.pGamePlayBandEndPush.Rank created = new packet.pGamePlayBandEndPush.Rank();
-			ProtoBuf.ProtoReader.NoteObject(created, reader);
-			obj = created;
+			ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBandEndPush.Rank(), reader);
 		}
 		return obj;
 	}
@@ -524,9 +520,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if(obj == null) {
-			packet.pGamePlayExtraBallAck.CardResult created = new packet.pGamePlayExtraBallAck.CardResult();
-			ProtoBuf.ProtoReader.NoteObject(created, reader);
-			obj = created;
+			ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayExtraBallAck.CardResult(), reader);
 		}
 		return obj;
 	}
@@ -641,9 +635,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if(obj == null) {
-			packet.gBadgeAck.Badge created = new packet.gBadgeAck.Badge();
-			ProtoBuf.ProtoReader.NoteObject(created, reader);
-			obj = created;
+			ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBadgeAck.Badge(), reader);
 		}
 		return obj;
 	}
@@ -769,9 +761,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if(obj == null) {
-			packet.gFacebookFriendsAck.Friend created = new packet.gFacebookFriendsAck.Friend();
-			ProtoBuf.ProtoReader.NoteObject(created, reader);
-			obj = created;
+			ProtoBuf.ProtoReader.NoteObject(obj = new packet.gFacebookFriendsAck.Friend(), reader);
 		}
 		return obj;
 	}
