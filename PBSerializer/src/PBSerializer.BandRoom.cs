@@ -14,7 +14,7 @@ public sealed partial class PBSerializer : TypeModel {
 		// This message has no known fields, so its only output is unknown fields kept from an
 		// earlier read. Re-emitting them lets a decode–encode round trip preserve fields this
 		// model does not declare.
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	/// <summary>
 	/// Every field is unknown here, so each one goes into extension data. The instance is created
@@ -23,13 +23,11 @@ public sealed partial class PBSerializer : TypeModel {
 	private static packet.pGamePlayRoundOverPush Read(packet.pGamePlayRoundOverPush value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			if (value == null) {
-				packet.pGamePlayRoundOverPush inst = new packet.pGamePlayRoundOverPush();
 				// NoteObject registers the new instance with the reader before any of its data is
 				// consumed. Every lazy creation below follows the same order.
-				ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-				value = inst;
+				ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayRoundOverPush(), source);
 			}
-			source.AppendExtensionData((ProtoBuf.IExtensible)value);
+			source.AppendExtensionData(value);
 		}
 		// An empty payload (zero field headers) still returns a fresh instance. Read never returns
 		// null, whatever the input.
@@ -40,16 +38,14 @@ public sealed partial class PBSerializer : TypeModel {
 	}
 	private static void Write(packet.pGameBandRoomInfo value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.pGameBandRoomInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.pGameBandRoomInfo), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGameBandRoomInfo Read(packet.pGameBandRoomInfo value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			if (value == null) {
-				packet.pGameBandRoomInfo inst = new packet.pGameBandRoomInfo();
-				ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-				value = inst;
+				ProtoBuf.ProtoReader.NoteObject(value = new packet.pGameBandRoomInfo(), source);
 			}
-			source.AppendExtensionData((ProtoBuf.IExtensible)value);
+			source.AppendExtensionData(value);
 		}
 		if (value == null) {
 			ProtoBuf.ProtoReader.NoteObject(value = new packet.pGameBandRoomInfo(), source);
@@ -82,7 +78,7 @@ public sealed partial class PBSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(seconds, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	/// <summary>
 	/// Fields may arrive in any order and may repeat; for scalars, the last occurrence wins. Fields
@@ -94,7 +90,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 1: {
 					if (value == null) {
 						packet.pGameBandRoomInfoAck inst = new packet.pGameBandRoomInfoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					bool ret;
@@ -105,7 +101,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 2: {
 					if (value == null) {
 						packet.pGameBandRoomInfoAck inst = new packet.pGameBandRoomInfoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					uint err;
@@ -116,7 +112,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 3: {
 					if (value == null) {
 						packet.pGameBandRoomInfoAck inst = new packet.pGameBandRoomInfoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					bool waiting;
@@ -127,7 +123,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 4: {
 					if (value == null) {
 						packet.pGameBandRoomInfoAck inst = new packet.pGameBandRoomInfoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					uint seconds;
@@ -137,11 +133,9 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 				default: {
 					if (value == null) {
-						packet.pGameBandRoomInfoAck inst = new packet.pGameBandRoomInfoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGameBandRoomInfoAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -167,7 +161,7 @@ public sealed partial class PBSerializer : TypeModel {
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)bone);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGamePlayBuyBoneItem Read(packet.pGamePlayBuyBoneItem value, ProtoBuf.ProtoReader source) {
 		// Declared outside the loop and only assigned on the valid path. ThrowEnumException does
@@ -178,7 +172,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayBuyBoneItem inst = new packet.pGamePlayBuyBoneItem();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					// The range check on read mirrors the one in Write. For example, 4 or -1 on
@@ -194,11 +188,9 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayBuyBoneItem inst = new packet.pGamePlayBuyBoneItem();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBuyBoneItem(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -237,7 +229,7 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	/// <summary>
 	/// itemType is shared across all elements. Each element either overwrites it with a checked
@@ -250,7 +242,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayBuyBoneItemAck inst = new packet.pGamePlayBuyBoneItemAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					bool ret;
@@ -261,7 +253,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 2: {
 					if (value == null) {
 						packet.pGamePlayBuyBoneItemAck inst = new packet.pGamePlayBuyBoneItemAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					uint err;
@@ -272,7 +264,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 3: {
 					if (value == null) {
 						packet.pGamePlayBuyBoneItemAck inst = new packet.pGamePlayBuyBoneItemAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.BoneItemType> items = value.items;
@@ -316,11 +308,9 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayBuyBoneItemAck inst = new packet.pGamePlayBuyBoneItemAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBuyBoneItemAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -332,16 +322,14 @@ public sealed partial class PBSerializer : TypeModel {
 	}
 	private static void Write(packet.gBadge value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gBadge)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gBadge), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gBadge Read(packet.gBadge value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			if (value == null) {
-				packet.gBadge inst = new packet.gBadge();
-				ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-				value = inst;
+				ProtoBuf.ProtoReader.NoteObject(value = new packet.gBadge(), source);
 			}
-			source.AppendExtensionData((ProtoBuf.IExtensible)value);
+			source.AppendExtensionData(value);
 		}
 		if (value == null) {
 			ProtoBuf.ProtoReader.NoteObject(value = new packet.gBadge(), source);
@@ -374,7 +362,7 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gBadgeAck Read(packet.gBadgeAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -382,7 +370,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 1: {
 					if (value == null) {
 						packet.gBadgeAck inst = new packet.gBadgeAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					bool ret;
@@ -393,7 +381,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 2: {
 					if (value == null) {
 						packet.gBadgeAck inst = new packet.gBadgeAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					uint err;
@@ -404,7 +392,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 3: {
 					if (value == null) {
 						packet.gBadgeAck inst = new packet.gBadgeAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.gBadgeAck.Badge> badges = value.badges;
@@ -426,11 +414,9 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 				default: {
 					if (value == null) {
-						packet.gBadgeAck inst = new packet.gBadgeAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gBadgeAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -442,16 +428,14 @@ public sealed partial class PBSerializer : TypeModel {
 	}
 	private static void Write(packet.gChickenTouch value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gChickenTouch)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gChickenTouch), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gChickenTouch Read(packet.gChickenTouch value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			if (value == null) {
-				packet.gChickenTouch inst = new packet.gChickenTouch();
-				ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-				value = inst;
+				ProtoBuf.ProtoReader.NoteObject(value = new packet.gChickenTouch(), source);
 			}
-			source.AppendExtensionData((ProtoBuf.IExtensible)value);
+			source.AppendExtensionData(value);
 		}
 		if (value == null) {
 			ProtoBuf.ProtoReader.NoteObject(value = new packet.gChickenTouch(), source);
@@ -468,7 +452,7 @@ public sealed partial class PBSerializer : TypeModel {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gChickenTouchAck Read(packet.gChickenTouchAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -476,7 +460,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 1: {
 					if (value == null) {
 						packet.gChickenTouchAck inst = new packet.gChickenTouchAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					bool ret;
@@ -487,7 +471,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 2: {
 					if (value == null) {
 						packet.gChickenTouchAck inst = new packet.gChickenTouchAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					uint err;
@@ -497,11 +481,9 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 				default: {
 					if (value == null) {
-						packet.gChickenTouchAck inst = new packet.gChickenTouchAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gChickenTouchAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -526,7 +508,7 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gFacebookFriends Read(packet.gFacebookFriends value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -534,7 +516,7 @@ public sealed partial class PBSerializer : TypeModel {
 				case 1: {
 					if (value == null) {
 						packet.gFacebookFriends inst = new packet.gFacebookFriends();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<string> uid = value.uid;
@@ -551,11 +533,9 @@ public sealed partial class PBSerializer : TypeModel {
 				}
 				default: {
 					if (value == null) {
-						packet.gFacebookFriends inst = new packet.gFacebookFriends();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gFacebookFriends(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -592,6 +572,6 @@ public sealed partial class PBSerializer : TypeModel {
 		}
 		// Unknown fields are appended after all known fields. On the next read they land in the
 		// default branch again, so they survive repeated round trips.
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 }

@@ -316,9 +316,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
             default:
                 if(obj == null) {
-                    packet.gProfileAck.Item created = new packet.gProfileAck.Item();
-                    global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gProfileAck.Item(), reader);
                 }
                 reader.AppendExtensionData(obj);
                 break;
@@ -339,9 +337,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
         while ((num = reader.ReadFieldHeader()) > 0)
         {
             if(obj == null) {
-                packet.gInventory created = new packet.gInventory();
-                global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-                obj = created;
+                global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInventory(), reader);
             }
             reader.AppendExtensionData(obj);
         }
@@ -438,9 +434,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
             default:
                 if(obj == null) {
-                    packet.gInventoryAck created = new packet.gInventoryAck();
-                    global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gInventoryAck(), reader);
                 }
                 reader.AppendExtensionData(obj);
                 break;
@@ -586,9 +580,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
             default:
                 if(obj == null) {
-                    packet.gBuyInGameItem created = new packet.gBuyInGameItem();
-                    global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyInGameItem(), reader);
                 }
                 reader.AppendExtensionData(obj);
                 break;
@@ -649,9 +641,7 @@ public sealed partial class PBSerializer : global::ProtoBuf.Meta.TypeModel {
                 break;
             default:
                 if(obj == null) {
-                    packet.gBuyInGameItemAck created = new packet.gBuyInGameItemAck();
-                    global::ProtoBuf.ProtoReader.NoteObject(created, reader);
-                    obj = created;
+                    global::ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyInGameItemAck(), reader);
                 }
                 reader.AppendExtensionData(obj);
                 break;

@@ -13,7 +13,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(name, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gRename Read(packet.gRename value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -21,7 +21,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gRename inst = new packet.gRename();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string name = source.ReadString();
@@ -30,11 +30,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gRename inst = new packet.gRename();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gRename(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -54,7 +52,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gRenameAck Read(packet.gRenameAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -62,7 +60,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gRenameAck inst = new packet.gRenameAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -71,7 +69,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gRenameAck inst = new packet.gRenameAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -79,11 +77,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gRenameAck inst = new packet.gRenameAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gRenameAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -95,18 +91,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gSpinReward value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gSpinReward)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gSpinReward), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gSpinReward Read(packet.gSpinReward value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gSpinReward inst = new packet.gSpinReward();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gSpinReward(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -136,7 +130,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)item);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gSpinRewardAck Read(packet.gSpinRewardAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -144,7 +138,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gSpinRewardAck inst = new packet.gSpinRewardAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -153,7 +147,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gSpinRewardAck inst = new packet.gSpinRewardAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -162,7 +156,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.gSpinRewardAck inst = new packet.gSpinRewardAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int itemValue = source.ReadInt32();
@@ -172,11 +166,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gSpinRewardAck inst = new packet.gSpinRewardAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gSpinRewardAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -188,18 +180,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gConvertCheck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gConvertCheck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gConvertCheck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gConvertCheck Read(packet.gConvertCheck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gConvertCheck inst = new packet.gConvertCheck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertCheck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -211,18 +201,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gConvertCheckAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gConvertCheckAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gConvertCheckAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gConvertCheckAck Read(packet.gConvertCheckAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gConvertCheckAck inst = new packet.gConvertCheckAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertCheckAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -256,7 +244,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgBoneAcceptAck Read(packet.gMsgBoneAcceptAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -264,7 +252,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gMsgBoneAcceptAck inst = new packet.gMsgBoneAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -273,7 +261,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gMsgBoneAcceptAck inst = new packet.gMsgBoneAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -282,7 +270,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.gMsgBoneAcceptAck inst = new packet.gMsgBoneAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.BoneItemType> items = value.items;
@@ -296,11 +284,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gMsgBoneAcceptAck inst = new packet.gMsgBoneAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgBoneAcceptAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -312,18 +298,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gMsgBoneAccept value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gMsgBoneAccept)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gMsgBoneAccept), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgBoneAccept Read(packet.gMsgBoneAccept value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gMsgBoneAccept inst = new packet.gMsgBoneAccept();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgBoneAccept(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -335,18 +319,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gConvertFacebookAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gConvertFacebookAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gConvertFacebookAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gConvertFacebookAck Read(packet.gConvertFacebookAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gConvertFacebookAck inst = new packet.gConvertFacebookAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertFacebookAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -367,7 +349,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.WriteUInt64(elem, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgAccept Read(packet.gMsgAccept value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -375,7 +357,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gMsgAccept inst = new packet.gMsgAccept();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<ulong> id = value.id;
@@ -387,11 +369,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gMsgAccept inst = new packet.gMsgAccept();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgAccept(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -422,7 +402,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgAcceptAck Read(packet.gMsgAcceptAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -430,7 +410,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gMsgAcceptAck inst = new packet.gMsgAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -439,7 +419,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gMsgAcceptAck inst = new packet.gMsgAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -448,7 +428,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.gMsgAcceptAck inst = new packet.gMsgAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.gMsgAcceptAck.Msg> msgs = value.msgs;
@@ -462,11 +442,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gMsgAcceptAck inst = new packet.gMsgAcceptAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgAcceptAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -478,18 +456,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gMsgIgnore value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gMsgIgnore)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gMsgIgnore), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgIgnore Read(packet.gMsgIgnore value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gMsgIgnore inst = new packet.gMsgIgnore();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgIgnore(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -506,7 +482,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt64(id, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgIgnoreAck Read(packet.gMsgIgnoreAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -514,7 +490,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gMsgIgnoreAck inst = new packet.gMsgIgnoreAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.id = source.ReadUInt64();
@@ -522,11 +498,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gMsgIgnoreAck inst = new packet.gMsgIgnoreAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgIgnoreAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -538,18 +512,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gMsgSubmit value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gMsgSubmit)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gMsgSubmit), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgSubmit Read(packet.gMsgSubmit value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gMsgSubmit inst = new packet.gMsgSubmit();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgSubmit(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -561,18 +533,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gMsgSubmitAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gMsgSubmitAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gMsgSubmitAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMsgSubmitAck Read(packet.gMsgSubmitAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gMsgSubmitAck inst = new packet.gMsgSubmitAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgSubmitAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -595,7 +565,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gSendTicket Read(packet.gSendTicket value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -603,7 +573,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gSendTicket inst = new packet.gSendTicket();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.gSendTicket.Ticket> tickets = value.tickets;
@@ -617,11 +587,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gSendTicket inst = new packet.gSendTicket();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendTicket(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -641,7 +609,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gSendTicketAck Read(packet.gSendTicketAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -649,7 +617,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gSendTicketAck inst = new packet.gSendTicketAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -658,7 +626,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gSendTicketAck inst = new packet.gSendTicketAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -666,11 +634,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gSendTicketAck inst = new packet.gSendTicketAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendTicketAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -693,7 +659,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gSendInvite Read(packet.gSendInvite value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -701,7 +667,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gSendInvite inst = new packet.gSendInvite();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.gSendInvite.Invite> invites = value.invites;
@@ -715,11 +681,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gSendInvite inst = new packet.gSendInvite();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendInvite(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -739,7 +703,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(err, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gSendInviteAck Read(packet.gSendInviteAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -747,7 +711,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gSendInviteAck inst = new packet.gSendInviteAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -756,7 +720,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gSendInviteAck inst = new packet.gSendInviteAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -764,11 +728,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gSendInviteAck inst = new packet.gSendInviteAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gSendInviteAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -790,7 +752,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, (object)who);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMakerClick Read(packet.gMakerClick value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -798,7 +760,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gMakerClick inst = new packet.gMakerClick();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int whoValue = source.ReadInt32();
@@ -808,11 +770,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gMakerClick inst = new packet.gMakerClick();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMakerClick(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -824,18 +784,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gMakerClickAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gMakerClickAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gMakerClickAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gMakerClickAck Read(packet.gMakerClickAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gMakerClickAck inst = new packet.gMakerClickAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMakerClickAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -852,7 +810,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(no, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gCouponEnter Read(packet.gCouponEnter value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -860,7 +818,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gCouponEnter inst = new packet.gCouponEnter();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string no = source.ReadString();
@@ -869,11 +827,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gCouponEnter inst = new packet.gCouponEnter();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gCouponEnter(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -908,7 +864,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(number, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gCouponEnterAck Read(packet.gCouponEnterAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -916,7 +872,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gCouponEnterAck inst = new packet.gCouponEnterAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -925,7 +881,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gCouponEnterAck inst = new packet.gCouponEnterAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -934,7 +890,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.gCouponEnterAck inst = new packet.gCouponEnterAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int typeValue = source.ReadInt32();
@@ -945,7 +901,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 4: {
 					if (value == null) {
 						packet.gCouponEnterAck inst = new packet.gCouponEnterAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.number = source.ReadUInt32();
@@ -953,11 +909,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gCouponEnterAck inst = new packet.gCouponEnterAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gCouponEnterAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -969,18 +923,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gConvertBand value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gConvertBand)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gConvertBand), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gConvertBand Read(packet.gConvertBand value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gConvertBand inst = new packet.gConvertBand();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertBand(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -992,18 +944,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gConvertBandAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gConvertBandAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gConvertBandAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gConvertBandAck Read(packet.gConvertBandAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gConvertBandAck inst = new packet.gConvertBandAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gConvertBandAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1015,18 +965,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gClientLog value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gClientLog)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gClientLog), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gClientLog Read(packet.gClientLog value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gClientLog inst = new packet.gClientLog();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gClientLog(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1038,18 +986,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gClientLogAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gClientLogAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gClientLogAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gClientLogAck Read(packet.gClientLogAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gClientLogAck inst = new packet.gClientLogAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gClientLogAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1061,18 +1007,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gHeartBeatCheck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gHeartBeatCheck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gHeartBeatCheck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gHeartBeatCheck Read(packet.gHeartBeatCheck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gHeartBeatCheck inst = new packet.gHeartBeatCheck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gHeartBeatCheck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1084,18 +1028,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gHeartBeatCheckAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gHeartBeatCheckAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gHeartBeatCheckAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gHeartBeatCheckAck Read(packet.gHeartBeatCheckAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gHeartBeatCheckAck inst = new packet.gHeartBeatCheckAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gHeartBeatCheckAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1107,18 +1049,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gBingoPointExchange value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gBingoPointExchange)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gBingoPointExchange), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gBingoPointExchange Read(packet.gBingoPointExchange value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gBingoPointExchange inst = new packet.gBingoPointExchange();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gBingoPointExchange(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1130,18 +1070,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.gBingoPointExchangeAck value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.gBingoPointExchangeAck)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.gBingoPointExchangeAck), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gBingoPointExchangeAck Read(packet.gBingoPointExchangeAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.gBingoPointExchangeAck inst = new packet.gBingoPointExchangeAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gBingoPointExchangeAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1158,7 +1096,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(uid, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.gProfile Read(packet.gProfile value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -1166,7 +1104,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gProfile inst = new packet.gProfile();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string uid = source.ReadString();
@@ -1175,11 +1113,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gProfile inst = new packet.gProfile();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gProfile(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1211,7 +1147,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(rank, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGamePlayBingoPush Read(packet.pGamePlayBingoPush value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -1219,7 +1155,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayBingoPush inst = new packet.pGamePlayBingoPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string uid = source.ReadString();
@@ -1229,7 +1165,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.pGamePlayBingoPush inst = new packet.pGamePlayBingoPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string name = source.ReadString();
@@ -1239,7 +1175,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.pGamePlayBingoPush inst = new packet.pGamePlayBingoPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string profile_image_url = source.ReadString();
@@ -1249,7 +1185,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 4: {
 					if (value == null) {
 						packet.pGamePlayBingoPush inst = new packet.pGamePlayBingoPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.rank = source.ReadUInt32();
@@ -1257,11 +1193,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayBingoPush inst = new packet.pGamePlayBingoPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBingoPush(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1340,7 +1274,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(betting, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGamePlayEndPush Read(packet.pGamePlayEndPush value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -1348,7 +1282,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.pGamePlayEndPush.CardResult> cards = value.cards;
@@ -1363,7 +1297,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.extra = source.ReadBoolean();
@@ -1372,7 +1306,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.bingoes_left = source.ReadUInt32();
@@ -1381,7 +1315,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 4: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int fast_bingo_rewardValue = source.ReadInt32();
@@ -1392,7 +1326,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 5: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.fast_bingo_amount = source.ReadUInt32();
@@ -1401,7 +1335,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 6: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int four_bingo_rewardValue = source.ReadInt32();
@@ -1412,7 +1346,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 7: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.four_bingo_amount = source.ReadUInt32();
@@ -1421,7 +1355,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 8: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.pGamePlayEndPush.GiftBox> gift_box = value.gift_box;
@@ -1436,7 +1370,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 9: {
 					if (value == null) {
 						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.betting = source.ReadUInt32();
@@ -1444,11 +1378,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayEndPush inst = new packet.pGamePlayEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayEndPush(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1471,7 +1403,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGamePlayBandEndPush Read(packet.pGamePlayBandEndPush value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -1479,7 +1411,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayBandEndPush inst = new packet.pGamePlayBandEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.pGamePlayBandEndPush.Rank> ranks = value.ranks;
@@ -1493,11 +1425,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayBandEndPush inst = new packet.pGamePlayBandEndPush();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBandEndPush(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1509,18 +1439,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	}
 	private static void Write(packet.pGamePlayExtraBall value, ProtoBuf.ProtoWriter dest) {
 		if ((object)value.GetType() != (object)typeof (packet.pGamePlayExtraBall)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (packet.pGamePlayExtraBall), value.GetType());
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGamePlayExtraBall Read(packet.pGamePlayExtraBall value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
 			switch (source.FieldNumber) {
 				default: {
 					if (value == null) {
-						packet.pGamePlayExtraBall inst = new packet.pGamePlayExtraBall();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayExtraBall(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1584,7 +1512,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(four_bingo_amount, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
 	}
 	private static packet.pGamePlayExtraBallAck Read(packet.pGamePlayExtraBallAck value, ProtoBuf.ProtoReader source) {
 		while (source.ReadFieldHeader() > 0) {
@@ -1592,7 +1520,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -1601,7 +1529,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -1610,7 +1538,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<uint> number = value.number;
@@ -1623,7 +1551,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 4: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<uint> bingo_card = value.bingo_card;
@@ -1636,7 +1564,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 5: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					global::System.Collections.Generic.List<packet.pGamePlayExtraBallAck.CardResult> cards = value.cards;
@@ -1651,7 +1579,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 6: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int four_bingo_rewardValue = source.ReadInt32();
@@ -1662,7 +1590,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 7: {
 					if (value == null) {
 						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.four_bingo_amount = source.ReadUInt32();
@@ -1670,11 +1598,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayExtraBallAck inst = new packet.pGamePlayExtraBallAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayExtraBallAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1690,7 +1616,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.id = source.ReadUInt64();
@@ -1699,7 +1625,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					int typeValue = source.ReadInt32();
@@ -1710,7 +1636,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string text = source.ReadString();
@@ -1720,7 +1646,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 4: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string value_option = source.ReadString();
@@ -1730,7 +1656,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 5: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.manager = source.ReadBoolean();
@@ -1739,7 +1665,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 6: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string uid = source.ReadString();
@@ -1749,7 +1675,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 7: {
 					if (value == null) {
 						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					string request_id = source.ReadString();
@@ -1758,11 +1684,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.gMsgBoxAck.Msg inst = new packet.gMsgBoxAck.Msg();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.gMsgBoxAck.Msg(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}
@@ -1778,7 +1702,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 1: {
 					if (value == null) {
 						packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.ret = source.ReadBoolean();
@@ -1787,7 +1711,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 2: {
 					if (value == null) {
 						packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.err = source.ReadUInt32();
@@ -1796,7 +1720,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 3: {
 					if (value == null) {
 						packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.card_idx = source.ReadUInt32();
@@ -1805,7 +1729,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 4: {
 					if (value == null) {
 						packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.is_bingo = source.ReadBoolean();
@@ -1814,7 +1738,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				case 5: {
 					if (value == null) {
 						packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
+						ProtoBuf.ProtoReader.NoteObject(inst, source);
 						value = inst;
 					}
 					value.rank = source.ReadUInt32();
@@ -1822,11 +1746,9 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				}
 				default: {
 					if (value == null) {
-						packet.pGamePlayBingoAck inst = new packet.pGamePlayBingoAck();
-						ProtoBuf.ProtoReader.NoteObject((object)inst, source);
-						value = inst;
+						ProtoBuf.ProtoReader.NoteObject(value = new packet.pGamePlayBingoAck(), source);
 					}
-					source.AppendExtensionData((ProtoBuf.IExtensible)value);
+					source.AppendExtensionData(value);
 					break;
 				}
 			}

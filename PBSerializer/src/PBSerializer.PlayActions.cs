@@ -14,28 +14,28 @@
                         // The instance is created only when the first field arrives, and it is
                         // registered with the reader through NoteObject before any member is set.
                         // A caller-supplied instance is filled in place rather than replaced.
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayTimeWarpAck()), reader);
-                        obj.ret = (bool)reader.ReadBoolean();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayTimeWarpAck(), reader);
+                        obj.ret = reader.ReadBoolean();
                         break;
                     case 2:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayTimeWarpAck()), reader);
-                        obj.err = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayTimeWarpAck(), reader);
+                        obj.err = reader.ReadUInt32();
                         break;
                     case 3:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayTimeWarpAck()), reader);
-                        obj.card_idx = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayTimeWarpAck(), reader);
+                        obj.card_idx = reader.ReadUInt32();
                         break;
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayTimeWarpAck()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayTimeWarpAck(), reader);
                         // The unknown field is kept as raw extension data so it survives a later
                         // Write.
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
             // A message with no fields, even zero bytes, still yields a fresh instance, so this
             // method never returns null.
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayTimeWarpAck()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayTimeWarpAck(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayBoneUp obj, ProtoBuf.ProtoWriter writer)
@@ -45,7 +45,7 @@
             if (((object)obj).GetType() != typeof(packet.pGamePlayBoneUp)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.pGamePlayBoneUp), ((object)obj).GetType());
             // pGamePlayBoneUp has no declared fields, so its whole content is whatever unknown
             // fields were captured when it was read. An instance built locally writes zero bytes.
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         private static packet.pGamePlayBoneUp Read(packet.pGamePlayBoneUp obj, ProtoBuf.ProtoReader reader)
         {
@@ -56,12 +56,12 @@
                     // Every field lands here and is kept as extension data so it can be written
                     // back unchanged.
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUp()), reader);
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUp(), reader);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUp()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUp(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayBoneUpAck obj, ProtoBuf.ProtoWriter writer)
@@ -152,7 +152,7 @@
             }
             // Unknown fields captured on read are appended after the known ones, so a message
             // passed through keeps data this schema does not describe.
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         private static packet.pGamePlayBoneUpAck Read(packet.pGamePlayBoneUpAck obj, ProtoBuf.ProtoReader reader)
         {
@@ -164,15 +164,15 @@
                 switch (reader.FieldNumber)
                 {
                     case 1:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
-                        obj.ret = (bool)reader.ReadBoolean();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
+                        obj.ret = reader.ReadBoolean();
                         break;
                     case 2:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
-                        obj.err = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
+                        obj.err = reader.ReadUInt32();
                         break;
                     case 3:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
                         // The enum arrives as a signed varint and is mapped through the table
                         // below, not cast directly.
                         int itemValue = reader.ReadInt32();
@@ -217,11 +217,11 @@
                         obj.item = (packet.BoneItemType)_item;
                         break;
                     case 4:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
-                        obj.slot = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
+                        obj.slot = reader.ReadUInt32();
                         break;
                     case 5:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
                         // The existing list is reused when present, so entries are added after any
                         // already held.
                         global::System.Collections.Generic.List<packet.pGamePlayBoneUpAck.Daub> list = obj.daubs;
@@ -245,12 +245,12 @@
                         } while (reader.TryReadFieldHeader(num));
                         break;
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBoneUpAck()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBoneUpAck(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayDaub obj, ProtoBuf.ProtoWriter writer)
@@ -274,7 +274,7 @@
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         private static packet.pGamePlayDaub Read(packet.pGamePlayDaub obj, ProtoBuf.ProtoReader reader)
         {
@@ -283,7 +283,7 @@
                 switch (reader.FieldNumber)
                 {
                     case 1:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaub()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaub(), reader);
                         global::System.Collections.Generic.List<uint> cardIdxList = obj.card_idx;
                         if (cardIdxList == null) cardIdxList = new global::System.Collections.Generic.List<uint>();
                         // Repeated scalars may arrive unpacked, with one Variant header per value,
@@ -310,7 +310,7 @@
                         }
                         break;
                     case 2:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaub()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaub(), reader);
                         global::System.Collections.Generic.List<uint> noList = obj.no;
                         if (noList == null) noList = new global::System.Collections.Generic.List<uint>();
                         if (reader.WireType != global::ProtoBuf.WireType.String)
@@ -332,12 +332,12 @@
                         }
                         break;
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaub()), reader);
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaub(), reader);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaub()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaub(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayDaubAck obj, ProtoBuf.ProtoWriter writer)
@@ -375,7 +375,7 @@
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         private static packet.pGamePlayDaubAck Read(packet.pGamePlayDaubAck obj, ProtoBuf.ProtoReader reader)
         {
@@ -384,23 +384,23 @@
                 switch (reader.FieldNumber)
                 {
                     case 1:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
-                        obj.ret = (bool)reader.ReadBoolean();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
+                        obj.ret = reader.ReadBoolean();
                         break;
                     case 2:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
-                        obj.err = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
+                        obj.err = reader.ReadUInt32();
                         break;
                     case 3:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
-                        obj.bone_gauge = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
+                        obj.bone_gauge = reader.ReadUInt32();
                         break;
                     case 4:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
-                        obj.bone_activate = (bool)reader.ReadBoolean();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
+                        obj.bone_activate = reader.ReadBoolean();
                         break;
                     case 5:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
                         global::System.Collections.Generic.List<packet.pGamePlayDaubAck.Daub> list = obj.daub;
                         if (list == null) list = new global::System.Collections.Generic.List<packet.pGamePlayDaubAck.Daub>();
                         int num = reader.FieldNumber;
@@ -413,12 +413,12 @@
                         } while (reader.TryReadFieldHeader(num));
                         break;
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayDaubAck.Daub obj, ProtoBuf.ProtoWriter writer)
@@ -475,7 +475,7 @@
                         break;
                 }
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         private static packet.pGamePlayDaubAck.Daub Read(packet.pGamePlayDaubAck.Daub obj, ProtoBuf.ProtoReader reader)
         {
@@ -487,11 +487,11 @@
                 switch (reader.FieldNumber)
                 {
                     case 5:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck.Daub()), reader);
-                        obj.card_idx = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck.Daub(), reader);
+                        obj.card_idx = reader.ReadUInt32();
                         break;
                     case 6:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck.Daub()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck.Daub(), reader);
                         global::System.Collections.Generic.List<uint> noList = obj.no;
                         if (noList == null) noList = new global::System.Collections.Generic.List<uint>();
                         if (reader.WireType != global::ProtoBuf.WireType.String)
@@ -513,7 +513,7 @@
                         }
                         break;
                     case 7:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck.Daub()), reader);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck.Daub(), reader);
                         // The trigger wire value is decoded through the fixed table below. Numbers
                         // outside 0 to 6 throw.
                         int triggerValue = reader.ReadInt32();
@@ -547,12 +547,12 @@
                         obj.trigger = (packet.TriggerType)_trigger;
                         break;
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck.Daub()), reader);
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck.Daub(), reader);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayDaubAck.Daub()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayDaubAck.Daub(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayBingo obj, ProtoBuf.ProtoWriter writer)
@@ -566,7 +566,7 @@
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(_card_idx, writer);
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         private static packet.pGamePlayBingo Read(packet.pGamePlayBingo obj, ProtoBuf.ProtoReader reader)
         {
@@ -575,16 +575,16 @@
                 switch (reader.FieldNumber)
                 {
                     case 1:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBingo()), reader);
-                        obj.card_idx = (uint)reader.ReadUInt32();
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBingo(), reader);
+                        obj.card_idx = reader.ReadUInt32();
                         break;
                     default:
-                        if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBingo()), reader);
-                        reader.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+                        if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBingo(), reader);
+                        reader.AppendExtensionData(obj);
                         break;
                 }
             }
-            if (obj == null) ProtoBuf.ProtoReader.NoteObject((object)(obj = new packet.pGamePlayBingo()), reader);
+            if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBingo(), reader);
             return obj;
         }
         private static void Write(packet.pGamePlayBingoAck obj, ProtoBuf.ProtoWriter writer)
@@ -618,6 +618,6 @@
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(_rank, writer);
             }
-            ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
+            ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }

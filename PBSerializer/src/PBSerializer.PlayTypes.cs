@@ -418,9 +418,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				default:
 					if (obj == null)
 					{
-						global::packet.pGamePlayProgressPush.UserRank instance = new global::packet.pGamePlayProgressPush.UserRank();
-						ProtoBuf.ProtoReader.NoteObject(instance, reader);
-						obj = instance;
+						ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayProgressPush.UserRank(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					break;
@@ -502,9 +500,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				default:
 					if (obj == null)
 					{
-						global::packet.pGamePlayProgressPush.UserActive instance = new global::packet.pGamePlayProgressPush.UserActive();
-						ProtoBuf.ProtoReader.NoteObject(instance, reader);
-						obj = instance;
+						ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayProgressPush.UserActive(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					break;
@@ -547,9 +543,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				default:
 					if (obj == null)
 					{
-						global::packet.pGamePlayProgressPush.UserRest instance = new global::packet.pGamePlayProgressPush.UserRest();
-						ProtoBuf.ProtoReader.NoteObject(instance, reader);
-						obj = instance;
+						ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayProgressPush.UserRest(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					break;
@@ -634,9 +628,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				default:
 					if (obj == null)
 					{
-						global::packet.pGamePlayBoneUpAck.Daub instance = new global::packet.pGamePlayBoneUpAck.Daub();
-						ProtoBuf.ProtoReader.NoteObject(instance, reader);
-						obj = instance;
+						ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayBoneUpAck.Daub(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					break;
@@ -790,9 +782,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 				default:
 					if (obj == null)
 					{
-						global::packet.pGamePlayEndPush.GiftBox instance = new global::packet.pGamePlayEndPush.GiftBox();
-						ProtoBuf.ProtoReader.NoteObject(instance, reader);
-						obj = instance;
+						ProtoBuf.ProtoReader.NoteObject(obj = new global::packet.pGamePlayEndPush.GiftBox(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					break;

@@ -31,7 +31,7 @@ private static void Write(packet.gInit obj, global::ProtoBuf.ProtoWriter dest) {
         checked { if(tmp != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32((uint)(tmp), dest); } }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 /// <summary>
 /// Reads fields until the end of the message into obj, or into a new gInit when obj is null;
@@ -116,7 +116,7 @@ private static void Write(packet.gInitAck obj, global::ProtoBuf.ProtoWriter dest
          { global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt32((int)(tmp), dest); }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gInitAck Read(packet.gInitAck obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -168,7 +168,7 @@ private static void Write(packet.gReinit obj, global::ProtoBuf.ProtoWriter dest)
         checked { if(tmp != (ulong)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)(tmp), dest); } }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gReinit Read(packet.gReinit obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -206,7 +206,7 @@ private static void Write(packet.gReinitAck obj, global::ProtoBuf.ProtoWriter de
         checked { if(tmp != (ulong)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)(tmp), dest); } }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gReinitAck Read(packet.gReinitAck obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -255,7 +255,7 @@ private static void Write(packet.gRegisterBand obj, global::ProtoBuf.ProtoWriter
         if(tmp != null && tmp != "") { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString((string)(tmp), dest); }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 /// <summary>
 /// Each string is taken as read; an empty string arriving on the wire is stored as "".
@@ -302,7 +302,7 @@ private static void Write(packet.gRegisterBandAck obj, global::ProtoBuf.ProtoWri
         checked { if(tmp != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32((uint)(tmp), dest); } }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gRegisterBandAck Read(packet.gRegisterBandAck obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -350,7 +350,7 @@ private static void Write(packet.gLoginFacebook obj, global::ProtoBuf.ProtoWrite
         if(tmp) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteBoolean((bool)(tmp), dest); }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gLoginFacebook Read(packet.gLoginFacebook obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -403,7 +403,7 @@ private static void Write(packet.gLoginFacebookAck obj, global::ProtoBuf.ProtoWr
         if(tmp) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteBoolean((bool)(tmp), dest); }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gLoginFacebookAck Read(packet.gLoginFacebookAck obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -439,7 +439,7 @@ private static void Write(packet.gRegisterGuest obj, global::ProtoBuf.ProtoWrite
     if(obj.GetType() != typeof(packet.gRegisterGuest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(packet.gRegisterGuest), obj.GetType());
 
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 /// <summary>
 /// This type has no known fields, so every field in the input goes to extension data and is written
@@ -479,7 +479,7 @@ private static void Write(packet.gRegisterGuestAck obj, global::ProtoBuf.ProtoWr
         if(tmp != null && tmp != "") { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest); global::ProtoBuf.ProtoWriter.WriteString((string)(tmp), dest); }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gRegisterGuestAck Read(packet.gRegisterGuestAck obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -528,7 +528,7 @@ private static void Write(packet.gDeregister obj, global::ProtoBuf.ProtoWriter d
         checked { if(tmp != (ulong)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)(tmp), dest); } }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gDeregister Read(packet.gDeregister obj, global::ProtoBuf.ProtoReader source) {
    int num;
@@ -561,7 +561,7 @@ private static void Write(packet.gDeregisterAck obj, global::ProtoBuf.ProtoWrite
         checked { if(tmp != (uint)0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32((uint)(tmp), dest); } }
     }
     // extensible tail-call
-    global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+    global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static packet.gDeregisterAck Read(packet.gDeregisterAck obj, global::ProtoBuf.ProtoReader source) {
    int num;

@@ -195,9 +195,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 				default:
 				{
 					if(obj == null) {
-						packet.pGamePlayEndPush.CardResult created = new packet.pGamePlayEndPush.CardResult();
-						ProtoBuf.ProtoReader.NoteObject(created, reader);
-						obj = created;
+						ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayEndPush.CardResult(), reader);
 					}
 					// Unknown field numbers are kept as extension data rather than skipped. This
 					// is what lets the writer's AppendExtensionData round-trip them.
@@ -322,9 +320,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 				default:
 				{
 					if(obj == null) {
-						packet.pGamePlayBandEndPush.Rank created = new packet.pGamePlayBandEndPush.Rank();
-						ProtoBuf.ProtoReader.NoteObject(created, reader);
-						obj = created;
+						ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayBandEndPush.Rank(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					continue;
@@ -510,9 +506,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 				default:
 				{
 					if(obj == null) {
-						packet.pGamePlayExtraBallAck.CardResult created = new packet.pGamePlayExtraBallAck.CardResult();
-						ProtoBuf.ProtoReader.NoteObject(created, reader);
-						obj = created;
+						ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayExtraBallAck.CardResult(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					continue;
@@ -625,9 +619,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 				default:
 				{
 					if(obj == null) {
-						packet.gBadgeAck.Badge created = new packet.gBadgeAck.Badge();
-						ProtoBuf.ProtoReader.NoteObject(created, reader);
-						obj = created;
+						ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBadgeAck.Badge(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					continue;
@@ -751,9 +743,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel {
 				default:
 				{
 					if(obj == null) {
-						packet.gFacebookFriendsAck.Friend created = new packet.gFacebookFriendsAck.Friend();
-						ProtoBuf.ProtoReader.NoteObject(created, reader);
-						obj = created;
+						ProtoBuf.ProtoReader.NoteObject(obj = new packet.gFacebookFriendsAck.Friend(), reader);
 					}
 					reader.AppendExtensionData(obj);
 					continue;

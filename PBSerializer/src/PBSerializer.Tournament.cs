@@ -21,18 +21,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 // The object is created lazily on the first field of any kind. NoteObject
                 // registers it with the reader before its first value is stored.
                 if (null == obj) {
-                    packet.gBuyBoneItem gBuyBoneItem1 = new packet.gBuyBoneItem();
-                    ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItem1, reader);
-                    obj = gBuyBoneItem1;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyBoneItem(), reader);
                 }
                 // Fields other than 1 go into extension data, so they survive a read followed by a
                 // write.
-                reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+                reader.AppendExtensionData(obj);
             } else {
                 if (null == obj) {
-                    packet.gBuyBoneItem gBuyBoneItem2 = new packet.gBuyBoneItem();
-                    ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItem2, reader);
-                    obj = gBuyBoneItem2;
+                    ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyBoneItem(), reader);
                 }
                 int value = reader.ReadInt32();
                 // Only wire values 0 to 3 are accepted; anything else throws through
@@ -61,9 +57,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         // A message with no fields still returns a default instance, so this method never returns
         // null.
         if (null == obj) {
-            packet.gBuyBoneItem gBuyBoneItem3 = new packet.gBuyBoneItem();
-            ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItem3, reader);
-            obj = gBuyBoneItem3;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyBoneItem(), reader);
         }
         return obj;
     }
@@ -156,18 +150,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             switch (field) {
                 case 1:
                     if (null == obj) {
-                        packet.gBuyBoneItemAck gBuyBoneItemAck1 = new packet.gBuyBoneItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItemAck1, reader);
-                        obj = gBuyBoneItemAck1;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyBoneItemAck(), reader);
                     }
                     bool ret = reader.ReadBoolean();
                     obj.ret = ret;
                     break;
                 case 2:
                     if (null == obj) {
-                        packet.gBuyBoneItemAck gBuyBoneItemAck2 = new packet.gBuyBoneItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItemAck2, reader);
-                        obj = gBuyBoneItemAck2;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyBoneItemAck(), reader);
                     }
                     uint err = reader.ReadUInt32();
                     obj.err = err;
@@ -175,7 +165,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 case 3:
                     if (null == obj) {
                         packet.gBuyBoneItemAck gBuyBoneItemAck3 = new packet.gBuyBoneItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItemAck3, reader);
+                        ProtoBuf.ProtoReader.NoteObject(gBuyBoneItemAck3, reader);
                         obj = gBuyBoneItemAck3;
                     }
                     // When obj.items already holds a list, decoded values are added to it rather
@@ -287,17 +277,15 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 default:
                     if (null == obj) {
                         packet.gBuyBoneItemAck gBuyBoneItemAck3 = new packet.gBuyBoneItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItemAck3, reader);
+                        ProtoBuf.ProtoReader.NoteObject(gBuyBoneItemAck3, reader);
                         obj = gBuyBoneItemAck3;
                     }
-                    reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+                    reader.AppendExtensionData(obj);
                     break;
             }
         }
         if (null == obj) {
-            packet.gBuyBoneItemAck gBuyBoneItemAck3 = new packet.gBuyBoneItemAck();
-            ProtoBuf.ProtoReader.NoteObject((object) gBuyBoneItemAck3, reader);
-            obj = gBuyBoneItemAck3;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gBuyBoneItemAck(), reader);
         }
         return obj;
     }
@@ -329,9 +317,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             switch (field) {
                 case 1:
                     if (null == obj) {
-                        packet.pGamePlayStartItem gamePlayStartItem1 = new packet.pGamePlayStartItem();
-                        ProtoBuf.ProtoReader.NoteObject((object) gamePlayStartItem1, reader);
-                        obj = gamePlayStartItem1;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayStartItem(), reader);
                     }
                     // An absent field leaves the flag at its default. A repeated field overwrites,
                     // so the last occurrence wins.
@@ -339,25 +325,21 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 2:
                     if (null == obj) {
-                        packet.pGamePlayStartItem gamePlayStartItem2 = new packet.pGamePlayStartItem();
-                        ProtoBuf.ProtoReader.NoteObject((object) gamePlayStartItem2, reader);
-                        obj = gamePlayStartItem2;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayStartItem(), reader);
                     }
                     obj.auto_daub = reader.ReadBoolean();
                     break;
                 default:
                     if (null == obj) {
                         packet.pGamePlayStartItem gamePlayStartItem3 = new packet.pGamePlayStartItem();
-                        ProtoBuf.ProtoReader.NoteObject((object) gamePlayStartItem3, reader);
+                        ProtoBuf.ProtoReader.NoteObject(gamePlayStartItem3, reader);
                         obj = gamePlayStartItem3;
                     }
-                    reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+                    reader.AppendExtensionData(obj);
                     break;
             }
         if (null == obj) {
-            packet.pGamePlayStartItem gamePlayStartItem3 = new packet.pGamePlayStartItem();
-            ProtoBuf.ProtoReader.NoteObject((object) gamePlayStartItem3, reader);
-            obj = gamePlayStartItem3;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayStartItem(), reader);
         }
         return obj;
     }
@@ -383,33 +365,27 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             switch (field) {
                 case 1:
                     if (null == obj) {
-                        packet.pGamePlayStartItemAck startItemAck1 = new packet.pGamePlayStartItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) startItemAck1, reader);
-                        obj = startItemAck1;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayStartItemAck(), reader);
                     }
                     obj.ret = reader.ReadBoolean();
                     break;
                 case 2:
                     if (null == obj) {
-                        packet.pGamePlayStartItemAck startItemAck2 = new packet.pGamePlayStartItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) startItemAck2, reader);
-                        obj = startItemAck2;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayStartItemAck(), reader);
                     }
                     obj.err = reader.ReadUInt32();
                     break;
                 default:
                     if (null == obj) {
                         packet.pGamePlayStartItemAck startItemAck3 = new packet.pGamePlayStartItemAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) startItemAck3, reader);
+                        ProtoBuf.ProtoReader.NoteObject(startItemAck3, reader);
                         obj = startItemAck3;
                     }
-                    reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+                    reader.AppendExtensionData(obj);
                     break;
             }
         if (null == obj) {
-            packet.pGamePlayStartItemAck startItemAck3 = new packet.pGamePlayStartItemAck();
-            ProtoBuf.ProtoReader.NoteObject((object) startItemAck3, reader);
-            obj = startItemAck3;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayStartItemAck(), reader);
         }
         return obj;
     }
@@ -430,16 +406,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         int field;
         while ((field = reader.ReadFieldHeader()) > 0) {
             if (null == obj) {
-                packet.gTournamentInfo gTournamentInfo1 = new packet.gTournamentInfo();
-                ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfo1, reader);
-                obj = gTournamentInfo1;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfo(), reader);
             }
-            reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
         }
         if (null == obj) {
-            packet.gTournamentInfo gTournamentInfo2 = new packet.gTournamentInfo();
-            ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfo2, reader);
-            obj = gTournamentInfo2;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfo(), reader);
         }
         return obj;
     }
@@ -542,63 +514,49 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             switch (field) {
                 case 1:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck1 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck1, reader);
-                        obj = gTournamentInfoAck1;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     bool ret = reader.ReadBoolean();
                     obj.ret = ret;
                     break;
                 case 2:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck2 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck2, reader);
-                        obj = gTournamentInfoAck2;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     uint err = reader.ReadUInt32();
                     obj.err = err;
                     break;
                 case 3:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck3 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck3, reader);
-                        obj = gTournamentInfoAck3;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     uint id = reader.ReadUInt32();
                     obj.id = id;
                     break;
                 case 4:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck4 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck4, reader);
-                        obj = gTournamentInfoAck4;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     bool timeout = reader.ReadBoolean();
                     obj.timeout = timeout;
                     break;
                 case 5:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck5 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck5, reader);
-                        obj = gTournamentInfoAck5;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     uint remainingSeconds = reader.ReadUInt32();
                     obj.remaining_seconds = remainingSeconds;
                     break;
                 case 6:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck6 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck6, reader);
-                        obj = gTournamentInfoAck6;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     uint remainingRounds = reader.ReadUInt32();
                     obj.remaining_rounds = remainingRounds;
                     break;
                 case 7:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck7 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck7, reader);
-                        obj = gTournamentInfoAck7;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     // When obj.rounds_score already holds a list, scores are added to it, so
                     // several field-7 runs accumulate in wire order.
@@ -623,18 +581,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     }
                 case 8:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck8 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck8, reader);
-                        obj = gTournamentInfoAck8;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     uint totalScore = reader.ReadUInt32();
                     obj.total_score = totalScore;
                     break;
                 case 9:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck9 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck9, reader);
-                        obj = gTournamentInfoAck9;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     // When obj.ranks already holds a list, decoded ranks are added to it rather
                     // than replacing it.
@@ -659,18 +613,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 10:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck10 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck10, reader);
-                        obj = gTournamentInfoAck10;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     bool retry = reader.ReadBoolean();
                     obj.retry = retry;
                     break;
                 case 11:
                     if (null == obj) {
-                        packet.gTournamentInfoAck gTournamentInfoAck11 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck11, reader);
-                        obj = gTournamentInfoAck11;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
                     }
                     bool weeklyResult = reader.ReadBoolean();
                     obj.weekly_result = weeklyResult;
@@ -678,16 +628,14 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 default:
                     if (null == obj) {
                         packet.gTournamentInfoAck gTournamentInfoAck12 = new packet.gTournamentInfoAck();
-                        ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck12, reader);
+                        ProtoBuf.ProtoReader.NoteObject(gTournamentInfoAck12, reader);
                         obj = gTournamentInfoAck12;
                     }
-                    reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+                    reader.AppendExtensionData(obj);
                     break;
             }
         if (null == obj) {
-            packet.gTournamentInfoAck gTournamentInfoAck12 = new packet.gTournamentInfoAck();
-            ProtoBuf.ProtoReader.NoteObject((object) gTournamentInfoAck12, reader);
-            obj = gTournamentInfoAck12;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck(), reader);
         }
         return obj;
     }
@@ -741,9 +689,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
             switch (key) {
                 case 1:
                     if (null == obj) {
-                        packet.gTournamentInfoAck.Rank rank1 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank1, reader);
-                        obj = rank1;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck.Rank(), reader);
                     }
                     string uid = reader.ReadString();
                     // A null from ReadString leaves the current value in place rather than storing
@@ -754,9 +700,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 2:
                     if (null == obj) {
-                        packet.gTournamentInfoAck.Rank rank2 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank2, reader);
-                        obj = rank2;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck.Rank(), reader);
                     }
                     string name = reader.ReadString();
                     if (name == null)
@@ -765,9 +709,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                     break;
                 case 3:
                     if (null == obj) {
-                        packet.gTournamentInfoAck.Rank rank3 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank3, reader);
-                        obj = rank3;
+                        ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck.Rank(), reader);
                     }
                     string profileImageUrl = reader.ReadString();
                     if (profileImageUrl == null)
@@ -777,7 +719,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 case 4:
                     if (null == obj) {
                         packet.gTournamentInfoAck.Rank rank4 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank4, reader);
+                        ProtoBuf.ProtoReader.NoteObject(rank4, reader);
                         obj = rank4;
                     }
                     uint rankValue = reader.ReadUInt32();
@@ -786,7 +728,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 case 5:
                     if (null == obj) {
                         packet.gTournamentInfoAck.Rank rank4 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank4, reader);
+                        ProtoBuf.ProtoReader.NoteObject(rank4, reader);
                         obj = rank4;
                     }
                     uint score = reader.ReadUInt32();
@@ -795,7 +737,7 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 case 6:
                     if (null == obj) {
                         packet.gTournamentInfoAck.Rank rank4 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank4, reader);
+                        ProtoBuf.ProtoReader.NoteObject(rank4, reader);
                         obj = rank4;
                     }
                     bool self = reader.ReadBoolean();
@@ -804,18 +746,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
                 default:
                     if (null == obj) {
                         packet.gTournamentInfoAck.Rank rank4 = new packet.gTournamentInfoAck.Rank();
-                        ProtoBuf.ProtoReader.NoteObject((object) rank4, reader);
+                        ProtoBuf.ProtoReader.NoteObject(rank4, reader);
                         obj = rank4;
                     }
-                    reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+                    reader.AppendExtensionData(obj);
                     break;
             }
         // An empty sub-message still yields a Rank instance, so the ranks list never receives null
         // from this path.
         if (null == obj) {
-            packet.gTournamentInfoAck.Rank rank4 = new packet.gTournamentInfoAck.Rank();
-            ProtoBuf.ProtoReader.NoteObject((object) rank4, reader);
-            obj = rank4;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentInfoAck.Rank(), reader);
         }
         return obj;
     }
@@ -834,16 +774,12 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
         int field;
         while ((field = reader.ReadFieldHeader()) > 0) {
             if (null == obj) {
-                packet.gTournamentRetry gTournamentRetry1 = new packet.gTournamentRetry();
-                ProtoBuf.ProtoReader.NoteObject((object) gTournamentRetry1, reader);
-                obj = gTournamentRetry1;
+                ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentRetry(), reader);
             }
-            reader.AppendExtensionData((ProtoBuf.IExtensible) obj);
+            reader.AppendExtensionData(obj);
         }
         if (null == obj) {
-            packet.gTournamentRetry gTournamentRetry2 = new packet.gTournamentRetry();
-            ProtoBuf.ProtoReader.NoteObject((object) gTournamentRetry2, reader);
-            obj = gTournamentRetry2;
+            ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentRetry(), reader);
         }
         return obj;
     }

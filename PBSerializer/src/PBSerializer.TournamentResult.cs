@@ -29,7 +29,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		}
 		// Unknown fields kept by Read are written back after the known ones, so a message with
 		// fields this model lacks round-trips without losing them.
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	/// <summary>
 	/// Reads until ReadFieldHeader returns 0 at the end of the message or sub-item. Fields may
@@ -46,14 +46,14 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			// fields merged into it. NoteObject registers a newly made instance with the reader.
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentRetryAck(), source);
-			bool ret = (bool)source.ReadBoolean();
+			bool ret = source.ReadBoolean();
 			obj.ret = ret;
 			continue;
 		}
 		case 2: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentRetryAck(), source);
-			uint err = (uint)source.ReadUInt32();
+			uint err = source.ReadUInt32();
 			obj.err = err;
 			continue;
 		}
@@ -62,7 +62,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentRetryAck(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -78,7 +78,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(packet.gTournamentResult), obj.GetType());
 		// gTournamentResult has no known fields, so everything it carries travels as extension
 		// data and is written back as it was read.
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.gTournamentResult Read(packet.gTournamentResult obj, ProtoBuf.ProtoReader source)
 	{
@@ -90,7 +90,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResult(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -145,7 +145,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(rank_ticket, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.gTournamentResultAck Read(packet.gTournamentResultAck obj, ProtoBuf.ProtoReader source)
 	{
@@ -156,14 +156,14 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 1: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck(), source);
-			bool ret = (bool)source.ReadBoolean();
+			bool ret = source.ReadBoolean();
 			obj.ret = ret;
 			continue;
 		}
 		case 2: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck(), source);
-			uint err = (uint)source.ReadUInt32();
+			uint err = source.ReadUInt32();
 			obj.err = err;
 			continue;
 		}
@@ -190,28 +190,28 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 4: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck(), source);
-			uint rank = (uint)source.ReadUInt32();
+			uint rank = source.ReadUInt32();
 			obj.rank = rank;
 			continue;
 		}
 		case 5: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck(), source);
-			uint rank_coin = (uint)source.ReadUInt32();
+			uint rank_coin = source.ReadUInt32();
 			obj.rank_coin = rank_coin;
 			continue;
 		}
 		case 6: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck(), source);
-			uint rank_ticket = (uint)source.ReadUInt32();
+			uint rank_ticket = source.ReadUInt32();
 			obj.rank_ticket = rank_ticket;
 			continue;
 		}
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -263,7 +263,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteBoolean(self, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.gTournamentResultAck.Rank Read(packet.gTournamentResultAck.Rank obj, ProtoBuf.ProtoReader source)
 	{
@@ -274,7 +274,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 1: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			string uid = (string)source.ReadString();
+			string uid = source.ReadString();
 			// Only a non-null string is assigned, so a present field never sets uid to null.
 			if (uid != null)
 				obj.uid = uid;
@@ -283,7 +283,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 2: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			string name = (string)source.ReadString();
+			string name = source.ReadString();
 			if (name != null)
 				obj.name = name;
 			continue;
@@ -291,7 +291,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 3: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			string profile_image_url = (string)source.ReadString();
+			string profile_image_url = source.ReadString();
 			if (profile_image_url != null)
 				obj.profile_image_url = profile_image_url;
 			continue;
@@ -299,28 +299,28 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 4: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			uint rank = (uint)source.ReadUInt32();
+			uint rank = source.ReadUInt32();
 			obj.rank = rank;
 			continue;
 		}
 		case 5: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			uint score = (uint)source.ReadUInt32();
+			uint score = source.ReadUInt32();
 			obj.score = score;
 			continue;
 		}
 		case 6: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			bool self = (bool)source.ReadBoolean();
+			bool self = source.ReadBoolean();
 			obj.self = self;
 			continue;
 		}
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gTournamentResultAck.Rank(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -377,7 +377,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
 			ProtoBuf.ProtoWriter.WriteString(room_id, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.gLevelUpPush Read(packet.gLevelUpPush obj, ProtoBuf.ProtoReader source)
 	{
@@ -388,49 +388,49 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 1: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			uint level = (uint)source.ReadUInt32();
+			uint level = source.ReadUInt32();
 			obj.level = level;
 			continue;
 		}
 		case 2: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			uint xp = (uint)source.ReadUInt32();
+			uint xp = source.ReadUInt32();
 			obj.xp = xp;
 			continue;
 		}
 		case 3: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			uint xp_max = (uint)source.ReadUInt32();
+			uint xp_max = source.ReadUInt32();
 			obj.xp_max = xp_max;
 			continue;
 		}
 		case 4: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			uint reward_coin = (uint)source.ReadUInt32();
+			uint reward_coin = source.ReadUInt32();
 			obj.reward_coin = reward_coin;
 			continue;
 		}
 		case 5: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			uint reward_ticket = (uint)source.ReadUInt32();
+			uint reward_ticket = source.ReadUInt32();
 			obj.reward_ticket = reward_ticket;
 			continue;
 		}
 		case 6: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			uint max_betting = (uint)source.ReadUInt32();
+			uint max_betting = source.ReadUInt32();
 			obj.max_betting = max_betting;
 			continue;
 		}
 		case 7: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			string room_id = (string)source.ReadString();
+			string room_id = source.ReadString();
 			if (room_id != null)
 				obj.room_id = room_id;
 			continue;
@@ -438,7 +438,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gLevelUpPush(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -493,7 +493,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt64(invitation, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.gGamePlay Read(packet.gGamePlay obj, ProtoBuf.ProtoReader source)
 	{
@@ -535,7 +535,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 2: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlay(), source);
-			string id = (string)source.ReadString();
+			string id = source.ReadString();
 			if (id != null)
 				obj.id = id;
 			continue;
@@ -543,14 +543,14 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 3: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlay(), source);
-			ulong invitation = (ulong)source.ReadUInt64();
+			ulong invitation = source.ReadUInt64();
 			obj.invitation = invitation;
 			continue;
 		}
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlay(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -591,7 +591,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt64(room_no, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.gGamePlayAck Read(packet.gGamePlayAck obj, ProtoBuf.ProtoReader source)
 	{
@@ -602,21 +602,21 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 1: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlayAck(), source);
-			bool ret = (bool)source.ReadBoolean();
+			bool ret = source.ReadBoolean();
 			obj.ret = ret;
 			continue;
 		}
 		case 2: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlayAck(), source);
-			uint err = (uint)source.ReadUInt32();
+			uint err = source.ReadUInt32();
 			obj.err = err;
 			continue;
 		}
 		case 3: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlayAck(), source);
-			string playserver_ip = (string)source.ReadString();
+			string playserver_ip = source.ReadString();
 			if (playserver_ip != null)
 				obj.playserver_ip = playserver_ip;
 			continue;
@@ -624,21 +624,21 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 4: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlayAck(), source);
-			uint playserver_port = (uint)source.ReadUInt32();
+			uint playserver_port = source.ReadUInt32();
 			obj.playserver_port = playserver_port;
 			continue;
 		}
 		case 5: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlayAck(), source);
-			ulong room_no = (ulong)source.ReadUInt64();
+			ulong room_no = source.ReadUInt64();
 			obj.room_no = room_no;
 			continue;
 		}
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.gGamePlayAck(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -658,7 +658,7 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt64(session, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static packet.pGamePlayInit Read(packet.pGamePlayInit obj, ProtoBuf.ProtoReader source)
 	{
@@ -669,14 +669,14 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		case 1: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayInit(), source);
-			ulong session = (ulong)source.ReadUInt64();
+			ulong session = source.ReadUInt64();
 			obj.session = session;
 			continue;
 		}
 		default: {
 			if (obj == null)
 				ProtoBuf.ProtoReader.NoteObject(obj = new packet.pGamePlayInit(), source);
-			source.AppendExtensionData((ProtoBuf.IExtensible)obj);
+			source.AppendExtensionData(obj);
 			continue;
 		}
 		}
@@ -711,6 +711,6 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt64(session, dest);
 		}
-		ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, dest);
+		ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 	}
 }
