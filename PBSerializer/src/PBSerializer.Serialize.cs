@@ -12,14 +12,11 @@ public sealed partial class PBSerializer : TypeModel
     /// </summary>
     protected override void Serialize(int key, object value, ProtoWriter dest)
     {
-        // The key is only read, never changed, so the same number picks the block and then the
-        // case inside it.
-        int opCode = key;
         // Splits the keys into blocks of 128, so that each switch handles at most 128 labels.
         // Integer division truncates toward zero, so keys from -127 to -1 also land in block 0,
         // where no case matches them. Keys 203 to 255 land in block 1 and match nothing there.
         // Keys of 256 and above, or -128 and below, have no outer case at all.
-        switch (opCode / 128)
+        switch (key / 128)
         {
             // Block 0 holds keys 0 to 127.
             case 0:
@@ -27,7 +24,7 @@ public sealed partial class PBSerializer : TypeModel
                 // labels are therefore absolute keys, and every label must fall inside this
                 // block's range. A label for 130 placed here would never be reached, because 130 /
                 // 128 = 1 sends that key to the other block.
-                switch (opCode)
+                switch (key)
                 {
                     case 0:
                         // The cast is unchecked until run time. A key paired with a value of
@@ -429,7 +426,7 @@ public sealed partial class PBSerializer : TypeModel
                 break;
             // Block 1 holds keys 128 to 255. Only 128 to 202 are used.
             case 1:
-                switch (opCode)
+                switch (key)
                 {
                     // 128 / 128 = 1, so this is the first key that reaches this block.
                     case 128:
