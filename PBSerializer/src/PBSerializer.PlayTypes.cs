@@ -6,58 +6,58 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// declared on Item and would silently drop anything a subclass adds.
 		if (obj.GetType() != typeof(global::packet.gInventoryAck.Item))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.gInventoryAck.Item), obj.GetType());
-		global::packet.BoneItemType fieldInfo_id = obj.id;
+		global::packet.BoneItemType id = obj.id;
 		// A default-valued field is left out of the output entirely. When field 1 is absent, Read
 		// never assigns obj.id, so the item keeps whatever id it was created with.
-		if (fieldInfo_id != global::packet.BoneItemType.NONE)
+		if (id != global::packet.BoneItemType.NONE)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// Wire numbers come from this switch, not from the C# enum's underlying values, so
 			// renumbering the enum does not change the wire format. A new member needs a case here
 			// and in Read, or it throws on both sides. Example: ITEM_BONE_THIEF is header byte
 			// 0x08 ((1 << 3) | Varint 0) followed by 0x04.
-			switch (fieldInfo_id)
+			switch (id)
 			{
 				case global::packet.BoneItemType.NONE:
-					ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
 				case global::packet.BoneItemType.RANDOM_ONE:
-					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				case global::packet.BoneItemType.RANDOM_TWO:
-					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				case global::packet.BoneItemType.RANDOM_THREE:
-					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				case global::packet.BoneItemType.DOUBLE_COIN:
-					ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				case global::packet.BoneItemType.DOUBLE_XP:
-					ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 					break;
 				case global::packet.BoneItemType.BOMB_A:
-					ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 					break;
 				case global::packet.BoneItemType.BOMB_X:
-					ProtoBuf.ProtoWriter.WriteInt32((int)7, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 					break;
 				case global::packet.BoneItemType.BOMB_P:
-					ProtoBuf.ProtoWriter.WriteInt32((int)8, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 					break;
 				case global::packet.BoneItemType.INSTANT:
-					ProtoBuf.ProtoWriter.WriteInt32((int)9, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 					break;
 				default:
-					ProtoBuf.ProtoWriter.ThrowEnumException(writer, fieldInfo_id);
+					ProtoBuf.ProtoWriter.ThrowEnumException(writer, id);
 					break;
 			}
 		}
-		uint fieldInfo_count = obj.count;
-		if (fieldInfo_count != 0U)
+		uint count = obj.count;
+		if (count != 0U)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_count, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(count, writer);
 		}
 		// This re-emits unknown fields kept by Read's default branch, so fields this model does
 		// not know survive a read and write round trip.
@@ -163,19 +163,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 			case global::packet.PlatformType.PLATFORM_IOS:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			case global::packet.PlatformType.PLATFORM_ANDROID:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			case global::packet.PlatformType.PLATFORM_FACEBOOK:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			case global::packet.PlatformType.PLATFORM_BAND_ANDROID:
-				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
 			case global::packet.PlatformType.PLATFORM_BAND_IOS:
-				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -215,16 +215,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 			case global::packet.BoneType.BONE_INGAME:
-				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
 			case global::packet.BoneType.BONE_POWER:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			case global::packet.BoneType.BONE_ULTRA:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			case global::packet.BoneType.BONE_SUPER_ULTRA:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -258,19 +258,19 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 			case global::packet.GameType.GAME_MAIN:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			case global::packet.GameType.GAME_BAND:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			case global::packet.GameType.GAME_TOURNAMENT:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			case global::packet.GameType.GAME_TOURNAMENT_EXTRA:
-				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
 			case global::packet.GameType.GAME_SEASON:
-				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -307,16 +307,16 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 			case global::packet.PlayStatus.PLAY_STATUS_WAIT:
-				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
 			case global::packet.PlayStatus.PLAY_STATUS_READY:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			case global::packet.PlayStatus.PLAY_STATUS_GAME:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			case global::packet.PlayStatus.PLAY_STATUS_END:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -349,29 +349,29 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 		// with fields missing.
 		if (obj.GetType() != typeof(global::packet.pGamePlayProgressPush.UserRank))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayProgressPush.UserRank), obj.GetType());
-		uint fieldInfo_rank = obj.rank;
+		uint rank = obj.rank;
 		// A rank of 0 is not written, so a reader cannot tell a rank of 0 from one that was never
 		// set.
-		if (fieldInfo_rank != 0U)
+		if (rank != 0U)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_rank, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(rank, writer);
 		}
-		string fieldInfo_name = obj.name;
+		string name = obj.name;
 		// Null and empty strings are both left out, so after a round trip the reader cannot tell
 		// them apart.
-		if (fieldInfo_name != null && fieldInfo_name != "")
+		if (name != null && name != "")
 		{
 			// Strings use wire type String (length-delimited), giving header byte 0x12 for field 2
 			// ((2 << 3) | 2).
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(fieldInfo_name, writer);
+			ProtoBuf.ProtoWriter.WriteString(name, writer);
 		}
-		string fieldInfo_profile_image_url = obj.profile_image_url;
-		if (fieldInfo_profile_image_url != null && fieldInfo_profile_image_url != "")
+		string profile_image_url = obj.profile_image_url;
+		if (profile_image_url != null && profile_image_url != "")
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(fieldInfo_profile_image_url, writer);
+			ProtoBuf.ProtoWriter.WriteString(profile_image_url, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -433,17 +433,17 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	{
 		if (obj.GetType() != typeof(global::packet.pGamePlayProgressPush.UserActive))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayProgressPush.UserActive), obj.GetType());
-		string fieldInfo_profile_image_url = obj.profile_image_url;
-		if (fieldInfo_profile_image_url != null && fieldInfo_profile_image_url != "")
+		string profile_image_url = obj.profile_image_url;
+		if (profile_image_url != null && profile_image_url != "")
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(fieldInfo_profile_image_url, writer);
+			ProtoBuf.ProtoWriter.WriteString(profile_image_url, writer);
 		}
-		System.Collections.Generic.List<global::packet.SimpleCard> fieldInfo_cards = obj.cards;
+		System.Collections.Generic.List<global::packet.SimpleCard> cards = obj.cards;
 		// A null list writes nothing. Each card is written as its own field-2 entry, one header
 		// per element, not as a packed block.
-		if (fieldInfo_cards != null)
-			foreach (global::packet.SimpleCard fieldInfo_cards0 in fieldInfo_cards)
+		if (cards != null)
+			foreach (global::packet.SimpleCard fieldInfo_cards0 in cards)
 			{
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
 				// StartSubItem and EndSubItem bracket the card so the writer can record its length
@@ -515,11 +515,11 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	{
 		if (obj.GetType() != typeof(global::packet.pGamePlayProgressPush.UserRest))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayProgressPush.UserRest), obj.GetType());
-		string fieldInfo_profile_image_url = obj.profile_image_url;
-		if (fieldInfo_profile_image_url != null && fieldInfo_profile_image_url != "")
+		string profile_image_url = obj.profile_image_url;
+		if (profile_image_url != null && profile_image_url != "")
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-			ProtoBuf.ProtoWriter.WriteString(fieldInfo_profile_image_url, writer);
+			ProtoBuf.ProtoWriter.WriteString(profile_image_url, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -558,17 +558,17 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	{
 		if (obj.GetType() != typeof(global::packet.pGamePlayBoneUpAck.Daub))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayBoneUpAck.Daub), obj.GetType());
-		uint fieldInfo_card_idx = obj.card_idx;
+		uint card_idx = obj.card_idx;
 		// A card_idx of 0 is not written, matching the omit-if-default rule used for the other
 		// numeric fields.
-		if (fieldInfo_card_idx != 0U)
+		if (card_idx != 0U)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_card_idx, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(card_idx, writer);
 		}
-		System.Collections.Generic.List<uint> fieldInfo_no = obj.no;
-		if (fieldInfo_no != null)
-			foreach (uint fieldInfo_no0 in fieldInfo_no)
+		System.Collections.Generic.List<uint> no = obj.no;
+		if (no != null)
+			foreach (uint fieldInfo_no0 in no)
 			{
 				// Numbers are written unpacked: each value carries its own header byte 0x10 ((2 <<
 				// 3) | Varint 0). Read below accepts this form and the packed form.
@@ -647,25 +647,25 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			// TRIGGER_TYPE_NONE maps to 0 and the remaining members to 1 to 6. Keep this table and
 			// the one in Read identical.
 			case global::packet.TriggerType.DAUB_TRIGGER_NONE:
-				ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
 			case global::packet.TriggerType.DAUB_TRIGGER_XP_DOUBLE:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
 			case global::packet.TriggerType.DAUB_TRIGGER_COIN_DOUBLE:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
 			case global::packet.TriggerType.DAUB_TRIGGER_INSTANT:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			case global::packet.TriggerType.DAUB_TRIGGER_BOMB_A:
-				ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 				break;
 			case global::packet.TriggerType.DAUB_TRIGGER_BOMB_X:
-				ProtoBuf.ProtoWriter.WriteInt32((int)5, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 				break;
 			case global::packet.TriggerType.DAUB_TRIGGER_BOMB_P:
-				ProtoBuf.ProtoWriter.WriteInt32((int)6, writer);
+				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -702,36 +702,36 @@ public sealed partial class PBSerializer : ProtoBuf.Meta.TypeModel
 	{
 		if (obj.GetType() != typeof(global::packet.pGamePlayEndPush.GiftBox))
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::packet.pGamePlayEndPush.GiftBox), obj.GetType());
-		global::packet.GiftBoxType fieldInfo_type = obj.type;
+		global::packet.GiftBoxType type = obj.type;
 		// GIFT_BOX_TYPE_NORMAL is omitted even though its wire number is 1, not 0. When field 1 is
 		// absent, Read leaves obj.type untouched.
-		if (fieldInfo_type != global::packet.GiftBoxType.GIFT_BOX_TICKET)
+		if (type != global::packet.GiftBoxType.GIFT_BOX_TICKET)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// The NORMAL case is never reached under the guard above. It only keeps the numbering
 			// table complete.
-			switch (fieldInfo_type)
+			switch (type)
 			{
 				case global::packet.GiftBoxType.GIFT_BOX_TICKET:
-					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				case global::packet.GiftBoxType.GIFT_BOX_COIN:
-					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				case global::packet.GiftBoxType.GIFT_BOX_BLANK:
-					ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
+					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				default:
-					ProtoBuf.ProtoWriter.ThrowEnumException(writer, fieldInfo_type);
+					ProtoBuf.ProtoWriter.ThrowEnumException(writer, type);
 					break;
 			}
 		}
-		uint fieldInfo_amount = obj.amount;
+		uint amount = obj.amount;
 		// An amount of 0 is not written. When field 2 is absent, Read leaves obj.amount as it was.
-		if (fieldInfo_amount != 0U)
+		if (amount != 0U)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
-			ProtoBuf.ProtoWriter.WriteUInt32(fieldInfo_amount, writer);
+			ProtoBuf.ProtoWriter.WriteUInt32(amount, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}

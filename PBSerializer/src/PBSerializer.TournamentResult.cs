@@ -461,19 +461,19 @@ sealed public partial class PBSerializer : ProtoBuf.Meta.TypeModel
 			// GameType's own numeric values. Any other member throws.
 			switch(mtype) {
 			case packet.GameType.GAME_MAIN:
-				ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
 			case packet.GameType.GAME_BAND:
-				ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
 			case packet.GameType.GAME_TOURNAMENT:
-				ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
 			case packet.GameType.GAME_TOURNAMENT_EXTRA:
-				ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			case packet.GameType.GAME_SEASON:
-				ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, mtype);
