@@ -41,7 +41,7 @@ public class SplashController : MonoBehaviour {
 
 	/// <summary>
 	/// Fades in over 21 steps of 0.05 from alpha 1 down to 0, holds for a second, then fades back
-	/// out; it moves on only if the status check has already succeeded.
+	/// out; it then waits for the status check to succeed.
 	/// </summary>
 	IEnumerator LoadNextScene()
 	{
@@ -79,12 +79,9 @@ public class SplashController : MonoBehaviour {
 		while ( !server_status_good_ )
 			yield return null;
 
-		if ( server_status_good_ )
-		{
-			AsyncOperation async = Application.LoadLevelAsync ( "title" );
+		AsyncOperation async = Application.LoadLevelAsync ( "title" );
 
-			yield return async;
-		}
+		yield return async;
 	}
 
 	IEnumerator CheckClientStatus()
