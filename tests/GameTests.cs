@@ -29,6 +29,7 @@ public sealed class Game : IDisposable
         start.Environment["BINGO_SPEED"] = "4";
         start.Environment["BINGO_BAND_USER"] = "minji";
         start.Environment["BINGO_BAND_MEMBERS"] = "+jisoo,+taeyang,dami,hana,yuna,seojun,doyun,jiho,mina";
+        if (servers.StreamingAssets != null) start.Environment["BINGO_STREAMING_ASSETS"] = servers.StreamingAssets;
         player = Process.Start(start);
         player.OutputDataReceived += (s, e) => { if (e.Data != null) lines.Add(e.Data); else lines.CompleteAdding(); };
         player.BeginOutputReadLine();
@@ -88,6 +89,8 @@ public sealed class Servers : IDisposable
     public readonly PlayServer Play;
     public readonly WebPages Web = new WebPages(0);
     public readonly string Prefs = Directory.CreateTempSubdirectory("bingo").FullName;
+    /// <summary>The asset bundles' folder when a test gives its own (BINGO_STREAMING_ASSETS).</summary>
+    public string StreamingAssets;
 
     public Servers() { Play = new PlayServer(0, Game, 60, 100); }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using packet;
 using Xunit;
 
@@ -209,6 +210,19 @@ public class LobbyTests
                 game.WaitFor("ui_game_item_shop(Clone)");
                 WaitForGone(game, "ui_notice(Clone)");
             }
+            // Two notices fill the three slots round the list, and the left arrow brings the other one to the middle.
+            servers.StreamingAssets = Path.Combine(servers.Prefs, "StreamingAssets");
+            Directory.CreateDirectory(Path.Combine(servers.StreamingAssets, "notice"));
+            foreach (string bundle in new[] { "guide", "main" })
+                Directory.CreateSymbolicLink(Path.Combine(servers.StreamingAssets, bundle), Path.Combine(AppContext.BaseDirectory, "StreamingAssets", bundle));
+            File.WriteAllText(Path.Combine(servers.StreamingAssets, "notice", "notices.xml"), "<notices><notice image_src=\"notice_welcome\" link=\"\" x=\"0\" y=\"0\" width=\"1\" height=\"1\"/>"
+                + "<notice image_src=\"notice_shop\" link=\"\" x=\"0\" y=\"0\" width=\"1\" height=\"1\"/></notices>");
+            using (Game game = servers.Start())
+            {
+                Assert.Contains("sub_2 {notice_welcome}", game.WaitFor("obj_notice_main_ {notice_shop}", "ui_notice(Clone)"));
+                game.Type("tap left ui_notice(Clone) OnClickNextButton");
+                game.WaitFor("obj_notice_main_ {notice_welcome}", "ui_notice(Clone)");
+            }
         }
     }
 
@@ -221,6 +235,8 @@ public class LobbyTests
             a.messages.Add(new gMsgBoxAck.Msg { id = 1, type = MsgType.MSG_COUPON_COIN, value = "500", manager = true });
             a.messages.Add(new gMsgBoxAck.Msg { id = 2, type = MsgType.MSG_SOCIAL_TICKET, value = "3", uid = "guest-9" });
             a.messages.Add(new gMsgBoxAck.Msg { id = 3, type = MsgType.MSG_TICKET, value = "2" });
+            a.messages.Add(new gMsgBoxAck.Msg { id = 4, type = MsgType.MSG_COIN, value = "500" });
+            a.messages.Add(new gMsgBoxAck.Msg { id = 5, type = MsgType.MSG_ITEM, value = "1001" });
             using (Game game = servers.Start())
             {
                 game.WaitFor("obj_msg_new_badge_", "LobbyController");
@@ -228,15 +244,18 @@ public class LobbyTests
                 string box = game.WaitFor("obj_label_messages_ \"Manager sent you 500 coins.\"", "ui_message_center(Clone)");
                 Assert.Contains("obj_label_messages_ \"Guest User sent you 3 tickets.\"", box);
                 Assert.Contains("obj_label_messages_ \"You won 2 tickets.\"", box);
+                Assert.Contains("obj_msg_type_ [ticket_icon]", game.Show("3"));
+                Assert.Contains("obj_msg_type_ [coin_icon]", game.Show("4"));
+                Assert.Contains("obj_msg_type_ [item_ultra_bone]", game.Show("5"));
                 Assert.DoesNotContain("obj_msg_new_badge_", game.Show("LobbyController"));
                 game.Type("tap x 2 OnAccept");
                 game.WaitFor("obj_ticket_label_ \"13\"", "Panel-TopInfo");
                 Assert.DoesNotContain("obj_button_accept_", game.Show("2"));
                 Assert.Contains("obj_button_accept_", game.Show("3"));
                 game.Type("tap x ui_message_center(Clone) OnAcceptAll");
-                Assert.Contains("obj_ticket_label_ \"15\"", game.WaitFor("obj_money_label_ \"5,500\"", "Panel-TopInfo"));
+                Assert.Contains("obj_ticket_label_ \"15\"", game.WaitFor("obj_money_label_ \"6,000\"", "Panel-TopInfo"));
                 Assert.DoesNotContain("obj_button_accept_", game.Show("ui_message_center(Clone)"));
-                Assert.Equal(new uint[] { 5500, 15 }, new[] { a.coin, a.ticket });
+                Assert.Equal(new uint[] { 6000, 15 }, new[] { a.coin, a.ticket });
                 Assert.Empty(a.messages);
             }
         }

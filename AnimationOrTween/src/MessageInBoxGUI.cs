@@ -103,12 +103,12 @@ public class MessageInBoxGUI : MonoBehaviour {
 			break;
 		}
 		case MsgType.MSG_COIN :
-			obj_msg_type_.spriteName = "ticket_icon";
+			obj_msg_type_.spriteName = "coin_icon";
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_04", temp_msg );
 			break;
 		case MsgType.MSG_TICKET :
-			obj_msg_type_.spriteName = "coin_icon";
+			obj_msg_type_.spriteName = "ticket_icon";
 			temp_msg.Add( value_ );
 			obj_label_messages_.text = LocalStringManager.Instance.GetLocalString( "MSG_05", temp_msg );
 			break;
@@ -188,10 +188,10 @@ public class MessageInBoxGUI : MonoBehaviour {
 			obj_msg_type_.spriteName = "item_power_bone";
 			break;
 		case "1001" :
-			obj_msg_type_.spriteName = "item_superultra_bone";
+			obj_msg_type_.spriteName = "item_ultra_bone";
 			break;
 		case "1002" :
-			obj_msg_type_.spriteName = "item_ultra_bone";
+			obj_msg_type_.spriteName = "item_superultra_bone";
 			break;
 		case "2000" :
 			obj_msg_type_.spriteName = "item randomball1";

@@ -76,14 +76,14 @@ public class Notice_GUI : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Reads indices 0, 1 and 2, so it expects at least three notices. The middle entry is the one
-	/// shown large.
+	/// Shows entries 0, 1 and 2, counted round the list when it holds fewer. The middle entry is the
+	/// one shown large.
 	/// </summary>
 	private void Refresh() {
-		SetMainImage( map_notice_data_[1] );
+		SetMainImage( map_notice_data_[1 % map_notice_data_.Count] );
 		SetSubImage( 0, map_notice_data_[0] );
-		SetSubImage( 1, map_notice_data_[1] );
-		SetSubImage( 2, map_notice_data_[2] );
+		SetSubImage( 1, map_notice_data_[1 % map_notice_data_.Count] );
+		SetSubImage( 2, map_notice_data_[2 % map_notice_data_.Count] );
 	}
 
 	private void SetSubImage(int _index, Notice_Data _data) {
@@ -115,12 +115,12 @@ public class Notice_GUI : MonoBehaviour {
 
 	/// <summary>
 	/// Rotates the list by one, so a different notice moves into the middle slot. "left" moves the
-	/// third entry to the front. Any other button moves the first entry to the end.
+	/// last entry to the front. Any other button moves the first entry to the end.
 	/// </summary>
 	private void OnClickNextButton(GameObject _button_arrow) {
 		if( _button_arrow.name == "left" ) {
-			Notice_Data temp = map_notice_data_[2];
-			map_notice_data_.Remove( map_notice_data_[2] );
+			Notice_Data temp = map_notice_data_[map_notice_data_.Count - 1];
+			map_notice_data_.Remove( map_notice_data_[map_notice_data_.Count - 1] );
 			map_notice_data_.Insert( 0, temp );
 		} else {
 			Notice_Data temp = map_notice_data_[0];
